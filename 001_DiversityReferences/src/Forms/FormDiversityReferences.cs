@@ -1,0 +1,937 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using DiversityWorkbench.Import;
+using DiversityWorkbench.Forms;
+
+namespace DiversityReferences.Forms
+{
+    public partial class FormDiversityReferences : Form, DiversityWorkbench.WorkbenchUnitUserInterface
+    {
+        /// <summary>
+        /// Executing the workbench with arguments for direct jumps from another application
+        /// </summary>
+        public FormDiversityReferences(string[] args) : this()
+        {
+            try
+            {
+                // With two or fewer arguments the form starts normally, without a direct jump or
+                // an update run.
+                if (args.Length > 2)
+                {
+                    string Step = "";
+                    List<string> l = new List<string>();
+                    foreach (string s in args)
+                    {
+                        l.Add(s);
+                        // The seventh argument is the password, so it is replaced by asterisks in
+                        // the Step text that goes into error messages and the log.
+                        if (l.Count == 7)
+                            Step += "********" + "\r\n";
+                        else
+                            Step += s + "\r\n";
+                    }
+                    Step = "Arguments:\r\n" + Step;
+                    string Argument = l[0].ToLower().Trim();
+                    switch (Argument)
+                    {
+                        case "singleitem":
+                            try
+                            {
+                                int Port;
+                                // If the port argument is not a number, nothing else is applied
+                                // and the form opens without connecting to the given server.
+                                if (Int32.TryParse(l[2], out Port))
+                                {
+                                    DiversityWorkbench.Settings.DatabaseServer = l[1];
+                                    DiversityWorkbench.Settings.DatabasePort = Port;
+                                    DiversityWorkbench.Settings.DatabaseName = l[3];
+                                    string DatasetURI = l[4];
+                                    // User and password are optional. If either of them is empty,
+                                    // a trusted connection is used instead of a SQL login.
+                                    if (l.Count > 5)
+                                    {
+                                        string User = l[5];
+                                        string Password = l[6];
+                                        if (User.Length > 0 && Password.Length > 0)
+                                        {
+                                            DiversityWorkbench.Settings.DatabaseUser = User;
+                                            DiversityWorkbench.Settings.Password = Password;
+                                            DiversityWorkbench.Settings.IsTrustedConnection = false;
+                                        }
+                                        else
+                                            DiversityWorkbench.Settings.IsTrustedConnection = true;
+                                    }
+                                    else
+                                        DiversityWorkbench.Settings.IsTrustedConnection = true;
+                                    // This runs only after server, port, database and login have
+                                    // been written to the settings, so the connection is built
+                                    // from the values passed in.
+                                    this.setDatabase();
+                                    if (this.ServerConnection.ConnectionIsValid
+                                        && DatabaseAccessible)
+                                    {
+                                        string ID = DiversityWorkbench.WorkbenchUnit.getIDFromURI(DatasetURI, true);
+                                        int test;
+
+                                        // Only a numeric ID is put into the WHERE clause. Any
+                                        // other value opens the form with an empty query list.
+                                        if (Int32.TryParse(ID, out test))
+                                        {
+                                            string w = " WHERE RefID IN (" + ID + ")";
+                                            this.userControlQueryList.clearQueryList();
+                                            this.userControlQueryList.IsPredefinedQuery = true;
+                                            this.userControlQueryList.WhereClause = w;
+                                            this.userControlQueryList.setQueryConditions("Query results", "ReferenceTitle", w, "Found description IDs");
+                                            this.userControlQueryList.StartQuery();
+                                        }
+                                    }
+                                    else
+                                    {
+                                        // Step lists the arguments that were passed, with the
+                                        // password masked, so the caller can see what was used.
+                                        MessageBox.Show("No database access" + "\r\n\r\n" + Step, "Data error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                        this.Close();
+                                        Application.Exit();
+                                        // This ends the process here with exit code 0, so no
+                                        // further startup code runs against a database that cannot
+                                        // be reached.
+                                        Environment.Exit(0);
+                                    }
+                                }
+                            }
+                            catch (Exception ex)
+                            {
+                                MessageBox.Show(ex.Message + "\r\n\r\n" + Step, "Data error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                // The application is ended only when there is no valid connection.
+                                // If the connection works, the error is shown and the form stays
+                                // open.
+                                if (!this.ServerConnection.ConnectionIsValid)
+                                {
+                                    this.Close();
+                                    Application.Exit();
+                                    Environment.Exit(0);
+                                }
+                            }
+                            break;
+                        case "updatedatabase":
+                            // The calling program reads the exit code. It is 1 only when
+                            // SilentDatabaseUpdate returns true. A failed update or any exception
+                            // leaves it at 0.
+                            int ExitCode = 0;
+                            try
+                            {
+                                string DatabaseName = l[1];
+                                // A form ID that is not a number throws here. The exception is
+                                // logged and the process exits with code 0.
+                                int FormID = Int32.Parse(l[2]);
+                                if (DiversityWorkbench.Database.SilentDatabaseUpdate(DatabaseName, FormID, DiversityReferences.Properties.Settings.Default.DatabaseVersion, "DiversityReferencesUpdate_",
+                                    DiversityWorkbench.WorkbenchResources.WorkbenchDirectory.HelpProviderNameSpace(), DiversityReferences.Properties.Resources.ResourceManager))
+                                    ExitCode = 1;
+                            }
+                            catch (Exception ex)
+                            {
+                                DiversityWorkbench.ExceptionHandling.WriteToErrorLogFile(ex, Step);
+                            }
+                            // The process always ends after an update run, so the form never opens
+                            // for the user in this mode.
+                            this.Close();
+                            Application.Exit();
+                            Environment.Exit(ExitCode);
+                            break;
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                // Any error while reading the arguments is only logged, and the form then starts
+                // normally.
+                DiversityWorkbench.ExceptionHandling.WriteToErrorLogFile(ex);
+            }
+        }
+
+        #region Interface
+
+        #region UserInterfaceSettings
+
+        public bool PermissionReadOnly
+        {
+            get
+            {
+                // A null cache means the read-only state has not been determined yet. The server
+                // is asked only when a connection string exists.
+                if (this._PermissionReadOnly == null && DiversityWorkbench.Settings.ConnectionString.Length > 0)
+                {
+                    // A version mismatch makes the form read-only without asking the server, and
+                    // that result is not cached.
+                    bool _PermissionReadOnly = this.DatabaseVersionMismatch;
+                    if (!_PermissionReadOnly)
+                    {
+                        this._PermissionReadOnly = DiversityWorkbench.Forms.FormFunctions.SqlDatabaseReadOnly();
+                        if (this._PermissionReadOnly.GetValueOrDefault())
+                        {
+                            this.toolStripTextBoxReadOnly.ToolTipText = "Database is read-only";
+                        }
+                        // The cached value was set just above from SqlDatabaseReadOnly.
+                        _PermissionReadOnly = (bool)this._PermissionReadOnly;
+                    }
+                    this.toolStripTextBoxReadOnly.Visible = _PermissionReadOnly;
+                    return _PermissionReadOnly;
+                }
+                else
+                    return (this._PermissionReadOnly.GetValueOrDefault() || this.DatabaseVersionMismatch);
+            }
+            set
+            {
+                // Setting true pins read-only for lack of edit rights, which shows a tooltip
+                // different from that of a read-only database.
+                if (value)
+                {
+                    this._PermissionReadOnly = true;
+                    this.toolStripTextBoxReadOnly.ToolTipText = "No edit rights";
+                    this.toolStripTextBoxReadOnly.Visible = true;
+                }
+                else
+                {
+                    // Setting false clears the cache, so the next read asks the server again.
+                    this._PermissionReadOnly = null;
+                    this.toolStripTextBoxReadOnly.Visible = false;
+                }
+            }
+        }
+
+        public bool DatabaseVersionMismatch
+        {
+            get
+            {
+                return this._DatabaseVersionMismatch;
+            }
+            set
+            {
+                this._DatabaseVersionMismatch = value;
+                if (this._DatabaseVersionMismatch)
+                {
+                    this.toolStripTextBoxReadOnly.ToolTipText = "Database version mismatch";
+                    this.toolStripTextBoxReadOnly.Visible = true;
+                }
+                else
+                    this.toolStripTextBoxReadOnly.Visible = this.PermissionReadOnly;
+            }
+        }
+
+        #endregion
+
+        #region DataSettings
+
+        public int UserID
+        {
+            get
+            {
+                // The user ID is cached after the first successful query. A non-numeric result is
+                // cached as -1.
+                if (this._UserID == null)
+                {
+                    string SQL = "SELECT [dbo].[wbCurrentUserID] ()";
+                    System.Data.SqlClient.SqlConnection myConnection = new System.Data.SqlClient.SqlConnection(DiversityWorkbench.Settings.ConnectionString);
+                    System.Data.SqlClient.SqlCommand myCommand = new System.Data.SqlClient.SqlCommand(SQL, myConnection);
+                    try
+                    {
+                        myConnection.Open();
+                        int i;
+                        if (Int32.TryParse(myCommand.ExecuteScalar().ToString(), out i))
+                            this._UserID = i;
+                        else
+                            this._UserID = -1;
+                        myConnection.Close();
+                    }
+                    catch
+                    {
+                        // A failed query returns -1 without caching it, so the next access tries
+                        // again.
+                        return -1;
+                    }
+                }
+                return (int)this._UserID;
+            }
+        }
+        #endregion
+
+        #region Database
+
+        public DiversityWorkbench.ServerConnection ServerConnection
+        {
+            get
+            {
+                if (this._ServerConnection == null)
+                    this._ServerConnection = DiversityWorkbench.Settings.ServerConnection;
+                return this._ServerConnection;
+            }
+            set
+            {
+                this._ServerConnection = value;
+            }
+        }
+
+        internal Reference Reference
+        {
+            get
+            {
+                // Every access creates a new Reference for the current ServerConnection.
+                Reference r = new Reference(this.ServerConnection);
+                return r;
+            }
+        }
+        #endregion
+
+        #region Data
+        public int ItemID
+        {
+            // This form does not stand for a single item, so the ID is always -1.
+            get { return -1; }
+        }
+        #endregion
+
+        #endregion
+
+        #region Exception handling
+
+        private void initExceptionHandling()
+        {
+            DiversityWorkbench.ExceptionHandling.InitErrorLogFile();
+        }
+
+        #endregion
+
+        #region WorkbenchModulForm
+
+        /// <summary>
+        /// Show informations about the tool
+        /// </summary>
+        private void About()
+        {
+            FormAbout f = new FormAbout();
+            f.ShowDialog();
+        }
+
+        /// <summary>
+        /// Initialisation of the menu
+        /// </summary>
+        private void initMenu()
+        {
+            try
+            {
+                bool connected = this.ServerConnection.ConnectionIsValid;
+                // Creating a database is offered only when connected and in the db_owner role.
+                this.createDatabaseToolStripMenuItem.Visible = connected
+                    && DiversityWorkbench.Database.DatabaseRoles().Contains("db_owner");
+                this.reconnectToDatabaseToolStripMenuItem.Visible = connected;
+                this.initAdminMenu();
+                this.initDataMenu();
+                this.initHelpMenu();
+            }
+            catch (Exception ex)
+            {
+                DiversityWorkbench.ExceptionHandling.WriteToErrorLogFile(ex);
+            }
+        }
+
+        private void createDatabaseToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (!DiversityWorkbench.Database.DatabaseRoles().Contains("db_owner"))
+            {
+                MessageBox.Show("You do not have sufficient rights to create a new database. Please contact your database administrator for help!", "Insufficient rights", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
+            this.updateReference(false);
+            // The module name is taken from the assembly full name up to the first comma. For
+            // example, "DiversityReferences, Version=…" gives "DiversityReferences".
+            if (DiversityWorkbench.Settings.ModuleName.Length == 0)
+            {
+                string module = System.Reflection.Assembly.GetExecutingAssembly().FullName;
+                module = module.Substring(0, module.IndexOf(","));
+                DiversityWorkbench.Settings.ModuleName = module;
+            }
+            this.saveSettings();
+            // An empty dictionary means that no initial creation script was found among the
+            // resources.
+            Dictionary<string, string> dbVersions = this.createDatabase_Versions();
+            if (dbVersions.Count > 0)
+            {
+                string Messages = "";
+                if (DiversityWorkbench.Database.CreateDatabase(dbVersions))
+                {
+                    this.setDatabase();
+                }
+                else if (Messages.Length > 0)
+                {
+                    MessageBox.Show(Messages, "Create failed", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
+                else
+                {
+                    MessageBox.Show("No database has been created");
+                }
+            }
+            else
+                MessageBox.Show("The initial command file to create the database contents is missing", "Create failed", MessageBoxButtons.OK, MessageBoxIcon.Error);
+        }
+
+        private Dictionary<string, string> createDatabase_Versions()
+        {
+            Dictionary<string, string> dbVersions = new Dictionary<string, string>();
+            try
+            {
+                // The en-US resource set is loaded with creation and parent fallback enabled, so
+                // the neutral resources are found as well.
+                System.Resources.ResourceSet rs = DiversityReferences.Properties.Resources.ResourceManager.GetResourceSet(System.Globalization.CultureInfo.CreateSpecificCulture("en-US"), true, true);
+                if (rs != null)
+                {
+                    System.Collections.IDictionaryEnumerator dbVersionsResources = rs.GetEnumerator();
+                    while (dbVersionsResources.MoveNext())
+                    {
+                        // Only string resources are taken whose key starts with the module name
+                        // followed by "Update_000000_to_". These are the scripts that create a
+                        // database from scratch.
+                        if (dbVersionsResources.Entry.Value is System.String
+                            && dbVersionsResources.Key.ToString().StartsWith(DiversityWorkbench.Settings.ModuleName + "Update_000000_to_"))
+                        {
+                            dbVersions.Add(dbVersionsResources.Key.ToString(), dbVersionsResources.Value.ToString());
+                            // The first matching script ends the search, so the dictionary holds
+                            // at most one entry.
+                            break;
+                        }
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                DiversityWorkbench.ExceptionHandling.WriteToErrorLogFile(ex);
+            }
+            return dbVersions;
+        }
+        #endregion
+
+        #region Workbench menu
+        private void databaseToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                this.updateReference(false);
+                if (DiversityWorkbench.Settings.ModuleName.Length == 0)
+                {
+                    string module = System.Reflection.Assembly.GetExecutingAssembly().FullName;
+                    module = module.Substring(0, module.IndexOf(","));
+                    DiversityWorkbench.Settings.ModuleName = module;
+                }
+                this.saveSettings();
+                DiversityWorkbench.Forms.FormConnectToDatabase f = new DiversityWorkbench.Forms.FormConnectToDatabase(DiversityWorkbench.Settings.ModuleName, this.createDatabase_Versions(), false);
+                f.setHelpProviderNameSpace(DiversityWorkbench.WorkbenchResources.WorkbenchDirectory.HelpProviderNameSpace(), "Login");
+                f.StartPosition = FormStartPosition.CenterParent;
+                f.ShowDialog();
+                if (f.DialogResult == DialogResult.OK)
+                {
+                    this.Cursor = Cursors.WaitCursor;
+                    this.setDatabase();
+                }
+            }
+            catch (Exception ex)
+            {
+                DiversityWorkbench.ExceptionHandling.WriteToErrorLogFile(ex);
+            }
+            // The cursor is reset even after an exception has been logged.
+            this.Cursor = Cursors.Default;
+        }
+
+        private void reconnectToDatabaseToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            this.updateReference(false);
+            this.Cursor = Cursors.WaitCursor;
+            this.setDatabase();
+            this.Cursor = Cursors.Default;
+        }
+
+        private void moduleConnectionsToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            DiversityWorkbench.Forms.FormConnectionAdministration f = new DiversityWorkbench.Forms.FormConnectionAdministration(DiversityWorkbench.WorkbenchResources.WorkbenchDirectory.HelpProviderNameSpace(), false);
+            f.setHelp("Connections");
+            f.ShowDialog();
+        }
+
+        private void timeoutForDatabaseToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            DiversityWorkbench.Forms.FormGetInteger f = new DiversityWorkbench.Forms.FormGetInteger(DiversityWorkbench.Settings.TimeoutDatabase, "Timeout", "Please enter timeout value", "");
+            f.ShowDialog();
+            if (f.DialogResult == DialogResult.OK)
+            {
+                // If no number was entered, the previous timeout is kept.
+                if (f.Integer != null)
+                    DiversityWorkbench.Settings.TimeoutDatabase = (int)f.Integer;
+            }
+        }
+
+        private void transferPreviousSettingsToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            this.updateReference(false);
+            if (MessageBox.Show("Do you really want to transfer previous settings?",
+                "Transfer settings", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes)
+                return;
+            try
+            {
+                // Each settings class is upgraded from the previous version, reloaded and saved,
+                // so the values carried over are persisted at once.
+                DiversityWorkbench.Settings.TransferPreviousSettings();
+                FormDiversityReferencesSettings.Default.Upgrade();
+                FormDiversityReferencesSettings.Default.Reload();
+                FormDiversityReferencesSettings.Default.Save();
+                FormImportSettings.Default.Upgrade();
+                FormImportSettings.Default.Reload();
+                FormImportSettings.Default.Save();
+                FormReplicationSettings.Default.Upgrade();
+                FormReplicationSettings.Default.Reload();
+                FormReplicationSettings.Default.Save();
+                this.askOnExitToolStripMenuItem.Checked = FormDiversityReferencesSettings.Default.AskOnExit;
+                this.setDatabase();
+                // The stored visibility has one character per query condition, "1" for shown and
+                // "0" for hidden.
+                string Condition = FormDiversityReferencesSettings.Default.GetPreviousVersion("QueryConditionVisibility")?.ToString() ?? "";
+                if (Condition.Length > 0)
+                {
+                    List<DiversityWorkbench.QueryCondition> qcs = this.Reference.QueryConditions();
+                    // If the number of characters does not match the current conditions, the
+                    // string is rebuilt from them. For example, 10 stored characters against 12
+                    // conditions give a new 12-character string.
+                    if (qcs.Count != Condition.Length)
+                    {
+                        Condition = "";
+                        foreach (DiversityWorkbench.QueryCondition qc in qcs)
+                            Condition += (qc.showCondition ? "1" : "0");
+                    }
+                    FormDiversityReferencesSettings.Default.QueryConditionVisibility = Condition;
+                    FormDiversityReferencesSettings.Default.Save();
+                    // The visibility is cleared before the conditions are set again, so the new
+                    // string is applied.
+                    this.userControlQueryList.QueryConditionVisiblity = "";
+                    this.userControlQueryList.setQueryConditions(qcs, Condition);
+                }
+
+            }
+            catch { }
+        }
+
+        private void currentServerActivityToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                DiversityWorkbench.Forms.FormFunctions.ShowServerActiviy(null, null, false);
+            }
+            catch (Exception)
+            {
+            }
+        }
+
+
+        private void setTableEditorMenu()
+        {
+            try
+            {
+                if (DiversityWorkbench.Settings.ConnectionString.Length > 0)
+                {
+                    // The grid and table editor menus appear if at least one of the four tables
+                    // can be read.
+                    bool readable = false;
+                    bool hasRight;
+                    string Tablename = "";
+                    Tablename = "ReferenceRelator";
+                    hasRight = FormFunctions.getObjectPermissions(Tablename, "SELECT");
+                    this.authorToolStripMenuItem.Visible = hasRight;
+                    if (hasRight)
+                        readable = true;
+                    Tablename = "ReferenceTitle";
+                    hasRight = FormFunctions.getObjectPermissions(Tablename, "SELECT");
+                    this.referenceToolStripMenuItem.Visible = hasRight;
+                    if (hasRight)
+                        readable = true;
+                    Tablename = "ReferencePeriodical";
+                    hasRight = FormFunctions.getObjectPermissions(Tablename, "SELECT");
+                    this.periodicalToolStripMenuItem.Visible = hasRight;
+                    if (hasRight)
+                        readable = true;
+                    Tablename = "ReferenceDescriptorElement";
+                    hasRight = FormFunctions.getObjectPermissions(Tablename, "SELECT");
+                    this.keywordTypeToolStripMenuItem.Visible = hasRight;
+                    if (hasRight)
+                        readable = true;
+                    this.gridToolStripMenuItem.Visible = readable;
+                    this.tableEditorsToolStripMenuItem.Visible = readable;
+                }
+                else
+                {
+                    this.gridToolStripMenuItem.Visible = false;
+                    this.tableEditorsToolStripMenuItem.Visible = false;
+                    this.authorToolStripMenuItem.Visible = false;
+                    this.referenceToolStripMenuItem.Visible = false;
+                    this.periodicalToolStripMenuItem.Visible = false;
+                    this.keywordTypeToolStripMenuItem.Visible = false;
+                }
+            }
+            catch (Exception ex)
+            {
+                // Any error while checking permissions hides the whole administration menu.
+                this.administrationToolStripMenuItem.Visible = false;
+                DiversityWorkbench.ExceptionHandling.WriteToErrorLogFile(ex);
+            }
+        }
+
+        #endregion
+
+        #region Data
+        private string idList()
+        {
+            // This gives a comma-separated list such as "3,7,12". An empty result list gives an
+            // empty string.
+            string IDs = "";
+            foreach (int i in this.userControlQueryList.ListOfIDs)
+            {
+                if (IDs.Length > 0)
+                    IDs += ",";
+                IDs += i.ToString();
+            }
+            return IDs;
+        }
+
+        private void addQueryValues(Dictionary<string, DiversityWorkbench.Forms.FormTableEditor.ComboBoxValues> comboBoxColumns)
+        {
+            System.Data.DataTable dt = new System.Data.DataTable();
+            dt.Columns.Add("Value", typeof(int));
+            dt.Columns.Add("Display", typeof(string));
+            foreach (System.Data.DataRowView drv in this.userControlQueryList.listBoxQueryResult.Items)
+            {
+                System.Data.DataRow r = dt.Rows.Add();
+                // The casts require the ValueMember column to hold int values and the
+                // DisplayMember column to hold string values.
+                r["Value"] = (int)drv[this.userControlQueryList.listBoxQueryResult.ValueMember];
+                r["Display"] = (string)drv[this.userControlQueryList.listBoxQueryResult.DisplayMember];
+            }
+            // Because of the "RefID" key, the reference column is edited through a combo box of
+            // the current query results.
+            comboBoxColumns.Add("RefID", new DiversityWorkbench.Forms.FormTableEditor.ComboBoxValues(dt, "Display", "Value", "Reference " + this.userControlQueryList.QueryDisplayColumn.DisplayText));
+        }
+
+        private void addEnumValues(string column, string table, string value, string display, Dictionary<string, DiversityWorkbench.Forms.FormTableEditor.ComboBoxValues> comboBoxColumns)
+        {
+            System.Data.DataTable dt = new System.Data.DataTable();
+            // Value, display and table are inserted into the SQL as given, so they must be column
+            // and table names.
+            System.Data.SqlClient.SqlDataAdapter da = new System.Data.SqlClient.SqlDataAdapter(String.Format
+                ("SELECT {0} AS [Value], {1} AS [Display] FROM {2} ORDER BY [Display]", value, display, table), DiversityWorkbench.Settings.ConnectionString);
+            da.Fill(dt);
+            comboBoxColumns.Add(column, new DiversityWorkbench.Forms.FormTableEditor.ComboBoxValues(dt, "Display", "Value", column + " " + display));
+        }
+
+        private void addLangValues(string column, Dictionary<string, DiversityWorkbench.Forms.FormTableEditor.ComboBoxValues> comboBoxColumns)
+        {
+            System.Data.DataTable dt = new System.Data.DataTable();
+            System.Data.SqlClient.SqlDataAdapter da = new System.Data.SqlClient.SqlDataAdapter
+                ("SELECT [Code] AS [Value], [Description] AS [Display] FROM [WorkbenchISO_Language_Enum] ORDER BY [Display]", DiversityWorkbench.Settings.ConnectionString);
+            da.Fill(dt);
+            comboBoxColumns.Add(column, new DiversityWorkbench.Forms.FormTableEditor.ComboBoxValues(dt, "Display", "Value", column + " " + column + " (long)"));
+        }
+
+        #endregion
+
+        #region Menu Actions
+
+        private void authorToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            // An empty result list stops here, before an IN clause is built from no IDs.
+            if (this.userControlQueryList.listBoxQueryResult.Items.Count == 0)
+            {
+                MessageBox.Show("Nothing selected");
+                return;
+            }
+            List<string> readOnlyColumns = new List<string>();
+            // RefID is listed as read-only explicitly, because a combo box column would otherwise
+            // escape the ID rule in TableEditing.
+            readOnlyColumns.Add("RefID");
+            Dictionary<string, DiversityWorkbench.Forms.FormTableEditor.ComboBoxValues> comboBoxColumns = new Dictionary<string, DiversityWorkbench.Forms.FormTableEditor.ComboBoxValues>();
+            addEnumValues("Role", "Ref_RelatorRole_Enum", "RelatorRole", "Label", comboBoxColumns);
+            addQueryValues(comboBoxColumns);
+            string Tablename = "ReferenceRelator";
+            string whereClause = " T WHERE T.RefID IN (" + this.idList() + ")";
+            this.TableEditing(Tablename, whereClause, ((ToolStripMenuItem)sender).Image, readOnlyColumns, comboBoxColumns);
+        }
+
+        private void referenceToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (this.userControlQueryList.listBoxQueryResult.Items.Count == 0)
+            {
+                MessageBox.Show("Nothing selected");
+                return;
+            }
+            Dictionary<string, DiversityWorkbench.Forms.FormTableEditor.ComboBoxValues> comboBoxColumns = new Dictionary<string, DiversityWorkbench.Forms.FormTableEditor.ComboBoxValues>();
+            addEnumValues("RefType", "Ref_Type_Enum", "RefType", "Label", comboBoxColumns);
+            addEnumValues("Periodical", "ReferencePeriodical", "Abbreviation", "FullName", comboBoxColumns);
+            addLangValues("Language", comboBoxColumns);
+            string Tablename = "ReferenceTitle";
+            string whereClause = " T WHERE T.RefID IN (" + this.idList() + ")";
+            this.TableEditing(Tablename, whereClause, ((ToolStripMenuItem)sender).Image, null, comboBoxColumns);
+        }
+
+        private void periodicalToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            string Tablename = "ReferencePeriodical";
+            // Only periodicals that belong to projects of the current login are shown.
+            string whereClause = " T WHERE T.Abbreviation IN (SELECT Abbreviation FROM ReferencePeriodicalProject P WHERE P.ProjectID IN (SELECT ProjectID FROM ProjectUser WHERE LoginName=USER_NAME()))";
+            this.TableEditing(Tablename, whereClause, ((ToolStripMenuItem)sender).Image);
+        }
+
+        private void keywordTypeToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            string Tablename = "ReferenceDescriptorElement";
+            // An empty WHERE clause loads every row of the table.
+            string whereClause = "";
+            this.TableEditing(Tablename, whereClause, ((ToolStripMenuItem)sender).Image);
+        }
+
+        private void TableEditing(string tableName, string whereClause, System.Drawing.Image formIcon, List<string> readOnlyColumns = null, Dictionary<string, DiversityWorkbench.Forms.FormTableEditor.ComboBoxValues> comboBoxColumns = null)
+        {
+            this.Cursor = Cursors.WaitCursor;
+            try
+            {
+                if (readOnlyColumns == null)
+                    readOnlyColumns = new List<string>();
+                string SQL = "SELECT C.COLUMN_NAME FROM INFORMATION_SCHEMA.COLUMNS C WHERE C.TABLE_NAME = '" + tableName + "'";
+                System.Data.DataTable dt = new System.Data.DataTable();
+                System.Data.SqlClient.SqlDataAdapter da = new System.Data.SqlClient.SqlDataAdapter(SQL, DiversityWorkbench.Settings.ConnectionString);
+                da.Fill(dt);
+
+                foreach (System.Data.DataRow r in dt.Rows)
+                {
+                    // Columns ending in "id" become read-only unless they have a combo box or are
+                    // already listed.
+                    if (r[0].ToString().ToLower().EndsWith("id")
+                        && (comboBoxColumns == null || !comboBoxColumns.ContainsKey(r[0].ToString()))
+                        && !readOnlyColumns.Contains(r[0].ToString()))
+                        readOnlyColumns.Add(r[0].ToString());
+                    // Log columns, system columns and cache columns are always read-only.
+                    if (r[0].ToString().ToLower().StartsWith("log") || r[0].ToString().ToLower().StartsWith("sys") || r[0].ToString().ToLower().EndsWith("_cache"))
+                        if (!readOnlyColumns.Contains(r[0].ToString()))
+                            readOnlyColumns.Add(r[0].ToString());
+                }
+                System.Data.SqlClient.SqlDataAdapter dataadapter = new System.Data.SqlClient.SqlDataAdapter("SELECT * FROM " + tableName + " " + whereClause, DiversityWorkbench.Settings.ConnectionString);
+
+                if (this.PermissionReadOnly)
+                    MessageBox.Show("The result list contains write protected elements. The form will be opened in read-only mode.", "No edit rights", MessageBoxButtons.OK, MessageBoxIcon.Information);
+
+                DiversityWorkbench.Forms.FormTableEditor t = new DiversityWorkbench.Forms.FormTableEditor(formIcon, dataadapter, readOnlyColumns, comboBoxColumns);
+                t.ReadOnly = FormFunctions.getObjectPermissions(tableName, "Update") == false;
+                if (!t.IsDisposed)
+                {
+                    t.StartPosition = FormStartPosition.CenterParent;
+                    // The editor is sized 10 pixels smaller than the main form.
+                    t.Width = this.Width - 10;
+                    t.Height = this.Height - 10;
+                    t.ReadOnly = this.PermissionReadOnly;
+                    t.setHelpProvider(this.helpProviderDiversityReferences.HelpNamespace, "Table editor");
+                    t.ShowDialog();
+                }
+            }
+            catch (Exception ex)
+            {
+                DiversityWorkbench.ExceptionHandling.WriteToErrorLogFile(ex);
+            }
+            this.Cursor = Cursors.Default;
+        }
+        #endregion
+
+        #region Data
+
+        private void initDataMenu()
+        {
+            bool logReadAccess = false;
+            try
+            {
+                if (DiversityWorkbench.Settings.ConnectionString.Length > 0)
+                {
+                    this.dataToolStripMenuItem.Visible = true;
+                    this.exportToolStripMenuItem.Visible = true;
+                    // Log read access is granted to the DiversityReferencesAdministrator role and
+                    // to db_owner. It controls the CSV export and the replication menu.
+                    if (DiversityWorkbench.Database.DatabaseRoles().Contains("DiversityReferencesAdministrator")
+                            || DiversityWorkbench.Database.DatabaseRoles().Contains("db_owner"))
+                        logReadAccess = true;
+                }
+                else
+                {
+                    this.dataToolStripMenuItem.Visible = false;
+                    this.exportToolStripMenuItem.Visible = false;
+                }
+                this.setTableEditorMenu();
+                this.exportCsvToolStripMenuItem.Visible = logReadAccess;
+                this.backupDatabaseToolStripMenuItem.Visible = DiversityWorkbench.Database.DatabaseRoles().Contains("db_owner");
+                this.archiveToolStripMenuItem.Visible = false;
+                this.initReplicationMenu(logReadAccess);
+                // Import is offered only to users with INSERT rights on ReferenceTitle.
+                bool importAllowed = FormFunctions.getObjectPermissions("ReferenceTitle", "INSERT");
+                this.importToolStripMenuItem.Visible = importAllowed;
+                this.restoreFromLogToolStripMenuItem.Visible = false;
+                // A version mismatch hides import, restore and archive whatever the user's
+                // permissions are.
+                if (this.DatabaseVersionMismatch)
+                {
+                    this.restoreFromLogToolStripMenuItem.Visible = false;
+                    this.importToolStripMenuItem.Visible = false;
+                    this.archiveToolStripMenuItem.Visible = false;
+                }
+            }
+            catch (Exception ex)
+            {
+                DiversityWorkbench.ExceptionHandling.WriteToErrorLogFile(ex);
+                this.dataToolStripMenuItem.Visible = false;
+                this.exportCsvToolStripMenuItem.Visible = false;
+                this.exportToolStripMenuItem.Visible = false;
+                this.importToolStripMenuItem.Visible = false;
+                this.importWizardToolStripMenuItem.Visible = false;
+                this.archiveToolStripMenuItem.Visible = false;
+            }
+        }
+
+        #region Backup
+        private void backupDatabaseToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            this.updateReference(false);
+            if (MessageBox.Show("Do you want to create a backup of the whole database?", "Backup", MessageBoxButtons.YesNo) == DialogResult.Yes)
+            {
+                string targetFile;
+                string Directory = "";
+                // Directory is passed empty by reference, and the file path that was written is
+                // returned in targetFile and shown to the user.
+                DiversityWorkbench.Database.BackupCopy(DiversityWorkbench.Settings.DatabaseName, ref Directory, out targetFile);
+                MessageBox.Show(targetFile);
+            }
+        }
+
+        #endregion
+
+        #region Import
+
+        private void importRisToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            this.updateReference(false);
+            if (DiversityWorkbench.Settings.ConnectionString.Length > 0)
+            {
+                if (!this.PermissionReadOnly)
+                {
+                    FormImport f = new FormImport();
+                    DiversityWorkbench.Forms.FormFunctions.SetHelp(this.helpProviderDiversityReferences, f, "Import text");
+                    f.ShowDialog();
+                    // ImportList holds the IDs of the imported titles, which are then listed as a
+                    // predefined query.
+                    if (f.ImportList.Count > 0)
+                    {
+                        string IDsList = "";
+                        foreach (int i in f.ImportList)
+                        {
+                            if (IDsList.Length > 0)
+                                IDsList += ", ";
+                            IDsList += i.ToString();
+                        }
+                        string whereClause = " WHERE RefId IN (" + IDsList + ")";
+                        this.userControlQueryList.clearQueryList();
+                        this.userControlQueryList.IsPredefinedQuery = true;
+                        this.userControlQueryList.WhereClause = whereClause;
+                        this.userControlQueryList.setQueryConditions("Import results", "ReferenceTitle", whereClause, "Imported reference title IDs");
+                    }
+                }
+                else
+                    MessageBox.Show("You have not sufficient rights for import of data", "Insufficient rights", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            else
+            {
+                MessageBox.Show("Please connect to database");
+            }
+        }
+        #endregion
+
+        #region Import Wizard
+
+        private void keywordTypeImportToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            this.StartWizard("Keyword type");
+        }
+
+        private void periodicalImportToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            this.StartWizard("Periodical");
+        }
+
+        private void referenceImportToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            this.StartWizard("Reference");
+        }
+
+        private void StartWizard(string Target)
+        {
+            this.updateReference(false);
+            DiversityWorkbench.Import.FormStartWizard sw = new DiversityWorkbench.Import.FormStartWizard();
+            // The progress window is shown non-modally, and DoEvents lets it paint before the long
+            // setup starts.
+            sw.Show();
+            Application.DoEvents();
+            try
+            {
+                if (!this.PermissionReadOnly)
+                {
+                    this.Cursor = Cursors.WaitCursor;
+                    sw.ShowCurrentStep("Resetting the templates for the tables\r\n..........");
+                    DiversityWorkbench.Import.Import.ResetTemplate();
+                    Dictionary<string, Step> ImportSteps = null;
+
+                    sw.ShowCurrentStep("Getting the steps for " + Target + "\r\n|.........");
+                    switch (Target)
+                    {
+                        case "Keyword type":
+                            ImportSteps = this.ImportStepsReferenceDescriptorElement;
+                            break;
+                        case "Periodical":
+                            ImportSteps = this.ImportStepsReferencePeriodical;
+                            break;
+                        case "Reference":
+                            ImportSteps = this.ImportStepsReferenceTitle;
+                            break;
+
+                    }
+                    // An unknown target gives an empty set of steps rather than null.
+                    if (ImportSteps == null)
+                        ImportSteps = new Dictionary<string, Step>();
+
+                    sw.ShowCurrentStep("Import steps for " + Target + " created. Opening import form\r\n||||||||..");
+                    DiversityWorkbench.Import.FormWizard f = new FormWizard(Target,
+                        Properties.Settings.Default.DatabaseVersion,
+                        ImportSteps,
+                        this.helpProviderDiversityReferences.HelpNamespace, sw);
+                    f.Height = this.Height - 10;
+                    f.StartPosition = FormStartPosition.CenterParent;
+                    // The progress window is passed to the wizard and closed before the wizard
+                    // opens modally.
+                    sw.Close();
+                    f.ShowDialog();
+                }
+                else
+                {
+                    MessageBox.Show("You have not sufficient rights for import of data", "Insufficient rights", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
+            }
+            catch (Exception ex)
+            {
+                DiversityWorkbench.ExceptionHandling.WriteToErrorLogFile(ex);
+            }
+            // The cursor is reset even after an exception has been logged.
+            this.Cursor = Cursors.Default;
+        }
+
+        #endregion
+
+        #endregion
+    }
+
+}
