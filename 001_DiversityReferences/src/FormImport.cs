@@ -125,7 +125,7 @@ namespace DiversityReferences
                 }
                 else
                 {
-                    string UserID = DiversityWorkbench.FormFunctions.SqlExecuteScalar("SELECT dbo.UserID()", false);
+                    string UserID = DiversityWorkbench.Forms.FormFunctions.SqlExecuteScalar("SELECT dbo.UserID()", false);
                     int id = 0;
                     // If dbo.UserID() does not return an integer, the responsible selection is
                     // left as it is.

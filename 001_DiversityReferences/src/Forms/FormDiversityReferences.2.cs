@@ -5,15 +5,11 @@ using System.Drawing;
 using System.Windows.Forms;
 using DiversityWorkbench.Forms;
 using DiversityWorkbench.UserControls;
-using DiversityWorkbench.UserControls.LinkingEntities;
 using System.Data.SqlClient;
-using DiversityWorkbench.Model;
 using DiversityWorkbench;
-using DiversityWorkbench.Settings;
 using DiversityReferences.Forms;
 using System.Drawing.Imaging;
 using System.Resources;
-using DiversityReferences.Export;
 using DiversityReferences;
 
 namespace DiversityReferences.Forms

@@ -8,6 +8,20 @@ namespace DiversityReferences.Forms
 {
     public partial class FormDiversityReferences : Form, DiversityWorkbench.WorkbenchUnitUserInterface
     {
+        private bool? _PermissionReadOnly;
+        private bool _DatabaseVersionMismatch;
+        private int? _UserID;
+        private DiversityWorkbench.ServerConnection _ServerConnection;
+
+        public FormDiversityReferences()
+        {
+            InitializeComponent();
+            this.initExceptionHandling();
+            this.askOnExitToolStripMenuItem.Checked = FormDiversityReferencesSettings.Default.AskOnExit;
+            this.helpProviderDiversityReferences.HelpNamespace = DiversityWorkbench.WorkbenchResources.WorkbenchDirectory.HelpProviderNameSpace();
+            this.initMenu();
+        }
+
         /// <summary>
         /// Executing the workbench with arguments for direct jumps from another application
         /// </summary>
@@ -930,6 +944,151 @@ namespace DiversityReferences.Forms
         }
 
         #endregion
+
+        #endregion
+
+        #region Connection and settings
+
+        /// <summary>
+        /// Whether the user can read the references of the connected database.
+        /// </summary>
+        private bool DatabaseAccessible => FormFunctions.getObjectPermissions("ReferenceTitle", "SELECT");
+
+        /// <summary>
+        /// Applies the connection of the settings: version check, rights, query panel and menus.
+        /// </summary>
+        private void setDatabase()
+        {
+            this._PermissionReadOnly = null;
+            this._UserID = null;
+            this.dataSetReference.Clear();
+            if (this.ServerConnection.ConnectionIsValid)
+            {
+                this.Text = " DiversityReferences - " + DiversityWorkbench.Settings.DatabaseServer + " - " + DiversityWorkbench.Settings.DatabaseName;
+                string dbVersion = DiversityWorkbench.Database.DatabaseVersion(DiversityWorkbench.Settings.ConnectionString);
+                this.DatabaseVersionMismatch = dbVersion != Properties.Settings.Default.DatabaseVersion;
+                this.userControlQueryList.setConnection(DiversityWorkbench.Settings.ConnectionString, "ReferenceTitle");
+                this.userControlQueryList.setQueryConditions(this.Reference.QueryConditions(), FormDiversityReferencesSettings.Default.QueryConditionVisibility);
+            }
+            else
+            {
+                this.Text = " DiversityReferences - not connected";
+                this.DatabaseVersionMismatch = false;
+            }
+            this.initMenu();
+        }
+
+        private void saveSettings()
+        {
+            FormDiversityReferencesSettings.Default.AskOnExit = this.askOnExitToolStripMenuItem.Checked;
+            if (this.ServerConnection.ConnectionIsValid)
+                FormDiversityReferencesSettings.Default.QueryConditionVisibility = this.userControlQueryList.QueryConditionVisiblity;
+            FormDiversityReferencesSettings.Default.Save();
+            DiversityWorkbench.Settings.Save();
+        }
+
+        /// <summary>
+        /// Ends the edits of the shown reference before another action.
+        /// </summary>
+        private void updateReference(bool ask)
+        {
+            this.Validate();
+            this.referenceTitleBindingSource.EndEdit();
+        }
+
+        private void initAdminMenu()
+        {
+            this.administrationToolStripMenuItem.Visible = this.ServerConnection.ConnectionIsValid;
+        }
+
+        private void initHelpMenu()
+        {
+            this.keepErrorLogToolStripMenuItem.Checked = DiversityWorkbench.Settings.KeepErrorLog;
+            this.clearErrorLogAtProgramStartToolStripMenuItem.Checked = DiversityWorkbench.Settings.ClearErrorLogAtStart;
+            this.updateToolStripMenuItem.Visible = this.DatabaseVersionMismatch;
+        }
+
+        /// <summary>
+        /// This client offers no replication: its menu stays hidden whatever the rights.
+        /// </summary>
+        private void initReplicationMenu(bool logReadAccess)
+        {
+        }
+
+        private void FormDiversityReferences_Load(object sender, EventArgs e)
+        {
+        }
+
+        private void FormDiversityReferences_Shown(object sender, EventArgs e)
+        {
+            if (!this.ServerConnection.ConnectionIsValid && DiversityWorkbench.Settings.IsTrustedConnection && DiversityWorkbench.Settings.DatabaseName.Length > 0)
+                this.setDatabase();
+        }
+
+        private void FormDiversityReferences_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            if (e.CloseReason == CloseReason.UserClosing && this.askOnExitToolStripMenuItem.Checked
+                && MessageBox.Show("Do you want to quit?", "Exit", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
+            {
+                e.Cancel = true;
+                return;
+            }
+            this.updateReference(false);
+            this.saveSettings();
+        }
+
+        private void askOnExitToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            FormDiversityReferencesSettings.Default.AskOnExit = this.askOnExitToolStripMenuItem.Checked;
+            FormDiversityReferencesSettings.Default.Save();
+        }
+
+        private void aboutToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            this.About();
+        }
+
+        #endregion
+
+        #region Error log and update
+
+        private void keepErrorLogToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            DiversityWorkbench.Settings.KeepErrorLog = this.keepErrorLogToolStripMenuItem.Checked;
+            DiversityWorkbench.Settings.Save();
+        }
+
+        private void clearErrorLogAtProgramStartToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            this.clearErrorLogAtProgramStartToolStripMenuItem.Checked = !this.clearErrorLogAtProgramStartToolStripMenuItem.Checked;
+            DiversityWorkbench.Settings.ClearErrorLogAtStart = this.clearErrorLogAtProgramStartToolStripMenuItem.Checked;
+            DiversityWorkbench.Settings.Save();
+        }
+
+        private void clearErrorLogToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            DiversityWorkbench.ExceptionHandling.ClearErrorLog();
+        }
+
+        private void updateDatabaseToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException("Command-line modes, update menu, backup, timeout, settings transfer, server activity, error log, about");
+        }
+
+        private void updateClientToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException("Command-line modes, update menu, backup, timeout, settings transfer, server activity, error log, about");
+        }
+
+        #endregion
+
+        #region Import wizard steps
+
+        private Dictionary<string, Step> ImportStepsReferenceDescriptorElement => throw new NotImplementedException("Import wizard for keyword types, periodicals and references (DiversityWorkbench.Import)");
+
+        private Dictionary<string, Step> ImportStepsReferencePeriodical => throw new NotImplementedException("Import wizard for keyword types, periodicals and references (DiversityWorkbench.Import)");
+
+        private Dictionary<string, Step> ImportStepsReferenceTitle => throw new NotImplementedException("Import wizard for keyword types, periodicals and references (DiversityWorkbench.Import)");
 
         #endregion
     }

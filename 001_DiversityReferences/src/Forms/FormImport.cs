@@ -7,8 +7,6 @@ using System.Windows;
 using System.Windows.Forms;
 using DiversityWorkbench;
 using DiversityWorkbench.Forms;
-using DiversityWorkbench.Specimen;
-using DiversityWorkbench.FormsAccess;
 using System.IO;
 using System.Collections.ObjectModel;
 using DiversityReferences.Forms;
