@@ -502,6 +502,9 @@ namespace DiversityReferences.Forms
             // 
             this.userControlQueryList.Dock = System.Windows.Forms.DockStyle.Fill;
             this.userControlQueryList.Name = "userControlQueryList";
+            this.userControlQueryList.QueryDisplayColumns = new DiversityWorkbench.UserControls.QueryDisplayColumn[] {
+            new DiversityWorkbench.UserControls.QueryDisplayColumn("Title", "ReferenceTitle", "Title", "Title", "RefID"),
+            new DiversityWorkbench.UserControls.QueryDisplayColumn("Description", "ReferenceTitle", "RefDescription_Cache", "RefDescription_Cache", "RefID")};
             this.userControlQueryList.TabIndex = 0;
             // 
             // groupBoxReference
