@@ -25,8 +25,8 @@ namespace DiversityReferences.Tests
         [OneTimeSetUp]
         public void StartServer()
         {
-            string root = Path.GetFullPath(Path.Combine(TestContext.CurrentContext.TestDirectory, "../../../.."));
-            string dll = Path.Combine(root, "stubs/SqlServer/bin/Release/net10.0/SqlServer.dll");
+            string dll = Environment.GetEnvironmentVariable("STANDIN_DLL") ?? Path.GetFullPath(Path.Combine(TestContext.CurrentContext.TestDirectory,
+                "../../../../stubs/SqlServer/bin/Release/net10.0/SqlServer.dll"));
             string data = Path.Combine(Path.GetTempPath(), "drtest-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(data);
             var l = new TcpListener(IPAddress.Loopback, 0);

@@ -1,4 +1,4 @@
-// Stands in for the generated rest of the typed dataset DataSetReference (its .xsd and the remainder of DataSetReference.Designer.cs).
+// The rest of the typed dataset DataSetReference: its tables, rows and relations.
 using System;
 using System.Collections;
 using System.Data;

@@ -94,7 +94,8 @@ namespace DiversityReferences
         {
             int id = 0;
             DataRowView r = (DataRowView)this.comboBoxProject.SelectedItem;
-            int.TryParse(r["ProjectID"].ToString(), out id);
+            if (r != null)
+                int.TryParse(r["ProjectID"].ToString(), out id);
             return id;
         }
 
@@ -372,9 +373,12 @@ namespace DiversityReferences
                 DataTable dt = new DataTable();
                 SqlDataAdapter adapter = new SqlDataAdapter(SQL, DiversityWorkbench.Settings.ConnectionString);
                 adapter.Fill(dt);
+                c.SelectedIndexChanged -= setColumnList;
                 c.DataSource = dt;
                 c.DisplayMember = "name";
                 c.ValueMember = "name";
+                c.Text = t;
+                c.SelectedIndexChanged += setColumnList;
             }
             catch (Exception ex)
             {

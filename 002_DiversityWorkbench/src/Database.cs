@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
+using System.Linq;
 using System.Text.RegularExpressions;
 
 namespace DiversityWorkbench
@@ -119,24 +120,122 @@ namespace DiversityWorkbench
             }
         }
 
+        /// <summary>
+        /// Runs the update scripts of the resources (prefix + "010000_to_010100" ...) from the database's version up to the
+        /// client's version, without asking; true when a script ran.
+        /// </summary>
         public static bool SilentDatabaseUpdate(string database, int formID, string clientVersion, string scriptPrefix, string helpNameSpace, System.Resources.ResourceManager resources)
         {
-            throw new NotImplementedException("Command-line modes, update menu, backup, timeout, settings transfer, server activity, error log, about");
+            string cs = Settings.ServerConnection.ConnectionStringForDatabase(database);
+            string current = DatabaseVersion(cs).Replace(".", "");
+            string target = clientVersion.Replace(".", "");
+            Dictionary<string, string> scripts = new Dictionary<string, string>();
+            System.Collections.IDictionaryEnumerator e = resources.GetResourceSet(System.Globalization.CultureInfo.InvariantCulture, true, true).GetEnumerator();
+            while (e.MoveNext())
+                if (e.Value is string && e.Key.ToString().StartsWith(scriptPrefix))
+                    scripts[e.Key.ToString().Substring(scriptPrefix.Length)] = (string)e.Value;
+            bool updated = false;
+            string step;
+            while (current != target && (step = scripts.Keys.FirstOrDefault(k => k.StartsWith(current + "_to_"))) != null)
+            {
+                RunScript(cs, scripts[step]);
+                current = step.Substring(current.Length + 4);
+                updated = true;
+            }
+            _Roles.Clear();
+            return updated;
         }
 
+        /// <summary>
+        /// Writes a copy of the whole database into the directory (the module's Backup folder where none is given).
+        /// </summary>
         public static void BackupCopy(string database, ref string directory, out string targetFile)
         {
-            throw new NotImplementedException("Command-line modes, update menu, backup, timeout, settings transfer, server activity, error log, about");
+            if (directory.Length == 0)
+                directory = System.IO.Path.Combine(WorkbenchResources.WorkbenchDirectory.WorkbenchDirectoryModule(), "Backup");
+            System.IO.Directory.CreateDirectory(directory);
+            targetFile = System.IO.Path.Combine(directory, database + "_" + DateTime.Now.ToString("yyyyMMdd_HHmmss") + ".bak");
+            using (SqlConnection c = new SqlConnection(Settings.ConnectionString))
+            using (SqlCommand cmd = new SqlCommand("BACKUP DATABASE [" + database.Replace("]", "]]") + "] TO DISK = @File", c))
+            {
+                cmd.Parameters.AddWithValue("@File", targetFile);
+                cmd.CommandTimeout = 0;
+                c.Open();
+                cmd.ExecuteNonQuery();
+            }
         }
 
+        /// <summary>
+        /// The history of the dataset with the ID: its current version (LogState "current", left out when historyCompleted)
+        /// and its versions in the log table [table]_log, newest first (only the last one when logOnlyLastAction).
+        /// ExtendedProperties["KeyColumns"] holds the columns that identify the dataset (for restoring).
+        /// </summary>
         public static DataTable DtHistory(int id, string idColumn, string table, string displayColumn, bool historyCompleted, bool logOnlyLastAction)
         {
-            throw new NotImplementedException("Periodicals (FormPeriodicals) with history and feedback");
+            DataTable dt = new DataTable(table);
+            dt.ExtendedProperties["KeyColumns"] = new[] { idColumn };
+            string where = " WHERE [" + idColumn + "] = @p0";
+            using (SqlDataAdapter a = new SqlDataAdapter("SELECT * FROM [" + table + "]" + where, Settings.ConnectionString))
+            {
+                a.SelectCommand.Parameters.AddWithValue("@p0", id);
+                if (!historyCompleted)
+                    a.Fill(dt);
+                a.SelectCommand.CommandText = "SELECT " + (logOnlyLastAction ? "TOP 1 " : "") + "* FROM [" + table + "_log]" + where + " ORDER BY LogDate DESC, LogID DESC";
+                a.Fill(dt);
+            }
+            if (displayColumn.Length > 0 && dt.Columns.Contains(displayColumn))
+                dt.Columns[displayColumn].SetOrdinal(0);
+            return DtHistory(dt, true);
         }
 
+        /// <summary>
+        /// The history of the datasets in data (TableName: the table): each current version (left out when historyCompleted)
+        /// followed by its versions in the log table, matched by the primary key of the table.
+        /// </summary>
         public static DataTable DtHistory(DataTable data, bool historyCompleted)
         {
-            throw new NotImplementedException("Periodicals (FormPeriodicals) with history and feedback");
+            DataTable dt = data;
+            if (!data.ExtendedProperties.ContainsKey("KeyColumns")) // else: the history of the first overload, to be arranged only
+            {
+                dt = data.Clone();
+                DataTable keys = new DataTable();
+                using (SqlDataAdapter a = new SqlDataAdapter("SELECT K.COLUMN_NAME FROM INFORMATION_SCHEMA.TABLE_CONSTRAINTS C INNER JOIN INFORMATION_SCHEMA.KEY_COLUMN_USAGE K " +
+                    "ON C.CONSTRAINT_NAME = K.CONSTRAINT_NAME AND C.TABLE_NAME = K.TABLE_NAME WHERE C.CONSTRAINT_TYPE = 'PRIMARY KEY' AND C.TABLE_NAME = @Table ORDER BY K.ORDINAL_POSITION", Settings.ConnectionString))
+                {
+                    a.SelectCommand.Parameters.AddWithValue("@Table", data.TableName);
+                    a.Fill(keys);
+                }
+                string[] keyColumns = new string[keys.Rows.Count];
+                string where = "";
+                for (int i = 0; i < keyColumns.Length; i++)
+                {
+                    keyColumns[i] = keys.Rows[i][0].ToString();
+                    where += (i > 0 ? " AND [" : "[") + keyColumns[i] + "] = @p" + i;
+                }
+                dt.ExtendedProperties["KeyColumns"] = keyColumns;
+                foreach (DataRow r in data.Rows)
+                {
+                    if (!historyCompleted)
+                        dt.ImportRow(r);
+                    using (SqlDataAdapter a = new SqlDataAdapter("SELECT * FROM [" + data.TableName + "_log] WHERE " + where + " ORDER BY LogDate DESC, LogID DESC", Settings.ConnectionString))
+                    {
+                        for (int i = 0; i < keyColumns.Length; i++)
+                            a.SelectCommand.Parameters.AddWithValue("@p" + i, r[keyColumns[i]]);
+                        a.Fill(dt);
+                    }
+                }
+            }
+            // the log columns first; the current versions are the rows without a LogID
+            string[] logColumns = { "LogState", "LogDate", "LogUser" };
+            for (int i = 0; i < logColumns.Length; i++)
+                if (dt.Columns.Contains(logColumns[i]))
+                    dt.Columns[logColumns[i]].SetOrdinal(i);
+            if (dt.Columns.Contains("LogID"))
+                foreach (DataRow r in dt.Rows)
+                    if (r["LogID"] == DBNull.Value)
+                        r["LogState"] = "current";
+            dt.AcceptChanges();
+            return dt;
         }
     }
 }

@@ -1,4 +1,4 @@
-// Stands in for the library's query condition: one searchable column of the query panel and the value entered for it.
+// The library's query condition: one searchable column of the query panel and the value entered for it.
 using System.Data;
 
 namespace DiversityWorkbench

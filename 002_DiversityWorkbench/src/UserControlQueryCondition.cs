@@ -1,4 +1,4 @@
-// Stands in for the code half of the library's query condition control: one condition of the query panel and its SQL.
+// The code half of the library's query condition control: one condition of the query panel and its SQL.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -52,7 +52,7 @@ namespace DiversityWorkbench
                 case QueryCondition.QueryTypes.Existence:
                     textBoxQueryCondition.Visible = false; comboBoxQueryConditionOperator.Visible = false; buttonQueryConditionOperator.Text = "=";
                     if (_QC.CheckExistence == QueryCondition.CheckDataExistence.AsCheckBox)
-                    { checkBoxQueryCondition.Visible = true; checkBoxQueryCondition.CheckState = CheckState.Indeterminate; }
+                        checkBoxQueryCondition.Visible = true;
                     else
                     {
                         comboBoxQueryCondition.Visible = true; comboBoxQueryCondition.Dock = DockStyle.Fill; comboBoxQueryCondition.DropDownStyle = ComboBoxStyle.DropDownList;
@@ -79,7 +79,8 @@ namespace DiversityWorkbench
             maskedTextBoxQueryConditionDay.Text = _QC.Day > 0 ? _QC.Day.ToString() : "";
             maskedTextBoxQueryConditionMonth.Text = _QC.Month > 0 ? _QC.Month.ToString() : "";
             maskedTextBoxQueryConditionYear.Text = _QC.Year > 0 ? _QC.Year.ToString() : "";
-            if (comboBoxQueryCondition.Visible || _QC.QueryType == QueryCondition.QueryTypes.List)
+            checkBoxQueryCondition.CheckState = _QC.Operator == "•" ? CheckState.Checked : _QC.Operator == "Ø" ? CheckState.Unchecked : CheckState.Indeterminate;
+            if (_QC.QueryType == QueryCondition.QueryTypes.List || (_QC.QueryType == QueryCondition.QueryTypes.Existence && _QC.CheckExistence != QueryCondition.CheckDataExistence.AsCheckBox))
             {
                 string v = _QC.QueryType == QueryCondition.QueryTypes.Existence ? _QC.Operator : _QC.Value;
                 comboBoxQueryCondition.SelectedIndex = -1;

@@ -7,7 +7,7 @@ class ColDef { public string Name, Type; public bool NotNull, Ident; public int 
 class Db : IDisposable
 {
     public SqliteConnection C; public string Name; Session S;
-    readonly Dictionary<string, List<ColDef>> cache = new(StringComparer.OrdinalIgnoreCase);
+    readonly Dictionary<string, List<ColDef>> cache = new(StringComparer.OrdinalIgnoreCase); object schemaVersion;
     static readonly string[] FixedRoles = { "public", "db_owner", "db_accessadmin", "db_securityadmin", "db_ddladmin", "db_backupoperator", "db_datareader", "db_datawriter", "db_denydatareader", "db_denydatawriter" };
 
     public static Db Open(string name, Session s)
@@ -20,7 +20,7 @@ CREATE TABLE IF NOT EXISTS __roles(name TEXT PRIMARY KEY COLLATE NOCASE);
 CREATE TABLE IF NOT EXISTS __members(role TEXT COLLATE NOCASE, member TEXT COLLATE NOCASE, PRIMARY KEY(role, member));
 CREATE TABLE IF NOT EXISTS __perms(role TEXT COLLATE NOCASE, obj TEXT COLLATE NOCASE, perm TEXT COLLATE NOCASE, PRIMARY KEY(role, obj, perm));
 CREATE TABLE IF NOT EXISTS __users(name TEXT PRIMARY KEY COLLATE NOCASE);
-CREATE TABLE IF NOT EXISTS __functions(name TEXT PRIMARY KEY COLLATE NOCASE, body TEXT, type TEXT);
+CREATE TABLE IF NOT EXISTS __functions(name TEXT PRIMARY KEY COLLATE NOCASE, body TEXT, type TEXT, params TEXT);
 CREATE TABLE IF NOT EXISTS __ident(tbl TEXT COLLATE NOCASE, col TEXT COLLATE NOCASE, type TEXT, pk TEXT, PRIMARY KEY(tbl, col));");
         if (isNew && s != null) { d.Run("INSERT OR IGNORE INTO __members VALUES ('db_owner', @p0)", s.Login); d.Run("INSERT OR IGNORE INTO __users VALUES (@p0)", s.Login); }
         d.Register();
@@ -53,6 +53,7 @@ CREATE TABLE IF NOT EXISTS __ident(tbl TEXT COLLATE NOCASE, col TEXT COLLATE NOC
     public List<ColDef> Columns(string table)
     {
         if (table == null) return null;
+        var ver = Scalar("PRAGMA schema_version"); if (!Equals(ver, schemaVersion)) { cache.Clear(); schemaVersion = ver; }
         if (cache.TryGetValue(table, out var l)) return l;
         var id = Rows("SELECT col, type, pk FROM __ident WHERE tbl = @p0", table);
         var pk = id.Count > 0 && !string.IsNullOrEmpty((string)id[0][2]) ? ((string)id[0][2]).Split(',').ToList() : null;
@@ -61,7 +62,7 @@ CREATE TABLE IF NOT EXISTS __ident(tbl TEXT COLLATE NOCASE, col TEXT COLLATE NOC
             Name = (string)r[0], Type = (string)r[1], NotNull = (long)r[2] != 0, Pk = pk == null ? (int)(long)r[3] : pk.FindIndex(x => x.Equals((string)r[0], StringComparison.OrdinalIgnoreCase)) + 1
         }).ToList();
         foreach (var r in id) { var c = l.FirstOrDefault(x => x.Name.Equals((string)r[0], StringComparison.OrdinalIgnoreCase)); if (c != null) { c.Ident = true; c.Type = (string)r[1]; c.NotNull = true; } }
-        if (l.Count == 0) l = null;
+        if (l.Count == 0) return null;
         return cache[table] = l;
     }
 
@@ -103,7 +104,10 @@ CREATE TABLE IF NOT EXISTS __ident(tbl TEXT COLLATE NOCASE, col TEXT COLLATE NOC
         {
             try { var a = Conv.ToDate(x); var b = Conv.ToDate(y); return Nullable.Compare(a, b); } catch { return string.Compare(x, y, StringComparison.OrdinalIgnoreCase); }
         });
-        C.CreateCollation("NOCASE", (x, y) => string.Compare(x, y, StringComparison.OrdinalIgnoreCase));
+        C.CreateCollation("NOCASE", (x, y) => string.Compare(x.TrimEnd(' '), y.TrimEnd(' '), StringComparison.OrdinalIgnoreCase));
+        F("upper", a => Str(a, 0)?.ToUpperInvariant());
+        F("lower", a => Str(a, 0)?.ToLowerInvariant());
+        F("replace", a => a[0] == null || a[1] == null || a[2] == null ? null : Str(a, 1) == "" ? Str(a, 0) : System.Text.RegularExpressions.Regex.Replace(Str(a, 0), System.Text.RegularExpressions.Regex.Escape(Str(a, 1)), Str(a, 2).Replace("$", "$$"), System.Text.RegularExpressions.RegexOptions.IgnoreCase));
         F("like", a => a[0] == null || a[1] == null ? null : Like(Str(a, 0), Str(a, 1), a.Length > 2 ? Str(a, 2) : null) ? 1L : 0L);
         F("tsql_dflt", a => a[0] is not string d ? null : d == "tsql_getdate()" ? "(getdate())" : d == "tsql_user()" ? "(user_name())" : d.EndsWith("()") ? $"([dbo].[{d[..^2]}]())" : d.StartsWith("'") ? $"(N{d})" : $"(({d}))");
         F("tsql_add", a =>
@@ -183,7 +187,7 @@ CREATE TABLE IF NOT EXISTS __ident(tbl TEXT COLLATE NOCASE, col TEXT COLLATE NOC
         F("tsql_typename", a => Fn.ParseType(Str(a, 0)).name);
         F("tsql_charlen", a => Fn.ParseType(Str(a, 0)) is var t && t.len != 0 ? t.len : null);
         F("tsql_pk", a => (long)(Columns(Str(a, 0))?.FirstOrDefault(c => c.Name.Equals(Str(a, 1), StringComparison.OrdinalIgnoreCase))?.Pk ?? 0));
-        foreach (var r in Rows("SELECT name FROM __functions")) RegisterUdf((string)r[0]);
+        ReloadUdfs();
         Run(Catalog);
         Run("CREATE TEMP TABLE sys_databases(name TEXT COLLATE NOCASE, database_id INT, create_date DATETIME, state INT, state_desc TEXT, collation_name TEXT, is_read_only INT, user_access_desc TEXT, compatibility_level INT);" +
             "CREATE TEMP TABLE sys_dm_exec_sessions(session_id INT, login_name TEXT COLLATE NOCASE, host_name TEXT, program_name TEXT, status TEXT, database_id INT, login_time DATETIME, is_user_process INT, original_login_name TEXT, client_interface_name TEXT, nt_user_name TEXT)");
@@ -210,12 +214,17 @@ CREATE TABLE IF NOT EXISTS __ident(tbl TEXT COLLATE NOCASE, col TEXT COLLATE NOC
         return re.IsMatch(s);
     }
 
+    readonly HashSet<string> udfs = new(StringComparer.OrdinalIgnoreCase);
+    public bool ReloadUdfs() { bool any = false; foreach (var r in Rows("SELECT name FROM __functions")) if (!udfs.Contains((string)r[0])) { RegisterUdf((string)r[0]); any = true; } return any; }
     public void RegisterUdf(string name)
     {
+        udfs.Add(name);
         F(name, a =>
         {
-            var body = (string)Scalar("SELECT body FROM __functions WHERE name = @p0", name);
-            return body == null ? null : Scalar(body);
+            var f = Rows("SELECT body, params FROM __functions WHERE name = @p0", name); if (f.Count == 0) return null;
+            using var c = C.CreateCommand(); c.CommandText = (string)f[0][0]; var ps = ((string)f[0][1] ?? "").Split(',', StringSplitOptions.RemoveEmptyEntries);
+            for (int i = 0; i < ps.Length; i++) c.Parameters.AddWithValue(ps[i], i < a.Length ? a[i] ?? DBNull.Value : DBNull.Value);
+            var v = c.ExecuteScalar(); return v is DBNull ? null : v;
         });
     }
 
@@ -244,6 +253,7 @@ CREATE TEMP VIEW sys_objects AS SELECT m.name AS name, m.rowid AS object_id, CAS
  UNION ALL SELECT name, 1000000 + rowid, 'FN', 'SQL_SCALAR_FUNCTION', 1, 0, 0 FROM main.__functions;
 CREATE TEMP VIEW sys_tables AS SELECT name, object_id, type, type_desc, schema_id FROM sys_objects WHERE type = 'U';
 CREATE TEMP VIEW sys_views AS SELECT name, object_id, type, type_desc, schema_id FROM sys_objects WHERE type = 'V';
+CREATE TEMP VIEW sys_extended_properties AS SELECT 1 AS class, 0 AS major_id, 0 AS minor_id, 'MS_Description' AS name, NULL AS value WHERE 0;
 CREATE TEMP VIEW sys_triggers AS SELECT m.name AS name, m.rowid AS object_id, (SELECT t.rowid FROM main.sqlite_master t WHERE t.name = m.tbl_name AND t.type = 'table') AS parent_id, 0 AS is_disabled FROM main.sqlite_master m WHERE m.type = 'trigger';
 CREATE TEMP VIEW sys_schemas AS SELECT 'dbo' AS name, 1 AS schema_id;
 CREATE TEMP VIEW sys_columns AS SELECT p.name AS name, m.rowid AS object_id, p.cid + 1 AS column_id, CASE WHEN p.""notnull"" = 1 OR i.col IS NOT NULL THEN 0 ELSE 1 END AS is_nullable,
@@ -273,6 +283,8 @@ CREATE TEMP VIEW sys_database_principals AS
  UNION ALL SELECT 'dbo', 1, 'S', 'SQL_USER', 0, 'dbo'
  UNION ALL SELECT name, 1000 + rowid, 'S', 'SQL_USER', 0, 'dbo' FROM main.__users;
 CREATE TEMP VIEW sys_database_role_members AS SELECT r.principal_id AS role_principal_id, u.principal_id AS member_principal_id FROM main.__members mm JOIN sys_database_principals r ON r.name = mm.role JOIN sys_database_principals u ON u.name = mm.member;
+CREATE TEMP VIEW sys_database_permissions AS SELECT 1 AS class, 'OBJECT_OR_COLUMN' AS class_desc, o.object_id AS major_id, 0 AS minor_id, r.principal_id AS grantee_principal_id, 1 AS grantor_principal_id,
+ g.perm AS permission_name, 'G' AS state, 'GRANT' AS state_desc FROM main.__perms g JOIN sys_objects o ON g.obj = o.name JOIN sys_database_principals r ON g.role = r.name;
 CREATE TEMP VIEW sys_server_principals AS SELECT name, 1 AS principal_id, 'S' AS type, 'SQL_LOGIN' AS type_desc, 0 AS is_disabled FROM main.__users;
 ";
 }

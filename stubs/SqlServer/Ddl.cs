@@ -150,7 +150,8 @@ static class Ddl
         var type = Raw(t.GetRange(rs + 1, Sql.FindTop(t, x => x.IsAny("AS", "WITH"), rs) - rs - 1));
         int ret = t.FindIndex(asI, x => x.Is("RETURN")); int end = t.Count; if (t[asI + 1].Is("BEGIN") && t[^1].Is("END")) end--;
         var tr = new Tr(); var body = "SELECT " + tr.Expr(tr.Names(t.GetRange(ret + 1, end - ret - 1)));
-        db.Run("INSERT OR REPLACE INTO __functions VALUES (@p0, @p1, @p2)", name, body, type); db.RegisterUdf(name);
+        var ps = t.GetRange(ni + 1, rs - ni - 1).Where(x => x.K == K.Var).Select(x => x.ToString());
+        db.Run("INSERT OR REPLACE INTO __functions VALUES (@p0, @p1, @p2, @p3)", name, body, type, string.Join(",", ps)); db.RegisterUdf(name);
     }
 
     static void CreateTrigger(Db db, List<Tok> t, int ni)

@@ -14,14 +14,16 @@ static class Server
     static void Main(string[] args)
     {
         int port = 1433;
+        AppDomain.CurrentDomain.UnhandledException += (_, e) => Console.Error.WriteLine(e.ExceptionObject);
         for (int i = 0; i + 1 < args.Length; i++)
         {
             if (args[i] == "--port") port = int.Parse(args[++i]);
             else if (args[i] == "--data") Data = Path.GetFullPath(args[++i]);
             else if (args[i] == "--login")
             {
-                var p = args[++i].Split(':'); Logins[p[0]] = p.Length > 1 ? p[1] : "";
-                if (p.Length > 2 && p[2] == "user") NonAdmins.Add(p[0]);
+                var p = args[++i]; bool user = p.EndsWith(":user") && p.Count(c => c == ':') > 1; if (user) p = p[..^5];
+                int k = p.IndexOf(':'); var name = k < 0 ? p : p[..k]; Logins[name] = k < 0 ? "" : p[(k + 1)..];
+                if (user) NonAdmins.Add(name);
             }
         }
         Data ??= Path.GetFullPath("data");

@@ -110,7 +110,7 @@ class Session
     void Rollback()
     {
         if (tranCount == 0) throw new SqlError(3903, "The ROLLBACK TRANSACTION request has no corresponding BEGIN TRANSACTION.");
-        tranCount = 0; db.Run("ROLLBACK"); w.EnvBin(10, Array.Empty<byte>(), BitConverter.GetBytes(tranId));
+        tranCount = 0; try { db.Run("ROLLBACK"); } catch (SqliteException) { } w.EnvBin(10, Array.Empty<byte>(), BitConverter.GetBytes(tranId));
     }
     void Tm(byte[] d)
     {
@@ -133,6 +133,7 @@ class Session
             SqliteException q => MapError(q.Message),
             _ => (50000, e.Message)
         };
+        if (Debug) Console.Error.WriteLine($"[{Spid}] ERROR {num}: {msg}");
         w.Msg(true, num, 1, 16, msg);
     }
     static (int, string) MapError(string m)
@@ -260,10 +261,12 @@ class Session
     }
 
     // Runs one SQLite statement; sends its rows when it returns a result set.
-    public void Query(string sql, Tr tr, bool results, int curCmd, string intoTable = null)
+    public void Query(string sql, Tr tr, bool results, int curCmd, string intoTable = null, int hidden = -1)
     {
         if (fmtOnly && !sql.TrimStart().StartsWith("SELECT", StringComparison.OrdinalIgnoreCase)) return;
-        using var c = Cmd(sql, tr); using var r = c.ExecuteReader();
+        using var c = Cmd(sql, tr); SqliteDataReader r0;
+        try { r0 = c.ExecuteReader(); } catch (SqliteException e) when (e.Message.Contains("no such function") && db.ReloadUdfs()) { r0 = c.ExecuteReader(); }
+        using var r = r0;
         if (r.FieldCount > 0 && (results || intoTable != null))
         {
             var rows = new List<object[]>();
@@ -276,8 +279,11 @@ class Session
                 rowCount = cnt; return;
             }
             var cols = Describe(r, rows, sql);
-            w.ColMeta(cols, browse);
-            foreach (var row in rows) { w.U8(0xD1); for (int i = 0; i < cols.Count; i++) w.Value(cols[i], row[i]); }
+            if (browse && curCmd == 0xC1 && hidden < 0 && AddKeys(cols, sql, out int n) is string withKeys) { r.Close(); try { Query(withKeys, tr, results, curCmd, null, n); } catch (SqliteException) { Query(sql, tr, results, curCmd, null, 0); } return; }
+            for (int i = 0; i < hidden; i++) cols[^(i + 1)].Hidden = true;
+            var o = new W(); o.ColMeta(cols, browse);
+            foreach (var row in rows) { o.U8(0xD1); for (int i = 0; i < cols.Count; i++) o.Value(cols[i], row[i]); }
+            w.B(o.Bytes());
             w.Done(DoneTok, fmtOnly ? 0x01 : 0x11, 0xC1, rows.Count); rowCount = rows.Count;
             if (curCmd != 0xC1) { r.Close(); if (!noCount) w.Done(DoneTok, 0x11, curCmd, r.RecordsAffected); }
             return;
@@ -287,23 +293,47 @@ class Session
         if (!noCount && curCmd != 0xC1) w.Done(DoneTok, 0x11, curCmd, rowCount);
     }
 
-    // Types of the top-level select items of a query that returned no rows.
-    static List<string> Guess(string sql)
+    // Browse mode: the key columns of the base tables that the select list lacks, appended as hidden columns.
+    string AddKeys(List<Col> cols, string sql, out int n)
     {
-        var t = Sql.Lex(sql); var r = new List<string>(); int s = Sql.FindTop(t, x => x.Is("SELECT")); if (s < 0) return r;
+        n = 0; var t = Sql.Lex(sql); int from = Sql.FindTop(t, x => x.Is("FROM")); var add = new List<Tok>();
+        if (from < 0 || Sql.FindTop(t, x => x.IsAny("UNION", "DISTINCT", "GROUP")) >= 0) return null;
+        bool Eq(string a, string b) => string.Equals(a, b, StringComparison.OrdinalIgnoreCase);
+        foreach (var bt in cols.Where(c => c.BaseTable != null).Select(c => c.BaseTable).Distinct(StringComparer.OrdinalIgnoreCase).ToList())
+        {
+            var keys = db.Columns(bt)?.Where(k => k.Pk > 0 && !cols.Any(c => Eq(c.BaseTable, bt) && Eq(c.BaseCol, k.Name))).ToList();
+            if (keys == null || keys.Count == 0) continue;
+            int i = t.FindIndex(from, x => x.IsName && Eq(x.S, bt)); if (i < 0) return null;
+            string alias = bt; int j = i + 1; if (j < t.Count && t[j].Is("AS")) j++;
+            if (j < t.Count && t[j].IsName && !t[j].IsAny("WHERE", "INNER", "LEFT", "RIGHT", "JOIN", "ON", "ORDER", "CROSS", "FULL", "OUTER", "LIMIT", "HAVING")) alias = t[j].S;
+            foreach (var k in keys) { add.AddRange(new[] { new Tok(K.Comma, ","), new Tok(K.QId, alias), new Tok(K.Dot, "."), new Tok(K.QId, k.Name) }); n++; }
+        }
+        if (n == 0) return null;
+        t.InsertRange(from, add); return Sql.Text(t);
+    }
+
+    // Type hints of the top-level select items: (sure, type); sure hints win over the values.
+    static List<(bool, string, bool)> Guess(string sql)
+    {
+        var t = Sql.Lex(sql); var r = new List<(bool, string, bool)>(); int s = Sql.FindTop(t, x => x.Is("SELECT")); if (s < 0) return r;
         int st = s + 1; if (st < t.Count && t[st].IsAny("DISTINCT", "ALL")) st++;
         int f = Sql.FindTop(t, x => x.IsAny("FROM", "UNION", "WHERE", "ORDER", "GROUP", "LIMIT", "EXCEPT"), st); if (f < 0) f = t.Count;
         foreach (var it in Sql.Split(t.GetRange(st, f - st)))
         {
             var x = it.FirstOrDefault();
-            r.Add(x == null ? "nvarchar" : x.K == K.Num ? (x.S.Contains('.') ? "float" : "int") : x.IsAny("count", "length", "tsql_datepart", "tsql_datediff", "tsql_charindex", "NULL", "sum") ? "int" : "nvarchar");
+            if (x == null || (it[^1].S == "*" && (it.Count == 1 || it[^2].K == K.Dot))) return new();
+            var l = it[^1]; bool alias = it.All(y => y.IsName || y.K == K.Dot) && !l.IsAny("NULL") || it.Count > 1 && l.IsName && !l.IsAny("END", "NULL") && (it[^2].Is("AS") || it[^2].IsName || it[^2].K is K.RP or K.Str or K.Num);
+            if (x.Is("tsql_convert") && it.Count > 2 && it[2].K == K.Str) r.Add((true, it[2].S, alias));
+            else if (x.IsAny("tsql_getdate", "tsql_dateadd")) r.Add((true, "datetime", alias));
+            else if (x.Is("last_insert_rowid")) r.Add((true, "decimal(38,0)", alias));
+            else r.Add((false, x.K == K.Num ? (x.S.Contains('.') ? "float" : "int") : x.IsAny("count", "length", "tsql_datepart", "tsql_datediff", "tsql_charindex", "NULL", "sum") ? "int" : "nvarchar", alias));
         }
         return r;
     }
 
     List<Col> Describe(SqliteDataReader r, List<object[]> rows, string sql)
     {
-        var st = r.GetSchemaTable(); var cols = new List<Col>(); List<string> guess = null;
+        var st = r.GetSchemaTable(); var cols = new List<Col>(); List<(bool, string, bool)> guess = null;
         for (int i = 0; i < r.FieldCount; i++)
         {
             var row = st.Rows[i]; var c = new Col { Name = r.GetName(i) };
@@ -311,18 +341,17 @@ class Session
             var def = bt == null || bc == null ? null : db.Columns(bt)?.FirstOrDefault(x => x.Name.Equals(bc, StringComparison.OrdinalIgnoreCase));
             if (def != null)
             {
-                Fn.WireType(def.Type, c); c.BaseTable = db.Columns(bt) != null && IsView(bt) ? bt : bt; c.BaseCol = def.Name; c.Nullable = !def.NotNull && def.Pk == 0;
+                Fn.WireType(def.Type, c); c.BaseTable = bt; c.BaseCol = def.Name; c.Nullable = !def.NotNull && def.Pk == 0;
                 c.Identity = def.Ident; c.Key = def.Pk > 0; c.Updatable = !def.Ident;
+                if (rows.Any(x => x[i] is null or DBNull)) c.Nullable = true;
             }
             else
             {
                 c.Expr = true; var n = c.Name;
-                if (n.Contains('(') || n.StartsWith("'") || n.StartsWith("\"") || n.StartsWith("@") || (n.Length > 0 && (char.IsDigit(n[0]) || n[0] == '-')) || n.Equals("NULL", StringComparison.OrdinalIgnoreCase) || n.Contains(' ')) c.Name = "";
+                guess ??= Guess(sql); var (sure, hint, alias) = guess.Count == r.FieldCount ? guess[i] : (false, "nvarchar", !(n.Contains('(') || n.StartsWith("'") || n.StartsWith("@")));
+                if (!alias) c.Name = "";
                 var vals = rows.Select(x => x[i]).Where(v => v != null && v is not DBNull).ToList();
-                if (n.StartsWith("last_insert_rowid()")) { c.Type = "decimal"; c.Prec = 38; c.Scale = 0; }
-                else if (n.StartsWith("tsql_getdate(") || n.StartsWith("tsql_dateadd(")) c.Type = "datetime";
-                else if (n.StartsWith("tsql_convert('")) Fn.WireType(n[14..n.IndexOf('\'', 14)], c);
-                else if (vals.Count == 0) { guess ??= Guess(sql); c.Type = i < guess.Count ? guess[i] : "nvarchar"; }
+                if (sure || vals.Count == 0) Fn.WireType(hint, c);
                 else if (vals.All(v => v is long)) c.Type = vals.All(v => (long)v is >= int.MinValue and <= int.MaxValue) ? "int" : "bigint";
                 else if (vals.All(v => v is long or double)) c.Type = "float";
                 else if (vals.All(v => v is byte[])) { c.Type = "varbinary"; c.Len = -1; }
@@ -333,7 +362,6 @@ class Session
         }
         return cols;
     }
-    bool IsView(string t) => db.Scalar("SELECT 1 FROM sqlite_master WHERE type = 'view' AND name = @p0 COLLATE NOCASE", t) != null;
 
     void Dml(List<Tok> t)
     {
@@ -346,7 +374,7 @@ class Session
         if (o > 0)
         {
             int e = Sql.FindTop(t, x => x.IsAny("INTO", "VALUES", "SELECT", "DEFAULT", "FROM", "WHERE"), o + 1); if (e < 0) e = t.Count;
-            ret = t.GetRange(o + 1, e - o - 1).Where((x, i) => true).ToList();
+            ret = t.GetRange(o + 1, e - o - 1);
             for (int i = ret.Count - 2; i >= 0; i--) if (ret[i].IsAny("INSERTED", "DELETED") && ret[i + 1].K == K.Dot) ret.RemoveRange(i, 2);
             int end = e;
             if (e < t.Count && t[e].Is("INTO"))
@@ -369,7 +397,7 @@ class Session
         if (t.Count > 2 && t[1].K == K.Var && t[2].K == K.Op)
         {
             var op = t[2].S; var v = Eval(t.Skip(3).ToList());
-            if (op.Length == 2 && op[0] != '=') { var cur = vars.GetValueOrDefault(t[1].S); var tr = new Tr(); vars["@__a"] = cur; vars["@__b"] = v; v = Scalar(op[0] == '+' ? "SELECT tsql_add(@__a, @__b)" : $"SELECT @__a {op[0]} @__b", new Tr { Vars = { "@__a", "@__b" } }); }
+            if (op.Length == 2 && op[0] != '=') { vars["@zz_a"] = vars.GetValueOrDefault(t[1].S); vars["@zz_b"] = v; v = Scalar(op[0] == '+' ? "SELECT tsql_add(@zz_a, @zz_b)" : $"SELECT @zz_a {op[0]} @zz_b", new Tr { Vars = { "@zz_a", "@zz_b" } }); }
             if (!vars.ContainsKey(t[1].S)) throw new SqlError(137, $"Must declare the scalar variable \"{t[1].S}\".");
             vars[t[1].S] = v; return;
         }
@@ -447,7 +475,7 @@ class Session
                     foreach (var a in args.Skip(1)) if (a.name != null && a.name.StartsWith("@") && !a.name.Equals("@params", StringComparison.OrdinalIgnoreCase)) vars[a.name] = a.val;
                     var decl = args.Count > 1 && (args[1].name == null || args[1].name == "" || args[1].name.Equals("@params", StringComparison.OrdinalIgnoreCase)) ? Conv.ToStr(args[1].val) : null;
                     if (decl != null) foreach (var d in Sql.Split(Sql.Lex(decl))) if (d.Count > 0 && d[0].K == K.Var && !vars.ContainsKey(d[0].S)) vars[d[0].S] = null;
-                    var tv = new Dictionary<string, string>(tableVars); Batch(stmt, true);
+                    Batch(stmt, true);
                     var result = vars; vars = saved; return result;
                 }
             case "sp_addrolemember": AddMember(Conv.ToStr(A(0, "@rolename")), Conv.ToStr(A(1, "@membername")), true); break;
@@ -488,7 +516,8 @@ class Session
                     ord++; if (!a.output || a.name == null) continue;
                     var c = Fn.WireType(a.type ?? "nvarchar(4000)", new Col { Name = a.name });
                     object v = outs != null && outs.TryGetValue(a.name, out var ov) ? ov : a.val;
-                    w.U8(0xAC); w.U16(ord - 1); w.BStr(a.name); w.U8(1); w.I32(0); w.U16(1); w.TypeInfo(c); w.Value(c, v);
+                    var o = new W(); o.U8(0xAC); o.U16(ord - 1); o.BStr(a.name); o.U8(1); o.I32(0); o.U16(1); o.TypeInfo(c);
+                    try { o.Value(c, v); w.B(o.Bytes()); } catch (Exception e) { Error(e); }
                 }
                 w.Done(0xFE, r.More ? 1 : 0, 0xE0, 0);
             }
@@ -519,7 +548,7 @@ class Session
 
     void Backup(List<Tok> t)
     {
-        var name = t[2].S; int disk = t.FindIndex(x => x.Is("DISK")); var path = disk > 0 ? t[disk + 2].S : null;
+        var name = t[2].S; int disk = t.FindIndex(x => x.Is("DISK")); var path = disk < 0 ? null : t[disk + 2].K == K.Var ? Conv.ToStr(vars.GetValueOrDefault(t[disk + 2].S)) : t[disk + 2].S;
         if (path == null || !Server.Exists(name)) throw new SqlError(3201, "Cannot open backup device. Operating system error 2(The system cannot find the file specified.).");
         if (File.Exists(path)) File.Delete(path);
         Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(path)));

@@ -206,7 +206,6 @@ class Tr
 {
     public Func<string, string> TableVar;   // @t -> temp table name or null
     public HashSet<string> Vars = new(StringComparer.OrdinalIgnoreCase);
-    public List<string> Hints = new();
 
     static readonly HashSet<string> Kw = new(StringComparer.OrdinalIgnoreCase) {
         "SELECT","FROM","WHERE","AND","OR","NOT","IN","IS","LIKE","BETWEEN","AS","ON","JOIN","INNER","LEFT","RIGHT","OUTER","FULL","CROSS","ORDER","BY","GROUP",
@@ -287,7 +286,7 @@ class Tr
             {
                 var sb = new StringBuilder(x.ToString());
                 while (i + 2 < b && t[i + 1].K == K.Dot && (t[i + 2].IsName || t[i + 2].S == "*")) { sb.Append('.').Append(t[i + 2].ToString()); i += 2; }
-                ps.Add(new P { S = sb.ToString(), Operand = !x.Is("NULL") || true, T = x }); continue;
+                ps.Add(new P { S = sb.ToString(), Operand = true, T = x }); continue;
             }
             if (x.K == K.Str && (x.S.Equals("true", StringComparison.OrdinalIgnoreCase) || x.S.Equals("false", StringComparison.OrdinalIgnoreCase)) && ps.Count > 0 && ps[^1].Op == null && ps[^1].S is "=" or "<>" or "!=")
             { ps.Add(new P { S = x.S.Equals("true", StringComparison.OrdinalIgnoreCase) ? "1" : "0", Operand = true }); continue; }
@@ -359,7 +358,7 @@ class Tr
             case "charindex": case "right": case "replicate": case "space": case "stuff": case "reverse": case "isnumeric": case "newid": case "object_id": case "db_name":
             case "db_id": case "is_member": case "has_perms_by_name": case "databasepropertyex": case "serverproperty": case "is_srvrolemember": case "user_id": case "schema_name":
             case "object_name": case "datalength": case "floor": case "ceiling": case "power": case "str": case "patindex": case "square": case "sqrt": case "host_name": case "app_name":
-            case "permissions": case "is_rolemember": case "suser_id": case "sign": case "log": case "exp": case "db_owner":
+            case "permissions": case "is_rolemember": case "suser_id": case "sign": case "log": case "exp":
                 return $"tsql_{n}({All()})";
             default:
                 if (n is "count" or "count_big") return $"count({string.Join(", ", args.Select(Expr))})";

@@ -8,7 +8,7 @@ class Col
 {
     public string Name = "", Type = "nvarchar", BaseTable, BaseCol;
     public int Len = 4000; public byte Prec = 38, Scale;
-    public bool Nullable = true, Identity, Key, Updatable, Expr;
+    public bool Nullable = true, Identity, Key, Updatable, Expr, Hidden;
 }
 
 class TdsIO
@@ -77,7 +77,7 @@ class W
             {
                 var c = cols[i]; int tn = c.BaseTable == null ? 0 : tabs.FindIndex(x => x.Equals(c.BaseTable, StringComparison.OrdinalIgnoreCase)) + 1;
                 bool diff = c.BaseCol != null && c.BaseCol != c.Name;
-                t.U8(i + 1); t.U8(tn); t.U8((c.Expr || tn == 0 ? 4 : 0) | (c.Key ? 8 : 0) | (diff ? 0x20 : 0)); if (diff) t.BStr(c.BaseCol);
+                t.U8(i + 1); t.U8(tn); t.U8((c.Expr || tn == 0 ? 4 : 0) | (c.Key ? 8 : 0) | (c.Hidden ? 0x10 : 0) | (diff ? 0x20 : 0)); if (diff) t.BStr(c.BaseCol);
             }
         });
     }

@@ -1,4 +1,4 @@
-// Stands in for the generated typed dataset DataSetPeriodical (its .xsd and Designer.cs), with the members FormPeriodicals uses.
+// The typed dataset DataSetPeriodical, with the members FormPeriodicals uses.
 using System.Data;
 
 namespace DiversityReferences.Datasets

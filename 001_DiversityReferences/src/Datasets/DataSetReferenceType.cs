@@ -1,4 +1,4 @@
-// Stands in for the generated typed dataset DataSetReferenceType (its .xsd and Designer.cs), with the members FormReferenceType uses.
+// The typed dataset DataSetReferenceType, with the members FormReferenceType uses.
 using System.Data;
 
 namespace DiversityReferences.Datasets

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 using DiversityWorkbench.Import;
 using DiversityWorkbench.Forms;
@@ -12,6 +13,7 @@ namespace DiversityReferences.Forms
         private bool _DatabaseVersionMismatch;
         private int? _UserID;
         private DiversityWorkbench.ServerConnection _ServerConnection;
+        private string _DatabaseVersion = "";
 
         public FormDiversityReferences()
         {
@@ -698,6 +700,27 @@ namespace DiversityReferences.Forms
             this.TableEditing(Tablename, whereClause, ((ToolStripMenuItem)sender).Image);
         }
 
+        private void periodicalsToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            FormPeriodicals f = new FormPeriodicals(this.PermissionReadOnly);
+            f.ShowDialog();
+            // The titles the user chose to see when closing the form become a predefined query.
+            if (f.SelectedRefIDs != null && f.SelectedRefIDs.Count > 0)
+            {
+                string whereClause = " WHERE RefID IN (" + string.Join(", ", f.SelectedRefIDs) + ")";
+                this.userControlQueryList.clearQueryList();
+                this.userControlQueryList.IsPredefinedQuery = true;
+                this.userControlQueryList.WhereClause = whereClause;
+                this.userControlQueryList.setQueryConditions(f.SelectionText, "ReferenceTitle", whereClause, f.SelectionText);
+            }
+        }
+
+        private void referenceTypesToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            FormReferenceType f = new FormReferenceType(this.PermissionReadOnly);
+            f.ShowDialog();
+        }
+
         private void keywordTypeToolStripMenuItem_Click(object sender, EventArgs e)
         {
             string Tablename = "ReferenceDescriptorElement";
@@ -808,6 +831,62 @@ namespace DiversityReferences.Forms
                 this.archiveToolStripMenuItem.Visible = false;
             }
         }
+
+        #region Export
+        private void exportToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            this.updateReference(false);
+            if (this.userControlQueryList.ListOfIDs.Count == 0)
+            {
+                MessageBox.Show("Please list the references to export", "Export");
+                return;
+            }
+            FormExport f = new FormExport(this.userControlQueryList.ListOfIDs);
+            DiversityWorkbench.Forms.FormFunctions.SetHelp(this.helpProviderDiversityReferences, f, "Export");
+            f.ShowDialog();
+        }
+
+        private void exportCsvToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            FolderBrowserDialog fbd = new FolderBrowserDialog { Description = "Folder for the CSV files of the tables", SelectedPath = DiversityWorkbench.WorkbenchResources.WorkbenchDirectory.WorkbenchDirectoryModule() };
+            if (fbd.ShowDialog() != DialogResult.OK)
+                return;
+            this.Cursor = Cursors.WaitCursor;
+            try
+            {
+                MessageBox.Show(this.exportCsv(fbd.SelectedPath) + " tables exported to\r\n" + fbd.SelectedPath, "Export CSV");
+            }
+            catch (Exception ex)
+            {
+                DiversityWorkbench.ExceptionHandling.WriteToErrorLogFile(ex);
+                MessageBox.Show(ex.Message);
+            }
+            this.Cursor = Cursors.Default;
+        }
+
+        /// <summary>
+        /// Writes the data of every table of the database as <table>.csv (header line, comma separated) into the folder; returns the number of tables.
+        /// </summary>
+        private int exportCsv(string folder)
+        {
+            System.Data.DataTable tables = new System.Data.DataTable();
+            DiversityWorkbench.Forms.FormFunctions.SqlFillTable("SELECT name FROM sys.tables ORDER BY name", ref tables, DiversityWorkbench.Settings.ConnectionString);
+            foreach (System.Data.DataRow t in tables.Rows)
+            {
+                System.Data.DataTable dt = new System.Data.DataTable();
+                using (var da = new System.Data.SqlClient.SqlDataAdapter("SELECT * FROM [" + t[0].ToString().Replace("]", "]]") + "]", DiversityWorkbench.Settings.ConnectionString))
+                    da.Fill(dt);
+                Func<object, string> csv = v => { string s = v.ToString(); return s.IndexOfAny(new[] { ',', '"', '\r', '\n' }) < 0 ? s : "\"" + s.Replace("\"", "\"\"") + "\""; };
+                using (var sw = new System.IO.StreamWriter(System.IO.Path.Combine(folder, t[0] + ".csv"), false, System.Text.Encoding.UTF8))
+                {
+                    sw.WriteLine(string.Join(",", dt.Columns.Cast<System.Data.DataColumn>().Select(c => csv(c.ColumnName))));
+                    foreach (System.Data.DataRow r in dt.Rows)
+                        sw.WriteLine(string.Join(",", r.ItemArray.Select(v => v is DateTime d ? d.ToString("yyyy-MM-dd HH:mm:ss") : csv(v))));
+                }
+            }
+            return tables.Rows.Count;
+        }
+        #endregion
 
         #region Backup
         private void backupDatabaseToolStripMenuItem_Click(object sender, EventArgs e)
@@ -962,13 +1041,17 @@ namespace DiversityReferences.Forms
             this._PermissionReadOnly = null;
             this._UserID = null;
             this.dataSetReference.Clear();
+            this.splitContainerData.Visible = false;
             if (this.ServerConnection.ConnectionIsValid)
             {
                 this.Text = " DiversityReferences - " + DiversityWorkbench.Settings.DatabaseServer + " - " + DiversityWorkbench.Settings.DatabaseName;
-                string dbVersion = DiversityWorkbench.Database.DatabaseVersion(DiversityWorkbench.Settings.ConnectionString);
-                this.DatabaseVersionMismatch = dbVersion != Properties.Settings.Default.DatabaseVersion;
+                this._DatabaseVersion = DiversityWorkbench.Database.DatabaseVersion(DiversityWorkbench.Settings.ConnectionString);
+                this.DatabaseVersionMismatch = this._DatabaseVersion != Properties.Settings.Default.DatabaseVersion;
+                if (!FormFunctions.getObjectPermissions("ReferenceTitle", "UPDATE"))
+                    this.PermissionReadOnly = true;
                 this.userControlQueryList.setConnection(DiversityWorkbench.Settings.ConnectionString, "ReferenceTitle");
                 this.userControlQueryList.setQueryConditions(this.Reference.QueryConditions(), FormDiversityReferencesSettings.Default.QueryConditionVisibility);
+                this.initReference();
             }
             else
             {
@@ -987,14 +1070,6 @@ namespace DiversityReferences.Forms
             DiversityWorkbench.Settings.Save();
         }
 
-        /// <summary>
-        /// Ends the edits of the shown reference before another action.
-        /// </summary>
-        private void updateReference(bool ask)
-        {
-            this.Validate();
-            this.referenceTitleBindingSource.EndEdit();
-        }
 
         private void initAdminMenu()
         {
@@ -1006,6 +1081,9 @@ namespace DiversityReferences.Forms
             this.keepErrorLogToolStripMenuItem.Checked = DiversityWorkbench.Settings.KeepErrorLog;
             this.clearErrorLogAtProgramStartToolStripMenuItem.Checked = DiversityWorkbench.Settings.ClearErrorLogAtStart;
             this.updateToolStripMenuItem.Visible = this.DatabaseVersionMismatch;
+            bool databaseOlder = string.CompareOrdinal(this._DatabaseVersion, Properties.Settings.Default.DatabaseVersion) < 0;
+            this.updateDatabaseToolStripMenuItem.Visible = databaseOlder;
+            this.updateClientToolStripMenuItem.Visible = !databaseOlder;
         }
 
         /// <summary>
@@ -1021,7 +1099,8 @@ namespace DiversityReferences.Forms
 
         private void FormDiversityReferences_Shown(object sender, EventArgs e)
         {
-            if (!this.ServerConnection.ConnectionIsValid && DiversityWorkbench.Settings.IsTrustedConnection && DiversityWorkbench.Settings.DatabaseName.Length > 0)
+            // The database of the last session is opened again where its login still works.
+            if (DiversityWorkbench.Settings.DatabaseName.Length > 0 && this.ServerConnection.ConnectionIsValid)
                 this.setDatabase();
         }
 
@@ -1050,6 +1129,449 @@ namespace DiversityReferences.Forms
 
         #endregion
 
+        #region Reference
+
+        private readonly Dictionary<string, System.Data.SqlClient.SqlDataAdapter> _Adapters = new Dictionary<string, System.Data.SqlClient.SqlDataAdapter>();
+        private bool _QueryEventsSet;
+
+        /// <summary>
+        /// The tables of a reference in the order they are saved: the title first, its parts after it.
+        /// </summary>
+        private static readonly string[] ReferenceTables = { "ReferenceTitle", "ReferenceRelator", "ReferenceDescriptor", "ReferencePrivateDescriptor",
+            "ReferenceNote", "ReferencePrivateNote", "ReferenceAvailability" };
+
+        /// <summary>
+        /// The RefID of the shown reference, -1 where none is shown.
+        /// </summary>
+        private int RefID => this.dataSetReference.ReferenceTitle.Rows.Count > 0 && this.dataSetReference.ReferenceTitle.Rows[0].RowState != System.Data.DataRowState.Deleted
+            ? (int)this.dataSetReference.ReferenceTitle.Rows[0]["RefID"] : -1;
+
+        /// <summary>
+        /// Loads the lookup tables of the connected database and connects the query list's events once.
+        /// </summary>
+        private void initReference()
+        {
+            this._Adapters.Clear();
+            this.fillTable(this.dataSetReference.Ref_Type_Enum, "SELECT * FROM Ref_Type_Enum ORDER BY Label");
+            this.fillTable(this.dataSetReference.WorkbenchISO_Language_Enum, "SELECT * FROM WorkbenchISO_Language_Enum ORDER BY DisplayOrder, Description");
+            this.fillTable(this.dataSetReference.Ref_RelatorRole_Enum, "SELECT * FROM Ref_RelatorRole_Enum ORDER BY DisplayOrder");
+            this.fillTable(this.dataSetReference.ReferenceDescriptorElement, "SELECT * FROM ReferenceDescriptorElement ORDER BY DisplayOrder");
+            this.fillTable(this.dataSetReference.ReferencePrivateDescriptorElement, "SELECT * FROM ReferencePrivateDescriptorElement WHERE UserID = dbo.UserID() ORDER BY DisplayOrder");
+            this.fillTable(this.dataSetReference.Ref_AvailabilityReprintStatus_Enum, "SELECT * FROM Ref_AvailabilityReprintStatus_Enum ORDER BY DisplayOrder");
+            if (!this._QueryEventsSet)
+            {
+                this._QueryEventsSet = true;
+                this.userControlQueryList.listBoxQueryResult.SelectedIndexChanged += new EventHandler(this.listBoxQueryResult_SelectedIndexChanged);
+                this.userControlQueryList.toolStripButtonSave.Click += (s, e) => this.updateReference(false);
+                this.userControlQueryList.toolStripButtonNew.Click += (s, e) => this.newReference();
+                this.userControlQueryList.toolStripButtonUndo.Click += (s, e) => this.undoReference();
+                this.userControlQueryList.toolStripButtonDelete.Click += (s, e) => this.deleteReference();
+            }
+            this.setReadOnlyState();
+        }
+
+        private void fillTable(System.Data.DataTable table, string SQL, params System.Data.SqlClient.SqlParameter[] parameters)
+        {
+            table.Clear();
+            System.Data.SqlClient.SqlDataAdapter a = new System.Data.SqlClient.SqlDataAdapter(SQL, DiversityWorkbench.Settings.ConnectionString);
+            a.SelectCommand.Parameters.AddRange(parameters);
+            a.Fill(table);
+        }
+
+        private void listBoxQueryResult_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            int ID;
+            if (this.userControlQueryList.listBoxQueryResult.SelectedValue == null
+                || !int.TryParse(this.userControlQueryList.listBoxQueryResult.SelectedValue.ToString(), out ID) || ID == this.RefID)
+                return;
+            this.updateReference(false);
+            this.fillReference(ID);
+        }
+
+        /// <summary>
+        /// Loads a reference with its authors, keywords, markers, abstracts, notes, availability and projects.
+        /// </summary>
+        private void fillReference(int ID)
+        {
+            try
+            {
+                foreach (string table in ReferenceTables)
+                {
+                    System.Data.DataTable t = this.dataSetReference.Tables[table];
+                    string where = " WHERE RefID = @RefID" + (table.StartsWith("ReferencePrivate") ? " AND UserID = dbo.UserID()" : "");
+                    System.Data.SqlClient.SqlDataAdapter a = new System.Data.SqlClient.SqlDataAdapter("SELECT * FROM " + table + where, DiversityWorkbench.Settings.ConnectionString);
+                    a.SelectCommand.Parameters.AddWithValue("@RefID", ID);
+                    System.Data.SqlClient.SqlCommandBuilder b = new System.Data.SqlClient.SqlCommandBuilder(a);
+                    a.InsertCommand = b.GetInsertCommand();
+                    a.UpdateCommand = b.GetUpdateCommand();
+                    a.DeleteCommand = b.GetDeleteCommand();
+                    t.Clear();
+                    a.Fill(t);
+                    this._Adapters[table] = a;
+                }
+                this.fillTable(this.dataSetReference.ProjectList, "SELECT P.Project, P.ProjectID FROM ProjectList P INNER JOIN ReferenceProject R ON R.ProjectID = P.ProjectID WHERE R.RefID = @RefID ORDER BY P.Project",
+                    new System.Data.SqlClient.SqlParameter("@RefID", ID));
+                this.fillTable(this.dataSetReference.ProjectListNoAccess, "SELECT P.Project, P.ProjectID FROM ProjectProxy P INNER JOIN ReferenceProject R ON R.ProjectID = P.ProjectID WHERE R.RefID = @RefID AND P.ProjectID NOT IN (SELECT ProjectID FROM ProjectList) ORDER BY P.Project",
+                    new System.Data.SqlClient.SqlParameter("@RefID", ID));
+                if (this.dataSetReference.ReferencePrivateNote.Rows.Count == 0 && this.dataSetReference.ReferenceTitle.Rows.Count > 0)
+                {
+                    DataSetReference.ReferencePrivateNoteRow n = this.dataSetReference.ReferencePrivateNote.NewReferencePrivateNoteRow();
+                    n.RefID = ID;
+                    n.UserID = this.UserID;
+                    this.dataSetReference.ReferencePrivateNote.Rows.Add(n);
+                }
+                this.fillLinks();
+            }
+            catch (Exception ex)
+            {
+                DiversityWorkbench.ExceptionHandling.WriteToErrorLogFile(ex);
+            }
+            this.groupBoxReference.Text = "Reference " + (this.RefID > -1 ? this.RefID.ToString() : "");
+            this.splitContainerData.Visible = this.RefID > -1;
+        }
+
+        /// <summary>
+        /// Saves the changes of the shown reference and keeps its description for the query list.
+        /// </summary>
+        private void updateReference(bool ask)
+        {
+            if (this.RefID < 0 || this._Adapters.Count == 0)
+                return;
+            this.Validate();
+            foreach (BindingSource bs in new[] { this.referenceTitleBindingSource, this.referenceRelatorBindingSource, this.referenceDescriptorBindingSource,
+                this.referencePrivateDescriptorBindingSource, this.referenceNoteBindingSource, this.referencePrivateNoteBindingSource, this.referenceAvailabilityBindingSource })
+                bs.EndEdit();
+            foreach (System.Data.DataRow r in this.dataSetReference.ReferencePrivateNote.Select("Content IS NULL OR Content = ''", "", System.Data.DataViewRowState.Added))
+                r.Delete();
+            if (!this.dataSetReference.HasChanges() || this.PermissionReadOnly)
+                return;
+            if (ask && MessageBox.Show("Save the changes of the reference?", "Save", MessageBoxButtons.YesNo) != DialogResult.Yes)
+                return;
+            try
+            {
+                DataSetReference.ReferenceTitleRow t = (DataSetReference.ReferenceTitleRow)this.dataSetReference.ReferenceTitle.Rows[0];
+                t.RefDescription_Cache = this.ReferenceDescription(t);
+                foreach (string table in ReferenceTables)
+                    this._Adapters[table].Update(this.dataSetReference.Tables[table]);
+                this.userControlQueryList.AddListItem(t.RefID, t.IsNull("Title") ? t.RefDescription_Cache : t.Title);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "Save failed", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                DiversityWorkbench.ExceptionHandling.WriteToErrorLogFile(ex);
+            }
+        }
+
+        /// <summary>
+        /// Authors, year and title, e.g. "Doe, J.; Roe, R. (2001): A title".
+        /// </summary>
+        private string ReferenceDescription(DataSetReference.ReferenceTitleRow t)
+        {
+            List<string> authors = new List<string>();
+            foreach (System.Data.DataRow r in this.dataSetReference.ReferenceRelator.Select("", "Sequence"))
+                authors.Add(r["Name"].ToString());
+            string d = string.Join("; ", authors);
+            if (!t.IsNull("DateYear"))
+                d += (d.Length > 0 ? " " : "") + "(" + t.DateYear + ")";
+            return (d.Length > 0 ? d + ": " : "") + (t.IsNull("Title") ? "" : t.Title);
+        }
+
+        private void newReference()
+        {
+            this.updateReference(false);
+            string error = "";
+            string type = DiversityWorkbench.Forms.FormFunctions.SqlExecuteScalar("SELECT TOP 1 RefType FROM Ref_Type_Enum ORDER BY RefType", ref error);
+            using (System.Data.SqlClient.SqlConnection c = new System.Data.SqlClient.SqlConnection(DiversityWorkbench.Settings.ConnectionString))
+            using (System.Data.SqlClient.SqlCommand cmd = new System.Data.SqlClient.SqlCommand(
+                "INSERT INTO ReferenceTitle (RefType, Title, RefDescription_Cache) VALUES (@RefType, @Title, @Title); SELECT SCOPE_IDENTITY()", c))
+            {
+                cmd.Parameters.AddWithValue("@RefType", type);
+                cmd.Parameters.AddWithValue("@Title", "New reference");
+                c.Open();
+                int ID = Convert.ToInt32(cmd.ExecuteScalar());
+                this.userControlQueryList.AddListItem(ID, "New reference");
+                this.fillReference(ID);
+            }
+        }
+
+        private void undoReference()
+        {
+            if (this.RefID < 0)
+                return;
+            this.dataSetReference.RejectChanges();
+            this.fillReference(this.RefID);
+        }
+
+        private void deleteReference()
+        {
+            int ID = this.RefID;
+            if (ID < 0 || MessageBox.Show("Do you want to delete the reference " + ID + "?", "Delete", MessageBoxButtons.YesNo) != DialogResult.Yes)
+                return;
+            string error = "";
+            using (System.Data.SqlClient.SqlConnection c = new System.Data.SqlClient.SqlConnection(DiversityWorkbench.Settings.ConnectionString))
+            using (System.Data.SqlClient.SqlCommand cmd = new System.Data.SqlClient.SqlCommand("DELETE FROM ReferenceTitle WHERE RefID = @RefID", c))
+            {
+                cmd.Parameters.AddWithValue("@RefID", ID);
+                try
+                {
+                    c.Open();
+                    cmd.ExecuteNonQuery();
+                }
+                catch (Exception ex)
+                {
+                    error = ex.Message;
+                }
+            }
+            if (error.Length > 0)
+            {
+                MessageBox.Show(error, "Delete failed", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+            this.dataSetReference.AcceptChanges();
+            foreach (string table in ReferenceTables)
+                this.dataSetReference.Tables[table].Clear();
+            this.userControlQueryList.RemoveListItem(ID);
+            this.splitContainerData.Visible = false;
+        }
+
+        /// <summary>
+        /// A new row of a part of the reference, keyed to the shown reference.
+        /// </summary>
+        private void addPart(BindingSource source, Action<System.Data.DataRow> init)
+        {
+            if (this.RefID < 0 || this.PermissionReadOnly)
+                return;
+            System.Data.DataTable t = this.dataSetReference.Tables[source.DataMember];
+            System.Data.DataRow r = t.NewRow();
+            r["RefID"] = this.RefID;
+            init(r);
+            try
+            {
+                t.Rows.Add(r);
+                source.MoveLast();
+            }
+            catch (System.Data.ConstraintException ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
+        }
+
+        private void removePart(BindingSource source)
+        {
+            if (source.Current != null && !this.PermissionReadOnly)
+                source.RemoveCurrent();
+        }
+
+        private object FirstValue(System.Data.DataTable table, string column) => table.Rows.Count > 0 ? table.Rows[0][column] : DBNull.Value;
+
+        private void toolStripButtonRelatorAdd_Click(object sender, EventArgs e) => this.addPart(this.referenceRelatorBindingSource, r =>
+        {
+            r["Role"] = "aut";
+            r["Sequence"] = this.dataSetReference.ReferenceRelator.Rows.Count + 1;
+            r["Name"] = "New author";
+        });
+
+        private void toolStripButtonRelatorRemove_Click(object sender, EventArgs e) => this.removePart(this.referenceRelatorBindingSource);
+
+        private void toolStripButtonKeywordsAdd_Click(object sender, EventArgs e) => this.addPart(this.referenceDescriptorBindingSource, r =>
+        {
+            r["ElementID"] = this.FirstValue(this.dataSetReference.ReferenceDescriptorElement, "ElementID");
+            r["Content"] = "New keyword " + (this.dataSetReference.ReferenceDescriptor.Rows.Count + 1);
+        });
+
+        private void toolStripButtonKeywordsRemove_Click(object sender, EventArgs e) => this.removePart(this.referenceDescriptorBindingSource);
+
+        private void toolStripButtonPrivateDescriptorAdd_Click(object sender, EventArgs e) => this.addPart(this.referencePrivateDescriptorBindingSource, r =>
+        {
+            r["UserID"] = this.UserID;
+            r["ElementID"] = this.FirstValue(this.dataSetReference.ReferencePrivateDescriptorElement, "ElementID");
+            r["Content"] = "New marker " + (this.dataSetReference.ReferencePrivateDescriptor.Rows.Count + 1);
+        });
+
+        private void toolStripButtonPrivateDescriptorRemove_Click(object sender, EventArgs e) => this.removePart(this.referencePrivateDescriptorBindingSource);
+
+        private void toolStripButtonNoteAdd_Click(object sender, EventArgs e)
+        {
+            foreach (System.Data.DataRow l in this.dataSetReference.WorkbenchISO_Language_Enum.Rows)
+                if (this.dataSetReference.ReferenceNote.Select("Language = '" + l["Code"].ToString().Replace("'", "''") + "'").Length == 0)
+                {
+                    this.addPart(this.referenceNoteBindingSource, r => r["Language"] = l["Code"]);
+                    return;
+                }
+        }
+
+        private void toolStripButtonNoteRemove_Click(object sender, EventArgs e) => this.removePart(this.referenceNoteBindingSource);
+
+        private void toolStripButtonAvailabilityAdd_Click(object sender, EventArgs e) => this.addPart(this.referenceAvailabilityBindingSource, r =>
+        {
+            r["Availability"] = "New location " + (this.dataSetReference.ReferenceAvailability.Rows.Count + 1);
+            r["ReprintStatus"] = this.FirstValue(this.dataSetReference.Ref_AvailabilityReprintStatus_Enum, "ReprintStatus");
+        });
+
+        private void toolStripButtonAvailabilityRemove_Click(object sender, EventArgs e) => this.removePart(this.referenceAvailabilityBindingSource);
+
+        private void toolStripButtonProjectsAdd_Click(object sender, EventArgs e)
+        {
+            if (this.RefID < 0 || this.PermissionReadOnly)
+                return;
+            System.Data.DataTable dt = new System.Data.DataTable();
+            this.fillTable(dt, "SELECT Project, ProjectID FROM ProjectList WHERE ProjectID NOT IN (SELECT ProjectID FROM ReferenceProject WHERE RefID = @RefID) ORDER BY Project",
+                new System.Data.SqlClient.SqlParameter("@RefID", this.RefID));
+            DiversityWorkbench.Forms.FormGetStringFromList f = new DiversityWorkbench.Forms.FormGetStringFromList(dt, "Project", "ProjectID", "Project", "Please select a project");
+            if (f.ShowDialog() == DialogResult.OK && f.SelectedValue != null)
+                this.changeProject("INSERT INTO ReferenceProject (RefID, ProjectID) VALUES (@RefID, @ProjectID)", f.SelectedValue);
+        }
+
+        private void toolStripButtonProjectsRemove_Click(object sender, EventArgs e)
+        {
+            if (this.listBoxProjects.SelectedItem != null && !this.PermissionReadOnly)
+                this.changeProject("DELETE FROM ReferenceProject WHERE RefID = @RefID AND ProjectID = @ProjectID", ((System.Data.DataRowView)this.listBoxProjects.SelectedItem)["ProjectID"]);
+        }
+
+        private void changeProject(string SQL, object projectID)
+        {
+            using (System.Data.SqlClient.SqlConnection c = new System.Data.SqlClient.SqlConnection(DiversityWorkbench.Settings.ConnectionString))
+            using (System.Data.SqlClient.SqlCommand cmd = new System.Data.SqlClient.SqlCommand(SQL, c))
+            {
+                cmd.Parameters.AddWithValue("@RefID", this.RefID);
+                cmd.Parameters.AddWithValue("@ProjectID", projectID);
+                c.Open();
+                cmd.ExecuteNonQuery();
+            }
+            this.updateReference(false);
+            this.fillReference(this.RefID);
+        }
+
+        #region Links, hierarchy and back links
+
+        private static readonly char[] LinkSeparators = { '\r', '\n', ' ', ';' };
+
+        /// <summary>
+        /// Lists the links of the link columns, the references this one is part of and its parts, and the references it replaces.
+        /// </summary>
+        private void fillLinks()
+        {
+            System.Data.DataRow t = this.RefID < 0 ? null : this.dataSetReference.ReferenceTitle.Rows[0];
+            foreach (ListBox lb in new[] { this.listBoxImages, this.listBoxWeblinks, this.listBoxPDF, this.listBoxFullText, this.listBoxRelatedLinks })
+            {
+                lb.Items.Clear();
+                if (t != null)
+                    lb.Items.AddRange(t[lb.Tag.ToString()].ToString().Split(LinkSeparators, StringSplitOptions.RemoveEmptyEntries));
+            }
+            this.listBoxHierarchySource.Items.Clear();
+            this.listBoxHierarchyParts.Items.Clear();
+            this.listBoxBackLinks.Items.Clear();
+            if (t == null)
+                return;
+            object source = t["SourceRefID"];
+            for (int depth = 0; source != DBNull.Value && depth < 20; depth++)
+            {
+                System.Data.DataTable s = this.linkedReferences("RefID = @ID", source);
+                if (s.Rows.Count == 0)
+                    break;
+                this.listBoxHierarchySource.Items.Insert(0, new LinkedReference(s.Rows[0]));
+                source = s.Rows[0]["SourceRefID"];
+            }
+            foreach (System.Data.DataRow r in this.linkedReferences("SourceRefID = @ID", this.RefID).Rows)
+                this.listBoxHierarchyParts.Items.Add(new LinkedReference(r));
+            foreach (System.Data.DataRow r in this.linkedReferences("ReplaceWithRefID = @ID", this.RefID).Rows)
+                this.listBoxBackLinks.Items.Add(new LinkedReference(r));
+        }
+
+        private System.Data.DataTable linkedReferences(string where, object ID)
+        {
+            System.Data.DataTable dt = new System.Data.DataTable();
+            this.fillTable(dt, "SELECT RefID, SourceRefID, CASE WHEN RefDescription_Cache IS NULL THEN Title ELSE RefDescription_Cache END AS Display FROM ReferenceTitle WHERE " + where + " ORDER BY RefID",
+                new System.Data.SqlClient.SqlParameter("@ID", ID));
+            return dt;
+        }
+
+        private class LinkedReference
+        {
+            public readonly int RefID;
+            private readonly string _Display;
+            public LinkedReference(System.Data.DataRow r) { this.RefID = (int)r["RefID"]; this._Display = r["Display"].ToString(); }
+            public override string ToString() => this.RefID + ": " + this._Display;
+        }
+
+        /// <summary>
+        /// A double click on a linked reference shows it.
+        /// </summary>
+        private void listBoxLinkedReference_DoubleClick(object sender, EventArgs e)
+        {
+            LinkedReference l = ((ListBox)sender).SelectedItem as LinkedReference;
+            if (l == null)
+                return;
+            this.updateReference(false);
+            this.userControlQueryList.AddListItem(l.RefID, l.ToString());
+            this.fillReference(l.RefID);
+        }
+
+        private void setLinks(ListBox lb)
+        {
+            List<string> links = new List<string>();
+            foreach (object o in lb.Items)
+                links.Add(o.ToString());
+            this.dataSetReference.ReferenceTitle.Rows[0][lb.Tag.ToString()] = links.Count > 0 ? (object)string.Join("\r\n", links) : DBNull.Value;
+        }
+
+        private void toolStripButtonLinkAdd_Click(object sender, EventArgs e)
+        {
+            ListBox lb = (ListBox)((ToolStripItem)sender).Tag;
+            if (this.RefID < 0 || this.PermissionReadOnly)
+                return;
+            DiversityWorkbench.Forms.FormGetString f = new DiversityWorkbench.Forms.FormGetString("Link", "Please enter the link");
+            if (f.ShowDialog() == DialogResult.OK && f.String.Trim().Length > 0)
+            {
+                lb.Items.Add(f.String.Trim());
+                this.setLinks(lb);
+            }
+        }
+
+        private void toolStripButtonLinkRemove_Click(object sender, EventArgs e)
+        {
+            ListBox lb = (ListBox)((ToolStripItem)sender).Tag;
+            if (lb.SelectedIndex < 0 || this.PermissionReadOnly)
+                return;
+            lb.Items.RemoveAt(lb.SelectedIndex);
+            this.setLinks(lb);
+        }
+
+        private void toolStripButtonLinkOpen_Click(object sender, EventArgs e)
+        {
+            ListBox lb = (ListBox)((ToolStripItem)sender).Tag;
+            if (lb.SelectedItem == null)
+                return;
+            try
+            {
+                System.Diagnostics.Process.Start(lb.SelectedItem.ToString());
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
+        }
+
+        #endregion
+
+        /// <summary>
+        /// The reference panel follows the user's rights and the version check.
+        /// </summary>
+        private void setReadOnlyState()
+        {
+            bool readOnly = this.PermissionReadOnly;
+            foreach (Control c in new Control[] { this.tableLayoutPanelReferenceTitle, this.tableLayoutPanelRelator, this.tableLayoutPanelKeywords,
+                this.tableLayoutPanelPrivateDescriptor, this.tableLayoutPanelNote, this.tableLayoutPanelAvailability, this.textBoxPrivateNote, this.textBoxImages,
+                this.textBoxWeblinks, this.textBoxPDF, this.textBoxFullText, this.textBoxRelatedLinks, this.toolStripRelator, this.toolStripKeywords,
+                this.toolStripPrivateDescriptor, this.toolStripNote, this.toolStripAvailability, this.toolStripProjects, this.toolStripImages,
+                this.toolStripWeblinks, this.toolStripPDF, this.toolStripFullText, this.toolStripRelatedLinks })
+                c.Enabled = !readOnly;
+            this.userControlQueryList.toolStripButtonNew.Visible = this.userControlQueryList.toolStripButtonDelete.Visible = !readOnly;
+            this.userControlQueryList.toolStripButtonSave.Enabled = this.userControlQueryList.toolStripButtonUndo.Enabled = !readOnly;
+        }
+
+        #endregion
+
         #region Error log and update
 
         private void keepErrorLogToolStripMenuItem_Click(object sender, EventArgs e)
@@ -1070,25 +1592,74 @@ namespace DiversityReferences.Forms
             DiversityWorkbench.ExceptionHandling.ClearErrorLog();
         }
 
+        /// <summary>
+        /// Runs the update scripts from the database's version up to the client's (db_owner only).
+        /// </summary>
         private void updateDatabaseToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            throw new NotImplementedException("Command-line modes, update menu, backup, timeout, settings transfer, server activity, error log, about");
+            if (!DiversityWorkbench.Database.DatabaseRoles().Contains("db_owner"))
+            {
+                MessageBox.Show("Only the owner of the database can update it", "Insufficient rights", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
+            if (MessageBox.Show("Update the database " + DiversityWorkbench.Settings.DatabaseName + " from version " + this._DatabaseVersion + " to version "
+                + Properties.Settings.Default.DatabaseVersion + "?", "Update database", MessageBoxButtons.YesNo) != DialogResult.Yes)
+                return;
+            try
+            {
+                bool updated = DiversityWorkbench.Database.SilentDatabaseUpdate(DiversityWorkbench.Settings.DatabaseName, 0, Properties.Settings.Default.DatabaseVersion,
+                    "DiversityReferencesUpdate_", DiversityWorkbench.WorkbenchResources.WorkbenchDirectory.HelpProviderNameSpace(), Properties.Resources.ResourceManager);
+                MessageBox.Show(updated ? "The database has been updated" : "No update script found for version " + this._DatabaseVersion, "Update database");
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "Update failed", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                DiversityWorkbench.ExceptionHandling.WriteToErrorLogFile(ex);
+            }
+            this.setDatabase();
         }
 
         private void updateClientToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            throw new NotImplementedException("Command-line modes, update menu, backup, timeout, settings transfer, server activity, error log, about");
+            MessageBox.Show("The database " + DiversityWorkbench.Settings.DatabaseName + " has version " + this._DatabaseVersion + ".\r\nThis client is made for version "
+                + Properties.Settings.Default.DatabaseVersion + ". Please install a client for database version " + this._DatabaseVersion + ".", "Update client");
         }
 
         #endregion
 
         #region Import wizard steps
 
-        private Dictionary<string, Step> ImportStepsReferenceDescriptorElement => throw new NotImplementedException("Import wizard for keyword types, periodicals and references (DiversityWorkbench.Import)");
+        private Dictionary<string, Step> ImportStepsReferenceDescriptorElement =>
+            new Dictionary<string, Step> { { "ReferenceDescriptorElement", new Step("Keyword type", "ReferenceDescriptorElement") } };
 
-        private Dictionary<string, Step> ImportStepsReferencePeriodical => throw new NotImplementedException("Import wizard for keyword types, periodicals and references (DiversityWorkbench.Import)");
+        private Dictionary<string, Step> ImportStepsReferencePeriodical
+        {
+            get
+            {
+                Step periodical = new Step("Periodical", "ReferencePeriodical");
+                Step project = new Step("Project", "ReferencePeriodicalProject", periodical, "Abbreviation") { Active = true };
+                project.Lookups["ProjectID"] = "SELECT ProjectID, Project FROM ProjectList ORDER BY Project";
+                project.FixedValues["ProjectID"] = FormFunctions.SqlExecuteScalar("SELECT MIN(ProjectID) FROM ProjectList");
+                return new Dictionary<string, Step> { { "ReferencePeriodical", periodical },
+                    { "ReferencePeriodicalSynonym", new Step("Synonym", "ReferencePeriodicalSynonym", periodical, "Abbreviation") }, { "ReferencePeriodicalProject", project } };
+            }
+        }
 
-        private Dictionary<string, Step> ImportStepsReferenceTitle => throw new NotImplementedException("Import wizard for keyword types, periodicals and references (DiversityWorkbench.Import)");
+        private Dictionary<string, Step> ImportStepsReferenceTitle
+        {
+            get
+            {
+                Step title = new Step("Reference", "ReferenceTitle");
+                title.Lookups["RefType"] = "SELECT RefType, Label FROM Ref_Type_Enum ORDER BY Label";
+                Step relator = new Step("Author", "ReferenceRelator", title, "RefID");
+                relator.Lookups["Role"] = "SELECT RelatorRole, Label FROM Ref_RelatorRole_Enum ORDER BY DisplayOrder";
+                relator.FixedValues["Role"] = "aut";
+                relator.FixedValues["Sequence"] = "1";
+                Step descriptor = new Step("Keyword", "ReferenceDescriptor", title, "RefID");
+                descriptor.Lookups["ElementID"] = "SELECT ElementID, ElementLabel FROM ReferenceDescriptorElement ORDER BY DisplayOrder";
+                return new Dictionary<string, Step> { { "ReferenceTitle", title }, { "ReferenceRelator", relator }, { "ReferenceDescriptor", descriptor } };
+            }
+        }
 
         #endregion
     }

@@ -17,6 +17,7 @@ namespace DiversityReferences.Forms
             this._ListOfIDs = ListOfIDs;
 
             this.initFrom();
+            //TMPEXP8 this.Shown += (s, e) => this.setGridSource(); // Mono regenerates the grid columns when the form is shown
         }
         private void initFrom()
         {
@@ -589,7 +590,7 @@ namespace DiversityReferences.Forms
                     sw = new StreamWriter(this.textBoxTextExportSavePath.Text);
                 // RichTextBox text uses bare "\n" line breaks, so they are turned into "\r\n" for
                 // the file.
-                sw.Write(this.richTextBoxTextExport.Text.Replace("\n", "\r\n"));
+                sw.Write(this.richTextBoxTextExport.Text.Replace("\r\n", "\n").Replace("\n", "\r\n"));
                 System.Windows.Forms.MessageBox.Show("Data exported to \r\n" + this.textBoxTextExportSavePath.Text);
                 sw.Close();
                 sw.Dispose();

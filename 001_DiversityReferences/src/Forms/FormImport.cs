@@ -100,9 +100,9 @@ namespace DiversityReferences.Forms
         private int ProjectID()
         {
             int i = 0;
-            // Falls back to 0 when the value does not parse as an integer. With no project
-            // selected, SelectedItem is null and the cast throws instead.
-            int.TryParse(((DataRowView)this.comboBoxProject.SelectedItem)["ProjectID"].ToString(), out i);
+            // Falls back to 0 when nothing is selected or the value does not parse as an integer.
+            if (this.comboBoxProject.SelectedItem != null)
+                int.TryParse(((DataRowView)this.comboBoxProject.SelectedItem)["ProjectID"].ToString(), out i);
             return i;
         }
         /// <summary>
@@ -396,9 +396,13 @@ namespace DiversityReferences.Forms
                 DataTable dt = new System.Data.DataTable();
                 SqlDataAdapter da = new SqlDataAdapter(SQL, DiversityWorkbench.Settings.ConnectionString);
                 da.Fill(dt);
+                // Binding selects the first table; the chosen table is kept and the column list left as it is.
+                Combo.SelectedIndexChanged -= this.setColumnList;
                 Combo.DataSource = dt;
                 Combo.DisplayMember = "name";
                 Combo.ValueMember = "name";
+                Combo.Text = Table;
+                Combo.SelectedIndexChanged += this.setColumnList;
             }
             catch (Exception ex) { ExceptionHandling.WriteToErrorLogFile(ex); }
         }

@@ -554,6 +554,7 @@ namespace DiversityReferences.Forms
                             case DialogResult.Yes:
                                 // Reloading the selection saves the pending edit first and then
                                 // refetches the row under its new abbreviation.
+                                this.textBoxAbbreviation.DataBindings[0].WriteValue(); // under Mono EndEdit does not push it
                                 this.listBoxPeriodical_SelectedIndexChanged(sender, e);
                                 break;
                             case DialogResult.No:
@@ -583,6 +584,7 @@ namespace DiversityReferences.Forms
                     {
                         // No title uses the old abbreviation, so the rename is saved without
                         // asking.
+                        this.textBoxAbbreviation.DataBindings[0].WriteValue();
                         this.listBoxPeriodical_SelectedIndexChanged(sender, e);
                     }
                 }
@@ -1031,9 +1033,9 @@ namespace DiversityReferences.Forms
             {
                 try
                 {
-                    // The ID is looked up by the displayed label, not by the abbreviation. If the
-                    // two differ, no row matches and PeriodicalID stays -1.
-                    string sqlValue = "SELECT PeriodicalID FROM ReferencePeriodical WHERE Abbreviation = '" + SqlEscape(this._PeriodicalLabel) + "' ORDER BY Abbreviation";
+                    // The ID is looked up by the abbreviation (the displayed label may be the full
+                    // name or the name before a rename).
+                    string sqlValue = "SELECT PeriodicalID FROM ReferencePeriodical WHERE Abbreviation = '" + SqlEscape(this._PeriodicalAbbr) + "' ORDER BY Abbreviation";
                     string sResult = FormFunctions.SqlExecuteScalar(sqlValue);
                     // If parsing fails, TryParse sets PeriodicalID to 0, and 0 passes the check
                     // below. An empty result therefore only stops the dialog when the lookup

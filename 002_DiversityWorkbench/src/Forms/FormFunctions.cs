@@ -23,15 +23,62 @@ namespace DiversityWorkbench.Forms
             this._ToolTip = toolTip;
         }
 
+        /// <summary>
+        /// A double click on an editable text box opens its text in a larger editing window.
+        /// </summary>
         public void addEditOnDoubleClickToTextboxes()
         {
-            throw new NotImplementedException("Periodicals (FormPeriodicals) with history and feedback");
+            foreach (TextBox t in TextBoxes(this._Form))
+                t.DoubleClick += (s, e) => this.editText((TextBox)s);
         }
 
+        /// <summary>
+        /// The tool tip of every bound control gives the description of its database column.
+        /// </summary>
         public void setDescriptions()
         {
-            throw new NotImplementedException("Periodicals (FormPeriodicals) with history and feedback");
+            foreach (Control c in Controls(this._Form))
+                foreach (Binding b in c.DataBindings)
+                {
+                    string table = (b.DataSource as BindingSource)?.DataMember ?? "";
+                    string description = Functions.ColumnDescription(table, b.BindingMemberInfo.BindingField);
+                    if (description.Length > 0)
+                        this._ToolTip.SetToolTip(c, description);
+                }
         }
+
+        private void editText(TextBox textBox)
+        {
+            if (textBox.ReadOnly || !textBox.Enabled)
+                return;
+            using (Form f = new Form { Text = textBox.Name.Replace("textBox", ""), ClientSize = new System.Drawing.Size(500, 300), StartPosition = FormStartPosition.CenterParent })
+            {
+                TextBox edit = new TextBox { Multiline = true, Dock = DockStyle.Fill, ScrollBars = ScrollBars.Vertical, Text = textBox.Text, Name = "textBoxEdit" };
+                FlowLayoutPanel buttons = new FlowLayoutPanel { Dock = DockStyle.Bottom, FlowDirection = FlowDirection.RightToLeft, Height = 32 };
+                buttons.Controls.Add(new Button { Text = "OK", DialogResult = DialogResult.OK, Name = "buttonOK" });
+                buttons.Controls.Add(new Button { Text = "Cancel", DialogResult = DialogResult.Cancel, Name = "buttonCancel" });
+                f.Controls.Add(edit);
+                f.Controls.Add(buttons);
+                if (f.ShowDialog(this._Form) == DialogResult.OK && edit.Text != textBox.Text)
+                {
+                    textBox.Text = edit.Text;
+                    foreach (Binding b in textBox.DataBindings)
+                        b.WriteValue();
+                }
+            }
+        }
+
+        private static System.Collections.Generic.IEnumerable<Control> Controls(Control parent)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                yield return c;
+                foreach (Control child in Controls(c))
+                    yield return child;
+            }
+        }
+
+        private static System.Collections.Generic.IEnumerable<TextBox> TextBoxes(Control parent) => System.Linq.Enumerable.OfType<TextBox>(Controls(parent));
 
         /// <summary>
         /// Creates the adapter of a table with its commands from a command builder and fills the table.
@@ -49,9 +96,16 @@ namespace DiversityWorkbench.Forms
         {
             adapter = new SqlDataAdapter(sql, connectionString);
             SqlCommandBuilder builder = new SqlCommandBuilder(adapter);
-            adapter.InsertCommand = builder.GetInsertCommand();
-            adapter.UpdateCommand = builder.GetUpdateCommand();
-            adapter.DeleteCommand = builder.GetDeleteCommand();
+            try
+            {
+                adapter.InsertCommand = builder.GetInsertCommand();
+                adapter.UpdateCommand = builder.GetUpdateCommand();
+                adapter.DeleteCommand = builder.GetDeleteCommand();
+            }
+            catch (InvalidOperationException)
+            {
+                // e.g. a join over several tables: the adapter only reads
+            }
             table.Clear();
             adapter.Fill(table);
         }
@@ -180,9 +234,19 @@ namespace DiversityWorkbench.Forms
 
         #endregion
 
+        /// <summary>
+        /// Lists the sessions on the server (of the current database only where asked).
+        /// </summary>
         public static void ShowServerActiviy(string server, string database, bool onlyCurrentDatabase)
         {
-            throw new NotImplementedException("Command-line modes, update menu, backup, timeout, settings transfer, server activity, error log, about");
+            DataTable dt = new DataTable();
+            string error = "";
+            SqlFillTable("SELECT session_id, login_name, host_name, program_name, status, DB_NAME(database_id) AS database_name FROM sys.dm_exec_sessions"
+                + (onlyCurrentDatabase ? " WHERE database_id = DB_ID()" : ""), ref dt, ref error);
+            if (error.Length > 0)
+                MessageBox.Show(error, "Current activity on server", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            else
+                new FormTableContent("Current activity on server " + (server ?? Settings.DatabaseServer), "The sessions on the server", dt, false).ShowDialog();
         }
 
         /// <summary>

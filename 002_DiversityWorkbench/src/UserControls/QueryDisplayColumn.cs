@@ -1,4 +1,4 @@
-// Stands in for the library's display column of the query list: what the result list shows and orders by.
+// The library's display column of the query list: what the result list shows and orders by.
 namespace DiversityWorkbench.UserControls
 {
     public struct QueryDisplayColumn

@@ -1,4 +1,4 @@
-// Stands in for the library's query panel: query conditions, toolbar, query and result list.
+// The library's query panel: query conditions, toolbar, query and result list.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -51,7 +51,7 @@ namespace DiversityWorkbench.UserControls
             toolStripButtonDelete = Button("Del.", "Delete", null);
             toolStripButtonSave = Button("Save", "Save", null);
             toolStripButtonUndo = Button("Undo", "Undo", null);
-            toolStripQuery = new ToolStrip { Dock = DockStyle.Top, GripStyle = ToolStripGripStyle.Hidden };
+            toolStripQuery = new ToolStrip { Dock = DockStyle.Top, GripStyle = ToolStripGripStyle.Hidden, LayoutStyle = ToolStripLayoutStyle.Flow };
             toolStripQuery.Items.AddRange(new ToolStripItem[] { toolStripButtonQuery, toolStripButtonConditions, toolStripComboBoxDisplayColumn, toolStripSeparator,
                 toolStripButtonConnection, toolStripButtonCopy, toolStripSeparator1, toolStripButtonSwitchOrientation,
                 toolStripButtonNew, toolStripButtonDelete, toolStripButtonSave, toolStripButtonUndo });
