@@ -47,8 +47,8 @@ namespace DiversityReferences.Tests
                 Call(f, "buttonNext_Click");
                 Assert.That(Field<Label>(f, "labelResultRange").Text, Is.EqualTo("4 - 6"));
                 int year = Grid(f, "dataGridView").Columns[Alias(f, "ReferenceTitle", "DateYear")].Index;
-                Call(f, "dataGridViewFilter_CellClick", new DataGridViewCellEventArgs(year, -1));
-                Call(f, "dataGridViewFilter_CellClick", new DataGridViewCellEventArgs(year, -1));
+                Call(f, "dataGridViewFilter_ColumnHeaderMouseClick", new DataGridViewCellMouseEventArgs(year, -1, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
+                Call(f, "dataGridViewFilter_ColumnHeaderMouseClick", new DataGridViewCellMouseEventArgs(year, -1, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
                 Assert.That(Field<Label>(f, "labelResultRange").Text, Is.EqualTo("1 - 3"));
                 Assert.That(Data(f).Rows[0][Alias(f, "ReferenceTitle", "Title")], Is.EqualTo("Sheet title 7"));
             });
@@ -95,7 +95,7 @@ namespace DiversityReferences.Tests
         {
             List<string> seen = Run(f =>
             {
-                Fill(f, "BOOK", "Sheet failed book", "no such role", "Nobody");
+                Fill(f, "BOOK", "Sheet failed book", "xxx", "Nobody");
                 Assert.That(f.SaveData(), Is.False);
                 Assert.That(Field<DataTable>(f, "_Adding").Rows[0][Alias(f, "ReferenceTitle", "Title")], Is.EqualTo("Sheet failed book"));
             });
@@ -109,6 +109,7 @@ namespace DiversityReferences.Tests
             string file = Path.GetTempFileName();
             Run(f =>
             {
+                Grid(f, "dataGridViewFilter").Rows[0].Cells[Alias(f, "ReferenceTitle", "Title")].Value = "Sheet title";
                 Grid(f, "dataGridViewFilter").Rows[0].Cells[Alias(f, "ReferenceTitle", "DateYear")].Value = "2005";
                 Field<NumericUpDown>(f, "numericUpDownMaxResults").Value = 1;
                 f.Requery();

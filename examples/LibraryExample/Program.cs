@@ -41,7 +41,9 @@ namespace LibraryExample
                 ImageColumn = "LinkToImages",
                 MainForm = id => ShowReference(id)
             }).Show(f);
-            p.Controls.Add(sheet);
+            Button docu = new Button { Text = "Documentation of the database", AutoSize = true };
+            docu.Click += (s, e) => new DiversityWorkbench.Forms.FormDocumentation().Show(f);
+            p.Controls.AddRange(new Control[] { sheet, docu });
             f.Controls.Add(p);
             Application.Run(f);
             return 0;

@@ -17,7 +17,7 @@ namespace DiversityReferences.Forms
             this._ListOfIDs = ListOfIDs;
 
             this.initFrom();
-            //TMPEXP8 this.Shown += (s, e) => this.setGridSource(); // Mono regenerates the grid columns when the form is shown
+            this.Shown += (s, e) => this.setGridSource(); // Mono regenerates the grid columns when the form is shown
         }
         private void initFrom()
         {

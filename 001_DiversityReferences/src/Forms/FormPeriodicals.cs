@@ -365,10 +365,10 @@ namespace DiversityReferences.Forms
                             // tables are cleared.
                             return true;  // don't save, but data are valid
                         }
-                    // The periodical table is updated before its synonyms. A renamed abbreviation
-                    // is written before synonyms that refer to it.
-                    this._SqlDateAdapterReferencePeriodical.Update(this.dataSetPeriodical.ReferencePeriodical);
+                    // The synonyms are written first, under the abbreviation they hold; a rename of
+                    // the periodical then reaches them through the cascade of the database.
                     this._SqlDataAdapterReferencePeriodicalSynonym.Update(this.dataSetPeriodical.ReferencePeriodicalSynonym);
+                    this._SqlDateAdapterReferencePeriodical.Update(this.dataSetPeriodical.ReferencePeriodical);
                 }
             }
             catch (Exception ex)

@@ -42,7 +42,7 @@ namespace DiversityWorkbench.Spreadsheet
 
         private readonly Sheet _Sheet;
         private DataTable _Data, _Adding;
-        private int _Offset, _Total, _EditMode = 3;
+        private int _Offset, _Total, _EditMode = 3, _FilterColumn = -1;
         private bool _ReadOnly, _ReadOnlyForced, _FixSource, _ShowLegend = true;
         private string _Context = "Default";
         private Color _MapColor = Color.Red;
@@ -65,7 +65,7 @@ namespace DiversityWorkbench.Spreadsheet
             Styles(this.tableLayoutPanelConnection, "S0 S0 A72 S0 S0 S0 S0 S0 S0 S0 P100 S0 A2 A350 A2 S0 S0 S0 A62", "A2 A28 A17 A17");
             Styles(this.tableLayoutPanelSettings, "S0 A0 S0 S0 S0 S0 S0", "A24 A2 A14");
             Styles(this.tableLayoutPanelGrids, "P100", "A66 P100 A26");
-            Styles(this.tableLayoutPanelFilter, "A60 P100", "A18 A24 A24");
+            Styles(this.tableLayoutPanelFilter, "A60 P100", "A22 A22 A22");
             Styles(this.tableLayoutPanelAdding, "A60 P100", "P100");
             foreach (Control c in this.tableLayoutPanelConnection.Controls.Cast<Control>().Concat(this.tableLayoutPanelSettings.Controls.Cast<Control>())
                 .Concat(this.tableLayoutPanelFilter.Controls.Cast<Control>()).Concat(this.tableLayoutPanelAdding.Controls.Cast<Control>()))
@@ -74,7 +74,8 @@ namespace DiversityWorkbench.Spreadsheet
                 if (c is Button b)
                     b.AutoSizeMode = AutoSizeMode.GrowAndShrink;
             }
-            foreach (Control c in new Control[] { this.tableLayoutPanelFilter, this.tableLayoutPanelAdding, this.dataGridView, this.dataGridViewFilter, this.dataGridViewAdding, this.panelTableMarkerScroll })
+            foreach (Control c in new Control[] { this.tableLayoutPanelFilter, this.tableLayoutPanelAdding, this.dataGridView, this.dataGridViewFilter, this.dataGridViewAdding, this.panelTableMarkerScroll,
+                this.buttonReadOnly, this.buttonTimeout, this.buttonFilter })
                 c.Margin = Padding.Empty;
             this.tableLayoutPanelSettings.Margin = this.groupBoxSettings.Padding = Padding.Empty;
             this.dataGridView.RowHeadersWidth = 60;
@@ -82,6 +83,7 @@ namespace DiversityWorkbench.Spreadsheet
             this.dataGridView.AutoGenerateColumns = this.dataGridViewAdding.AutoGenerateColumns = false;
             this.dataGridViewFilter.ScrollBars = this.dataGridViewAdding.ScrollBars = ScrollBars.None;
             this.dataGridViewFilter.EnableHeadersVisualStyles = false;
+            this.dataGridViewFilter.ColumnHeaderMouseClick += this.dataGridViewFilter_ColumnHeaderMouseClick;
             this.dataGridViewFilter.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
             this.dataGridViewFilter.ColumnHeadersHeight = 22;
             this.pictureBoxImage.SizeMode = PictureBoxSizeMode.Zoom;
@@ -301,12 +303,12 @@ namespace DiversityWorkbench.Spreadsheet
                 int w = t.Columns.Where(c => c.Visible).Sum(c => c.Width);
                 if (w == 0)
                     continue;
-                Label l = new Label { Text = t.Name, BackColor = t.Color, Location = new Point(x, 1), Size = new Size(w, 16), Tag = t, ContextMenuStrip = this.contextMenuStripTableMarker, AutoEllipsis = true };
+                Label l = new Label { Text = t.Name, BackColor = t.Color, Location = new Point(x, 3), Size = new Size(w, 18), Tag = t, ContextMenuStrip = this.contextMenuStripTableMarker, AutoEllipsis = true };
                 this.toolTip.SetToolTip(l, t == this._Sheet.Main ? t.Name + ": the main table" : t.Name + ": joined to " + this._Sheet.MainTable + " (right click to remove)");
                 this.panelTableMarker.Controls.Add(l);
                 x += w;
             }
-            this.panelTableMarker.Size = new Size(Math.Max(x, 1), 18);
+            this.panelTableMarker.Size = new Size(Math.Max(x, 1), 22);
             this.SyncScroll();
         }
 
@@ -438,21 +440,28 @@ namespace DiversityWorkbench.Spreadsheet
 
         private void buttonFilter_Click(object sender, EventArgs e) => this.Requery();
 
+        /// <summary>
+        /// A second click on a filter cell lets you type the filter (as a double click does).
+        /// </summary>
         private void dataGridViewFilter_CellClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (e.ColumnIndex < 0)
+            if (e.RowIndex < 0 || e.ColumnIndex < 0)
                 return;
-            if (e.RowIndex < 0)
-            {
-                SheetColumn c = this.Col(e.ColumnIndex);
-                this._Sheet.OrderDescending = this._Sheet.OrderColumn == c && !this._Sheet.OrderDescending;
-                this._Sheet.OrderColumn = c;
-                this.ShowSortGlyph();
-                this.Requery();
-                return;
-            }
-            this.dataGridViewFilter.ReadOnly = false;
-            this.dataGridViewFilter.BeginEdit(true);
+            if (e.ColumnIndex == this._FilterColumn)
+                this.dataGridViewFilter_CellDoubleClick(sender, e);
+            this._FilterColumn = e.ColumnIndex;
+        }
+
+        /// <summary>
+        /// A click on a column name sorts by the column, a second click sorts descending.
+        /// </summary>
+        private void dataGridViewFilter_ColumnHeaderMouseClick(object sender, DataGridViewCellMouseEventArgs e)
+        {
+            SheetColumn c = this.Col(e.ColumnIndex);
+            this._Sheet.OrderDescending = this._Sheet.OrderColumn == c && !this._Sheet.OrderDescending;
+            this._Sheet.OrderColumn = c;
+            this.ShowSortGlyph();
+            this.Requery();
         }
 
         private void ShowSortGlyph()
@@ -469,32 +478,15 @@ namespace DiversityWorkbench.Spreadsheet
         }
 
         /// <summary>
-        /// Offers the values of the column in the database as filter.
+        /// A double click on a filter cell lets you type the filter.
         /// </summary>
         private void dataGridViewFilter_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
             if (e.RowIndex < 0 || e.ColumnIndex < 0)
                 return;
-            SheetColumn c = this.Col(e.ColumnIndex);
-            this.dataGridViewFilter.CancelEdit();
-            this.dataGridViewFilter.EndEdit();
-            try
-            {
-                DataTable dt = Sheet.Query("SELECT DISTINCT TOP 500 [" + c.Name + "] AS V FROM [" + c.Table.Name + "] WHERE [" + c.Name + "] IS NOT NULL ORDER BY [" + c.Name + "]");
-                DataTable values = new DataTable();
-                values.Columns.Add("V");
-                foreach (DataRow r in dt.Rows)
-                    values.Rows.Add(Convert.ToString(r[0], this._Sheet.Culture));
-                Forms.FormGetStringFromList f = new Forms.FormGetStringFromList(values, "V", "V", "Filter", "Rows where " + c.Name + " equals");
-                if (f.ShowDialog(this) != DialogResult.OK || f.SelectedValue == null)
-                    return;
-                this.dataGridViewFilter.Rows[0].Cells[e.ColumnIndex].Value = "=" + f.SelectedValue;
-                this.Requery();
-            }
-            catch (Exception ex)
-            {
-                this.Failed(ex, "Reading the values failed");
-            }
+            this.dataGridViewFilter.ReadOnly = false;
+            this.dataGridViewFilter.CurrentCell = this.dataGridViewFilter.Rows[0].Cells[e.ColumnIndex];
+            this.dataGridViewFilter.BeginEdit(true);
         }
 
         private void removeToolStripMenuItem_Click(object sender, EventArgs e)
@@ -518,7 +510,7 @@ namespace DiversityWorkbench.Spreadsheet
         {
             if (e.ColumnIndex >= 0)
                 this.toolTip.SetToolTip(this.dataGridViewFilter, this.Describe(this.Col(e.ColumnIndex))
-                    + "\r\nFilter: text = contains the text, =text = equals, % = any characters; double click: choose a value; click the header to sort");
+                    + "\r\nDouble click to enter a filter: text = contains the text, =text = equals, % = any characters; click the column name to sort");
         }
 
         private string Describe(SheetColumn c) => c.Table.Name + "." + c.Name + " (" + c.Type.Name + (c.Key ? ", key" : "") + (c.Identity ? ", set by the database" : "")
@@ -770,7 +762,7 @@ namespace DiversityWorkbench.Spreadsheet
             this.toolTip.SetToolTip(this.buttonEditMode, "Edit mode: " + EditModes[this._EditMode] + "; click to change");
         }
 
-        internal void buttonEdit_Click(object sender, EventArgs e)
+        private void buttonEdit_Click(object sender, EventArgs e)
         {
             string with = this.comboBoxReplaceWith.Text, find = this.comboBoxReplace.Text;
             int mode = this._EditMode;

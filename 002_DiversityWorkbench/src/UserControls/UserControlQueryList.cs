@@ -306,7 +306,8 @@ namespace DiversityWorkbench.UserControls
         public void AddListItem(int ID, string display)
         {
             if (_dtResult == null) Bind(NewResultTable());
-            _dtResult.Rows.Add(ID, display ?? "");
+            DataRow present = _dtResult.Rows.Cast<DataRow>().FirstOrDefault(r => Convert.ToInt32(r["ID"]) == ID);
+            if (present == null) _dtResult.Rows.Add(ID, display ?? ""); else present["Display"] = display ?? "";
             _dtResult.AcceptChanges();
             UpdateHeader();
         }
