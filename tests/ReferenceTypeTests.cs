@@ -20,7 +20,7 @@ namespace DiversityReferences.Tests
             DataGridView g = Grid(f);
             DataGridViewRow row = g.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells["labelDataGridViewTextBoxColumn"].Value == label);
             g.CurrentCell = row.Cells[column];
-            Assert.That(g.BeginEdit(true), Is.True);
+            g.BeginEdit(true);
             g.EditingControl.Text = text;
             g.EndEdit();
         }

@@ -29,7 +29,8 @@ namespace DiversityWorkbench.Forms
                 page.Controls.Add(new DataGridView
                 {
                     Dock = DockStyle.Fill, DataSource = t, ReadOnly = true, AllowUserToAddRows = false, AllowUserToDeleteRows = false,
-                    SelectionMode = DataGridViewSelectionMode.FullRowSelect, MultiSelect = false, RowHeadersVisible = false, Name = "dataGridView" + t.TableName
+                    SelectionMode = DataGridViewSelectionMode.FullRowSelect, MultiSelect = false, RowHeadersVisible = false, Name = "dataGridView" + t.TableName,
+                    AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.DisplayedCells
                 });
                 this.tabControl.TabPages.Add(page);
             }
