@@ -20,7 +20,8 @@ namespace DiversityReferences.Tests
             ServerFixture.Connect(ServerFixture.DatabaseName);
             for (int i = 1; i <= 7; i++)
                 Scalar("INSERT INTO ReferenceTitle (RefType, Title, DateYear) VALUES (N'BOOK', @P0, @P1)", "Sheet title " + i, 2000 + i);
-            Scalar("INSERT INTO ReferenceRelator (RefID, Role, Sequence, Name) SELECT RefID, N'aut', 1, N'Sheet author' FROM ReferenceTitle WHERE Title = @P0", "Sheet title 1");
+            foreach (string title in new[] { "Sheet title 1", "Sheet title 6" })
+                Scalar("INSERT INTO ReferenceRelator (RefID, Role, Sequence, Name) SELECT RefID, N'aut', 1, N'Sheet author' FROM ReferenceTitle WHERE Title = @P0", title);
         }
 
         [Test]
@@ -104,6 +105,22 @@ namespace DiversityReferences.Tests
         }
 
         [Test]
+        public void DeletingInAJoinedColumnRemovesOnlyTheJoinedRow()
+        {
+            Run(f =>
+            {
+                Grid(f, "dataGridViewFilter").Rows[0].Cells[Alias(f, "ReferenceTitle", "Title")].Value = "=Sheet title 6";
+                f.Requery();
+                DataGridView grid = Grid(f, "dataGridView");
+                grid.CurrentCell = grid.Rows[0].Cells[Alias(f, "ReferenceRelator", "Name")];
+                Call(f, "toolStripMenuItemRemove_Click");
+                Assert.That(Data(f).Rows[0][Alias(f, "ReferenceRelator", "Name")], Is.EqualTo(DBNull.Value));
+            }, null, d => Dialogs.AllControls(d).OfType<Button>().First(b => b.Text.Contains("Yes")).PerformClick());
+            Assert.That(Scalar("SELECT COUNT(*) FROM ReferenceTitle WHERE Title = @P0", "Sheet title 6"), Is.EqualTo(1));
+            Assert.That(Scalar("SELECT COUNT(*) FROM ReferenceRelator R INNER JOIN ReferenceTitle T ON T.RefID = R.RefID WHERE T.Title = @P0", "Sheet title 6"), Is.EqualTo(0));
+        }
+
+        [Test]
         public void ExportWritesTheFilteredRowsOfAllPagesWithTheShownColumns()
         {
             string file = Path.GetTempFileName();
@@ -127,7 +144,7 @@ namespace DiversityReferences.Tests
         /// <summary>
         /// Opens the spreadsheet as the library example does, runs the action and closes it; returns the dialogs that opened.
         /// </summary>
-        private static List<string> Run(Action<FormSpreadsheet> action, Sheet sheet = null)
+        private static List<string> Run(Action<FormSpreadsheet> action, Sheet sheet = null, Action<Form> answer = null)
         {
             return Dialogs.Answer(() =>
             {
@@ -136,7 +153,7 @@ namespace DiversityReferences.Tests
                     f.Show();
                     action(f);
                 }
-            });
+            }, answer);
         }
 
         private static void Fill(FormSpreadsheet f, string type, string title, string role, string name)

@@ -218,7 +218,7 @@ CREATE TABLE [dbo].[ReferenceTitle] (
 [Responsible] int NULL,
 CONSTRAINT [PK_ReferenceTitle] PRIMARY KEY CLUSTERED ([RefID] ASC),
 CONSTRAINT [FK_ReferenceTitle_RefType] FOREIGN KEY ([RefType]) REFERENCES [dbo].[Ref_Type_Enum] ([RefType]) ON UPDATE CASCADE,
-CONSTRAINT [FK_ReferenceTitle_Periodical] FOREIGN KEY ([Periodical]) REFERENCES [dbo].[ReferencePeriodical] ([Abbreviation]) ON UPDATE CASCADE,
+CONSTRAINT [FK_ReferenceTitle_Periodical] FOREIGN KEY ([Periodical]) REFERENCES [dbo].[ReferencePeriodical] ([Abbreviation]) ON UPDATE CASCADE ON DELETE SET NULL,
 CONSTRAINT [FK_ReferenceTitle_SourceRefID] FOREIGN KEY ([SourceRefID]) REFERENCES [dbo].[ReferenceTitle] ([RefID]),
 CONSTRAINT [FK_ReferenceTitle_ReplaceWithRefID] FOREIGN KEY ([ReplaceWithRefID]) REFERENCES [dbo].[ReferenceTitle] ([RefID])
 )

@@ -155,7 +155,7 @@ class Session
     void Batch(string text, bool keepVars = false)
     {
         if (Debug) Console.Error.WriteLine($"[{Spid}] {text}  {string.Join(", ", vars.Select(v => v.Key + "=" + v.Value))}");
-        if (!keepVars) { vars.Clear(); }
+        if (!keepVars) { vars.Clear(); fmtOnly = false; }
         try
         {
             foreach (var part in System.Text.RegularExpressions.Regex.Split(text, @"^\s*GO\s*$", System.Text.RegularExpressions.RegexOptions.Multiline | System.Text.RegularExpressions.RegexOptions.IgnoreCase))

@@ -88,7 +88,7 @@ namespace DiversityWorkbench.Spreadsheet
             this.dataGridViewFilter.ColumnHeadersHeight = 22;
             this.pictureBoxImage.SizeMode = PictureBoxSizeMode.Zoom;
             this.buttonMainForm.Visible = sheet.MainForm != null;
-            this.buttonResetToFactorySettings.Visible = false;
+            this.ShowFactorySettings();
             this.helpProvider.HelpNamespace = WorkbenchResources.WorkbenchDirectory.HelpProviderNameSpace();
             this.saveFileDialog.Filter = "Tab-separated text (*.txt)|*.txt|All files (*.*)|*.*";
             this.showLegendToolStripMenuItem.Checked = true;
@@ -927,6 +927,7 @@ namespace DiversityWorkbench.Spreadsheet
             this.TakeFilters();
             this._Sheet.SaveSettings(this.SettingsFile, this.Max);
             this.labelSetting.Text = "Saved " + DateTime.Now.ToString("g");
+            this.ShowFactorySettings();
         }
 
         private void buttonSettingsLoad_Click(object sender, EventArgs e)
@@ -949,7 +950,6 @@ namespace DiversityWorkbench.Spreadsheet
             }
             catch (Exception ex)
             {
-                this.buttonResetToFactorySettings.Visible = true;
                 this.Failed(ex, "Loading the settings failed");
             }
         }
@@ -970,13 +970,20 @@ namespace DiversityWorkbench.Spreadsheet
 
         private void buttonResetToFactorySettings_Click(object sender, EventArgs e)
         {
-            foreach (string f in Directory.GetFiles(Path.GetDirectoryName(this.SettingsFile), this._Sheet.MainTable + "_*.xml"))
+            foreach (string f in this.SavedSettings)
                 File.Delete(f);
             this._Context = this.labelContext.Text = "Default";
             this.SetCulture(Cultures[0]);
-            this.buttonResetToFactorySettings.Visible = false;
+            this.ShowFactorySettings();
             this.ResetSheet();
         }
+
+        private string[] SavedSettings => Directory.GetFiles(Path.GetDirectoryName(this.SettingsFile), this._Sheet.MainTable + "_*.xml");
+
+        /// <summary>
+        /// The factory settings are offered while settings of the sheet are saved.
+        /// </summary>
+        private void ShowFactorySettings() => this.buttonResetToFactorySettings.Visible = this.SavedSettings.Length > 0;
 
         private void labelContext_Click(object sender, EventArgs e)
         {
