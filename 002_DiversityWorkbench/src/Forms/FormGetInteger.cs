@@ -6,27 +6,18 @@ namespace DiversityWorkbench.Forms
     /// <summary>
     /// Asks the user for a whole number.
     /// </summary>
-    public class FormGetInteger : Form
+    public class FormGetInteger : FormDialog
     {
         private readonly NumericUpDown numericUpDown;
 
         public FormGetInteger(int? value, string title, string text, string helpKeyword)
+            : this(title, text, new NumericUpDown { Maximum = int.MaxValue, Minimum = 0, Value = value ?? 0, Name = "numericUpDown" })
         {
-            this.Text = title;
-            this.numericUpDown = new NumericUpDown { Dock = DockStyle.Top, Maximum = int.MaxValue, Minimum = 0, Value = value ?? 0, Name = "numericUpDown" };
-            Label label = new Label { Dock = DockStyle.Top, Text = text, Height = 30 };
-            FlowLayoutPanel buttons = new FlowLayoutPanel { Dock = DockStyle.Bottom, FlowDirection = FlowDirection.RightToLeft, Height = 32 };
-            Button ok = new Button { Text = "OK", DialogResult = DialogResult.OK, Name = "buttonOK" };
-            Button cancel = new Button { Text = "Cancel", DialogResult = DialogResult.Cancel, Name = "buttonCancel" };
-            buttons.Controls.AddRange(new Control[] { ok, cancel });
-            this.Controls.Add(this.numericUpDown);
-            this.Controls.Add(label);
-            this.Controls.Add(buttons);
-            this.AcceptButton = ok;
-            this.CancelButton = cancel;
-            this.ClientSize = new System.Drawing.Size(300, 100);
-            this.FormBorderStyle = FormBorderStyle.FixedDialog;
-            this.StartPosition = FormStartPosition.CenterParent;
+        }
+
+        private FormGetInteger(string title, string text, NumericUpDown numericUpDown) : base(title, text, numericUpDown, 300, 100)
+        {
+            this.numericUpDown = numericUpDown;
         }
 
         /// <summary>
