@@ -7,15 +7,13 @@ using System.Windows.Forms;
 using NUnit.Framework;
 using DiversityWorkbench.Forms;
 using DiversityWorkbench.UserControls;
+using static DiversityReferences.Tests.ReferenceTests;
 
 namespace DiversityReferences.Tests
 {
     [TestFixture, Apartment(System.Threading.ApartmentState.STA)]
     public class PeriodicalTests
     {
-        internal static object Call(object o, string method, params object[] args) =>
-            o.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(o, args);
-
         private static string Scalar(string sql) => FormFunctions.SqlExecuteScalar(sql);
 
         /// <summary>Runs the action; a text dialog gets the text and OK, a list dialog OK, a message box its button with the text (else OK).</summary>

@@ -30,14 +30,14 @@ namespace DiversityReferences.Tests
         {
             using (var main = new Forms.FormDiversityReferences())
             {
-                PeriodicalTests.Call(main, "setDatabase");
+                ReferenceTests.Call(main, "setDatabase");
                 object selected = null;
                 var seen = Dialogs.Answer(() => MainWindowTests.Field<ToolStripMenuItem>(main, "referenceTypesToolStripMenuItem").PerformClick(), d =>
                 {
                     if (d is Forms.FormReferenceType t)
                         t.BeginInvoke((Action)(() =>
                         {
-                            PeriodicalTests.Call(t, "buttonAdd_Click", null, EventArgs.Empty);
+                            ReferenceTests.Call(t, "buttonAdd_Click", null, EventArgs.Empty);
                             selected = Grid(t).SelectedRows[0].Cells[0].Value;
                             Edit(t, "Field notebook", "userDef1DataGridViewTextBoxColumn", "Collector");
                             MainWindowTests.Field<DiversityWorkbench.UserControls.UserControlDialogPanel>(t, "userControlDialogPanel").buttonOK.PerformClick();
@@ -62,7 +62,7 @@ namespace DiversityReferences.Tests
             using (var f = new Forms.FormReferenceType(false))
             {
                 f.Show();
-                var seen = PeriodicalTests.Answer(() => PeriodicalTests.Call(f, "buttonAdd_Click", null, EventArgs.Empty), "Book");
+                var seen = PeriodicalTests.Answer(() => ReferenceTests.Call(f, "buttonAdd_Click", null, EventArgs.Empty), "Book");
                 Assert.That(seen.Last(), Does.StartWith("Duplicate value"), string.Join("; ", seen));
                 Assert.That(f.InsertDone, Is.False);
             }
@@ -84,7 +84,7 @@ namespace DiversityReferences.Tests
                 f.Show();
                 DataTable history = null;
                 Grid(f).CurrentCell = Grid(f).Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells["labelDataGridViewTextBoxColumn"].Value == "Report").Cells[1];
-                Dialogs.Answer(() => PeriodicalTests.Call(f, "buttonHistory_Click", null, EventArgs.Empty), d =>
+                Dialogs.Answer(() => ReferenceTests.Call(f, "buttonHistory_Click", null, EventArgs.Empty), d =>
                 {
                     history = (DataTable)Dialogs.AllControls(d).OfType<DataGridView>().First().DataSource;
                     d.Close();

@@ -6,15 +6,13 @@ using System.Reflection;
 using System.Windows.Forms;
 using NUnit.Framework;
 using DiversityWorkbench.Forms;
+using static DiversityReferences.Tests.ReferenceTests;
 
 namespace DiversityReferences.Tests
 {
     [TestFixture, Apartment(System.Threading.ApartmentState.STA)]
     public class RisImportTests
     {
-        private static object Call(object o, string method, params object[] args) =>
-            o.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(o, args);
-
         private static string Scalar(string sql) => FormFunctions.SqlExecuteScalar(sql);
 
         private static readonly List<string> _Files = new List<string>();
