@@ -15,6 +15,17 @@ namespace DiversityReferences
         /// </summary>
         public static string ReferencePeriodicalSynonymFields = "Synonym, Abbreviation, Source";
 
+        /// <summary>
+        /// The description of a reference kept in RefDescription_Cache: authors, year and title, e.g. "Doe, J.; Roe, R. (2001): A title".
+        /// </summary>
+        public static string Description(IEnumerable<string> authors, object year, object title)
+        {
+            string d = string.Join("; ", authors);
+            if (year != null && year != DBNull.Value)
+                d += (d.Length > 0 ? " " : "") + "(" + year + ")";
+            return (d.Length > 0 ? d + ": " : "") + (title == DBNull.Value ? "" : title);
+        }
+
         public Reference(DiversityWorkbench.ServerConnection serverConnection)
         {
             this._ServerConnection = serverConnection;

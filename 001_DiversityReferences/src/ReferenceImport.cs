@@ -144,10 +144,7 @@ namespace DiversityReferences
                 if (role != null) relators.Add(new[] { role, p.Value, null });
                 else if (p.Key == "AD" && relators.Count > 0) relators[relators.Count - 1][2] = p.Value;
             }
-            string description = string.Join("; ", relators.Select(r => r[1]));
-            if (cols.ContainsKey("DateYear"))
-                description += (description.Length > 0 ? " " : "") + "(" + cols["DateYear"] + ")";
-            cols["RefDescription_Cache"] = (description.Length > 0 ? description + ": " : "") + cols["Title"];
+            cols["RefDescription_Cache"] = Reference.Description(relators.Select(r => r[1]), cols.ContainsKey("DateYear") ? cols["DateYear"] : null, cols["Title"]);
 
             int refID = -1;
             if (updateExisting)

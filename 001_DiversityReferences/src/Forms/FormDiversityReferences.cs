@@ -1250,7 +1250,7 @@ namespace DiversityReferences.Forms
             try
             {
                 DataSetReference.ReferenceTitleRow t = (DataSetReference.ReferenceTitleRow)this.dataSetReference.ReferenceTitle.Rows[0];
-                t.RefDescription_Cache = this.ReferenceDescription(t);
+                t.RefDescription_Cache = Reference.Description(this.dataSetReference.ReferenceRelator.Select("", "Sequence").Select(r => r["Name"].ToString()), t["DateYear"], t["Title"]);
                 foreach (string table in ReferenceTables)
                     this._Adapters[table].Update(this.dataSetReference.Tables[table]);
                 this.userControlQueryList.AddListItem(t.RefID, t.IsNull("Title") ? t.RefDescription_Cache : t.Title);
@@ -1260,20 +1260,6 @@ namespace DiversityReferences.Forms
                 MessageBox.Show(ex.Message, "Save failed", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 DiversityWorkbench.ExceptionHandling.WriteToErrorLogFile(ex);
             }
-        }
-
-        /// <summary>
-        /// Authors, year and title, e.g. "Doe, J.; Roe, R. (2001): A title".
-        /// </summary>
-        private string ReferenceDescription(DataSetReference.ReferenceTitleRow t)
-        {
-            List<string> authors = new List<string>();
-            foreach (System.Data.DataRow r in this.dataSetReference.ReferenceRelator.Select("", "Sequence"))
-                authors.Add(r["Name"].ToString());
-            string d = string.Join("; ", authors);
-            if (!t.IsNull("DateYear"))
-                d += (d.Length > 0 ? " " : "") + "(" + t.DateYear + ")";
-            return (d.Length > 0 ? d + ": " : "") + (t.IsNull("Title") ? "" : t.Title);
         }
 
         private void newReference()
