@@ -74,6 +74,26 @@ namespace DiversityReferences.Tests
         }
 
         [Test]
+        public void CellsLeftEmptyAreNoChangeBesideAnEditedCell()
+        {
+            Run(f =>
+            {
+                Grid(f, "dataGridViewFilter").Rows[0].Cells[Alias(f, "ReferenceTitle", "Title")].Value = "Sheet title";
+                f.Requery();
+                DataGridViewRow row = Grid(f, "dataGridView").Rows[1];
+                row.Cells[Alias(f, "ReferenceTitle", "SeriesTitle")].Value = "";
+                row.Cells[Alias(f, "ReferenceRelator", "Name")].Value = "";
+                Grid(f, "dataGridViewAdding").Rows[0].Cells[Alias(f, "ReferenceTitle", "Title")].Value = "";
+                Assert.That(Field<Button>(f, "buttonSaveData").BackColor, Is.Not.EqualTo(System.Drawing.Color.Yellow));
+                Grid(f, "dataGridView").Rows[3].Cells[Alias(f, "ReferenceTitle", "Title")].Value = "Sheet title 4 edited";
+                Assert.That(f.SaveData(), Is.True);
+            });
+            Assert.That(Scalar("SELECT COUNT(*) FROM ReferenceTitle WHERE Title = @P0 AND SeriesTitle IS NULL", "Sheet title 2"), Is.EqualTo(1));
+            Assert.That(Scalar("SELECT COUNT(*) FROM ReferenceTitle_log WHERE Title = @P0", "Sheet title 2"), Is.EqualTo(0));
+            Assert.That(Scalar("SELECT COUNT(*) FROM ReferenceTitle WHERE Title = @P0", "Sheet title 4 edited"), Is.EqualTo(1));
+        }
+
+        [Test]
         public void NewRowIsAddedWithItsAuthorAndTheChosenProject()
         {
             object project = Scalar("SELECT TOP 1 ProjectID FROM ProjectList");

@@ -536,9 +536,9 @@ namespace DiversityWorkbench.Spreadsheet
         /// Whether a cell of the page holds another value than read from the database (also while its row is still being edited).
         /// </summary>
         private bool DataChanged => this._Data != null && this._Data.Rows.Cast<DataRow>().Any(r => r.HasVersion(DataRowVersion.Original)
-            && this._Data.Columns.Cast<DataColumn>().Any(c => !Equals(r[c, DataRowVersion.Original], r[c])));
+            && this._Data.Columns.Cast<DataColumn>().Any(c => !Equals(Sheet.Stored(r[c, DataRowVersion.Original]), Sheet.Stored(r[c]))));
 
-        private bool AddingFilled => this._Adding != null && this._Adding.Rows[0].ItemArray.Any(v => v != DBNull.Value);
+        private bool AddingFilled => this._Adding != null && this._Adding.Rows[0].ItemArray.Any(v => Sheet.Stored(v) != DBNull.Value);
 
         private void dataGridView_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
@@ -548,18 +548,27 @@ namespace DiversityWorkbench.Spreadsheet
             if (c.ReadOnly || this._ReadOnly)
                 e.CellStyle.ForeColor = Color.Gray;
             DataRow r = (this.dataGridView.Rows[e.RowIndex].DataBoundItem as DataRowView)?.Row;
-            if (r != null && r.RowState == DataRowState.Modified && !Equals(r[c.Alias, DataRowVersion.Original], r[c.Alias]))
+            if (r != null && r.RowState == DataRowState.Modified && !Equals(Sheet.Stored(r[c.Alias, DataRowVersion.Original]), Sheet.Stored(r[c.Alias])))
                 e.CellStyle.BackColor = Color.Yellow;
         }
 
-        private void dataGridView_DataError(object sender, DataGridViewDataErrorEventArgs e) => this.GridDataError(e);
+        private void dataGridView_DataError(object sender, DataGridViewDataErrorEventArgs e) => this.GridDataError(this.dataGridView, e);
 
-        private void dataGridViewAdding_DataError(object sender, DataGridViewDataErrorEventArgs e) => this.GridDataError(e);
+        private void dataGridViewAdding_DataError(object sender, DataGridViewDataErrorEventArgs e) => this.GridDataError(this.dataGridViewAdding, e);
 
-        private void GridDataError(DataGridViewDataErrorEventArgs e)
+        /// <summary>
+        /// A cell left empty gets no value (Mono's grid parses its "" as a value of the column's type); any other value not accepted is shown.
+        /// </summary>
+        private void GridDataError(DataGridView g, DataGridViewDataErrorEventArgs e)
         {
             e.ThrowException = false;
-            MessageBox.Show(e.Exception.Message, "Value not accepted", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            if (g.IsCurrentCellInEditMode && "".Equals(g.CurrentCell.EditedFormattedValue))
+            {
+                g.CancelEdit();
+                g.CurrentCell.Value = DBNull.Value;
+            }
+            else
+                MessageBox.Show(e.Exception.Message, "Value not accepted", MessageBoxButtons.OK, MessageBoxIcon.Warning);
         }
 
         private void dataGridView_CellMouseEnter(object sender, DataGridViewCellEventArgs e)
