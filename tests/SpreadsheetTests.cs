@@ -141,6 +141,18 @@ namespace DiversityReferences.Tests
         }
 
         [Test]
+        public void WidthsShowTheWholeContent()
+        {
+            Run(f =>
+            {
+                Call(f, "buttonAdaptColumnWidth_Click");
+                DataGridViewColumn title = Grid(f, "dataGridView").Columns[Alias(f, "ReferenceTitle", "Title")];
+                Assert.That(title.Width, Is.GreaterThan(TextRenderer.MeasureText("Sheet title 1", title.DataGridView.Font).Width));
+                Assert.That(Grid(f, "dataGridViewFilter").Columns[title.Index].Width, Is.EqualTo(title.Width));
+            });
+        }
+
+        [Test]
         public void ExportWritesTheFilteredRowsOfAllPagesWithTheShownColumns()
         {
             string file = Path.GetTempFileName();

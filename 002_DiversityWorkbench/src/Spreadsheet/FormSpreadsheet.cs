@@ -322,10 +322,10 @@ namespace DiversityWorkbench.Spreadsheet
 
         private void buttonAdaptColumnWidth_Click(object sender, EventArgs e)
         {
-            this.dataGridView.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.DisplayedCells);
             this.dataGridViewFilter.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.ColumnHeader);
+            this.dataGridView.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.DisplayedCells);
             foreach (DataGridViewColumn c in this.dataGridViewFilter.Columns)
-                c.Width = Math.Min(300, Math.Max(40, Math.Max(c.Width, this.dataGridView.Columns[c.Index].Width)));
+                c.Width = this.dataGridView.Columns[c.Index].Width = Math.Min(300, Math.Max(40, Math.Max(c.Width, this.dataGridView.Columns[c.Index].Width)));
         }
 
         private void dataGridView_Scroll(object sender, ScrollEventArgs e)
