@@ -153,6 +153,20 @@ namespace DiversityReferences.Tests
         }
 
         [Test]
+        public void AFilterIsRemovedWhileItsCellIsOpen()
+        {
+            Run(f =>
+            {
+                DataGridView filter = Grid(f, "dataGridViewFilter");
+                filter.Rows[0].Cells[Alias(f, "ReferenceTitle", "Title")].Value = "=Sheet title 1";
+                f.Requery();
+                Call(f, "dataGridViewFilter_CellDoubleClick", new DataGridViewCellEventArgs(filter.Columns[Alias(f, "ReferenceTitle", "Title")].Index, 0));
+                Call(f, "removeToolStripMenuItem_Click");
+                Assert.That(Data(f).Rows.Count, Is.GreaterThan(1));
+            });
+        }
+
+        [Test]
         public void ExportWritesTheFilteredRowsOfAllPagesWithTheShownColumns()
         {
             string file = Path.GetTempFileName();

@@ -493,6 +493,7 @@ namespace DiversityWorkbench.Spreadsheet
         {
             if (this.dataGridViewFilter.CurrentCell == null)
                 return;
+            this.dataGridViewFilter.EndEdit();
             this.dataGridViewFilter.CurrentCell.Value = "";
             this.Requery();
         }
