@@ -40,6 +40,8 @@ namespace DiversityReferences.Tests
                 var list = MainWindowTests.Field<UserControlQueryList>(f, "userControlQueryList");
                 list.StartQuery();
                 Assert.That(list.ListOfIDs.Count, Is.GreaterThanOrEqualTo(3));
+                // The first reference of the list is shown and changed: the next query lists it only where it matches.
+                MainWindowTests.Field<DataSetReference>(f, "dataSetReference").ReferenceTitle.Rows[0]["Volume"] = "2";
                 Enter(list, "ReferenceTitle", "Title", "beetles");
                 Enter(list, "ReferenceRelator", "Name", "Miller");
                 list.StartQuery();

@@ -60,6 +60,61 @@ namespace DiversityReferences.Tests
         }
 
         [Test]
+        public void PanelStoresWhatIsTypedAndChosenShowsEachReferenceAndLeavesAnUntouchedOneAlone()
+        {
+            int full = int.Parse(Scalar("INSERT INTO ReferenceTitle (RefType, Title, Volume, Publisher) VALUES ('BOOK', 'Full', '12', 'Springer'); SELECT SCOPE_IDENTITY()"));
+            FormFunctions.SqlExecuteNonQuery("INSERT INTO ReferenceNote (RefID, Language, Content) VALUES (" + full + ", 'en', 'An abstract')");
+            int bare = int.Parse(Scalar("INSERT INTO ReferenceTitle (RefType, Title) VALUES ('BOOK', 'Bare'); SELECT SCOPE_IDENTITY()"));
+            using (var f = new Forms.FormDiversityReferences())
+            {
+                f.Show();
+                Call(f, "setDatabase");
+                TextBox Box(string name) => MainWindowTests.Field<TextBox>(f, name);
+                void Tab(string page) { MainWindowTests.Field<TabControl>(f, "tabControlReferenceDetails").SelectedTab = MainWindowTests.Field<TabPage>(f, page); Application.DoEvents(); }
+                Tab("tabPageAbstracts");
+                Call(f, "fillReference", full);
+                Call(f, "fillReference", bare);
+                Application.DoEvents();
+                Assert.That(Box("textBoxVolume").Text + Box("textBoxPublisher").Text + Box("textBoxNoteContent").Text, Is.Empty);
+                Call(f, "updateReference", false);
+                Assert.That(Scalar("SELECT COUNT(*) FROM ReferenceTitle_log WHERE RefID = " + bare), Is.EqualTo("0"));
+
+                Tab("tabPageAuthors");
+                Call(f, "toolStripButtonRelatorAdd_Click", null, EventArgs.Empty);
+                Box("textBoxRelatorName").Text = "D";
+                Box("textBoxRelatorName").Text = "Doe";
+                Box("textBoxDateYear").Text = "x";
+                MainWindowTests.Field<ComboBox>(f, "comboBoxRefType").SelectedValue = "JOUR";
+                Call(f, "updateReference", false);
+                Tab("tabPageNotes");
+                Box("textBoxPrivateNote").Text = "Mine";
+                Call(f, "updateReference", false);
+            }
+            Assert.That(Scalar("SELECT Name FROM ReferenceRelator WHERE RefID = " + bare), Is.EqualTo("Doe"));
+            Assert.That(Scalar("SELECT RefType + '|' + ISNULL(CAST(DateYear AS VARCHAR), 'NULL') + '|' + ISNULL(Volume, 'NULL') FROM ReferenceTitle WHERE RefID = " + bare), Is.EqualTo("JOUR|NULL|NULL"));
+            Assert.That(Scalar("SELECT Content FROM ReferencePrivateNote WHERE RefID = " + bare), Is.EqualTo("Mine"));
+        }
+
+        [Test]
+        public void DatabaseWithoutTheTablesOffersTheUpdate()
+        {
+            FormFunctions.SqlExecuteNonQuery("CREATE DATABASE [DiversityReferences_Old]");
+            ServerFixture.Connect("DiversityReferences_Old");
+            try
+            {
+                using (var f = ConnectedMainWindow())
+                {
+                    Assert.That(MainWindowTests.Field<ToolStripItem>(f, "updateDatabaseToolStripMenuItem").Available, Is.True);
+                    Assert.That(MainWindowTests.Field<ToolStripItem>(f, "toolStripTextBoxReadOnly").ToolTipText, Is.EqualTo("Database version mismatch"));
+                }
+            }
+            finally
+            {
+                ServerFixture.Connect(ServerFixture.DatabaseName);
+            }
+        }
+
+        [Test]
         public void ReadOnlyDatabaseVersionLocksThePanel()
         {
             using (var f = ConnectedMainWindow())

@@ -419,6 +419,7 @@ namespace DiversityReferences.Forms
             this.toolStripTextBoxReadOnly});
             this.menuStripMain.Location = new System.Drawing.Point(0, 0);
             this.menuStripMain.Name = "menuStripMain";
+            this.menuStripMain.ShowItemToolTips = true;
             this.menuStripMain.Size = new System.Drawing.Size(1034, 27);
             this.menuStripMain.TabIndex = 1;
             // 
@@ -840,7 +841,7 @@ namespace DiversityReferences.Forms
             this.comboBoxRefType.DisplayMember = "Label";
             this.comboBoxRefType.ValueMember = "RefType";
             this.comboBoxRefType.Name = "comboBoxRefType";
-            this.comboBoxRefType.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.referenceTitleBindingSource, "RefType", true));
+            this.comboBoxRefType.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.referenceTitleBindingSource, "RefType", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.labelLanguage.Anchor = System.Windows.Forms.AnchorStyles.Right;
             this.labelLanguage.AutoSize = true;
             this.labelLanguage.Name = "labelLanguage";
@@ -850,7 +851,7 @@ namespace DiversityReferences.Forms
             this.comboBoxLanguage.DisplayMember = "Description";
             this.comboBoxLanguage.ValueMember = "Code";
             this.comboBoxLanguage.Name = "comboBoxLanguage";
-            this.comboBoxLanguage.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.referenceTitleBindingSource, "Language", true));
+            this.comboBoxLanguage.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.referenceTitleBindingSource, "Language", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.labelTitle.Anchor = System.Windows.Forms.AnchorStyles.Right;
             this.labelTitle.AutoSize = true;
             this.labelTitle.Name = "labelTitle";
@@ -1096,7 +1097,7 @@ namespace DiversityReferences.Forms
             this.checkBoxDuplicateOverride.AutoSize = true;
             this.checkBoxDuplicateOverride.Name = "checkBoxDuplicateOverride";
             this.checkBoxDuplicateOverride.Text = "override";
-            this.checkBoxDuplicateOverride.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.referenceTitleBindingSource, "DuplicateOverride", true));
+            this.checkBoxDuplicateOverride.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.referenceTitleBindingSource, "DuplicateOverride", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.tableLayoutPanelReferenceTitle.ColumnCount = 4;
             this.tableLayoutPanelReferenceTitle.ColumnStyles.Clear();
             this.tableLayoutPanelReferenceTitle.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 100F));
@@ -1421,7 +1422,7 @@ namespace DiversityReferences.Forms
             this.comboBoxRelatorRole.DisplayMember = "Label";
             this.comboBoxRelatorRole.ValueMember = "RelatorRole";
             this.comboBoxRelatorRole.Name = "comboBoxRelatorRole";
-            this.comboBoxRelatorRole.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.referenceRelatorBindingSource, "Role", true));
+            this.comboBoxRelatorRole.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.referenceRelatorBindingSource, "Role", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.labelRelatorSequence.Anchor = System.Windows.Forms.AnchorStyles.Right;
             this.labelRelatorSequence.AutoSize = true;
             this.labelRelatorSequence.Name = "labelRelatorSequence";
@@ -1488,7 +1489,7 @@ namespace DiversityReferences.Forms
             this.comboBoxKeywordsElementID.DisplayMember = "ElementLabel";
             this.comboBoxKeywordsElementID.ValueMember = "ElementID";
             this.comboBoxKeywordsElementID.Name = "comboBoxKeywordsElementID";
-            this.comboBoxKeywordsElementID.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.referenceDescriptorBindingSource, "ElementID", true));
+            this.comboBoxKeywordsElementID.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.referenceDescriptorBindingSource, "ElementID", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.labelKeywordsContent.Anchor = System.Windows.Forms.AnchorStyles.Right;
             this.labelKeywordsContent.AutoSize = true;
             this.labelKeywordsContent.Name = "labelKeywordsContent";
@@ -1505,7 +1506,7 @@ namespace DiversityReferences.Forms
             this.comboBoxKeywordsLanguage.DisplayMember = "Description";
             this.comboBoxKeywordsLanguage.ValueMember = "Code";
             this.comboBoxKeywordsLanguage.Name = "comboBoxKeywordsLanguage";
-            this.comboBoxKeywordsLanguage.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.referenceDescriptorBindingSource, "Language", true));
+            this.comboBoxKeywordsLanguage.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.referenceDescriptorBindingSource, "Language", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.tableLayoutPanelKeywords.ColumnCount = 2;
             this.tableLayoutPanelKeywords.ColumnStyles.Clear();
             this.tableLayoutPanelKeywords.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 100F));
@@ -1545,7 +1546,7 @@ namespace DiversityReferences.Forms
             this.comboBoxPrivateDescriptorElementID.DisplayMember = "ElementLabel";
             this.comboBoxPrivateDescriptorElementID.ValueMember = "ElementID";
             this.comboBoxPrivateDescriptorElementID.Name = "comboBoxPrivateDescriptorElementID";
-            this.comboBoxPrivateDescriptorElementID.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.referencePrivateDescriptorBindingSource, "ElementID", true));
+            this.comboBoxPrivateDescriptorElementID.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.referencePrivateDescriptorBindingSource, "ElementID", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.labelPrivateDescriptorContent.Anchor = System.Windows.Forms.AnchorStyles.Right;
             this.labelPrivateDescriptorContent.AutoSize = true;
             this.labelPrivateDescriptorContent.Name = "labelPrivateDescriptorContent";
@@ -1589,7 +1590,7 @@ namespace DiversityReferences.Forms
             this.comboBoxNoteLanguage.DisplayMember = "Description";
             this.comboBoxNoteLanguage.ValueMember = "Code";
             this.comboBoxNoteLanguage.Name = "comboBoxNoteLanguage";
-            this.comboBoxNoteLanguage.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.referenceNoteBindingSource, "Language", true));
+            this.comboBoxNoteLanguage.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.referenceNoteBindingSource, "Language", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.labelNoteContent.Anchor = System.Windows.Forms.AnchorStyles.Right;
             this.labelNoteContent.AutoSize = true;
             this.labelNoteContent.Name = "labelNoteContent";
@@ -1648,7 +1649,7 @@ namespace DiversityReferences.Forms
             this.comboBoxAvailabilityReprintStatus.DisplayMember = "Label";
             this.comboBoxAvailabilityReprintStatus.ValueMember = "ReprintStatus";
             this.comboBoxAvailabilityReprintStatus.Name = "comboBoxAvailabilityReprintStatus";
-            this.comboBoxAvailabilityReprintStatus.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.referenceAvailabilityBindingSource, "ReprintStatus", true));
+            this.comboBoxAvailabilityReprintStatus.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.referenceAvailabilityBindingSource, "ReprintStatus", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.labelAvailabilityRequestDate.Anchor = System.Windows.Forms.AnchorStyles.Right;
             this.labelAvailabilityRequestDate.AutoSize = true;
             this.labelAvailabilityRequestDate.Name = "labelAvailabilityRequestDate";

@@ -719,6 +719,13 @@ namespace DiversityReferences.Forms
         {
             FormReferenceType f = new FormReferenceType(this.PermissionReadOnly);
             f.ShowDialog();
+            // An added type can be chosen at once: the list of types is loaded again and the reference shown anew.
+            if (f.InsertDone)
+            {
+                this.updateReference(false);
+                this.fillTable(this.dataSetReference.Ref_Type_Enum, "SELECT * FROM Ref_Type_Enum ORDER BY Label");
+                this.fillReference(this.RefID);
+            }
         }
 
         private void keywordTypeToolStripMenuItem_Click(object sender, EventArgs e)
@@ -1041,17 +1048,26 @@ namespace DiversityReferences.Forms
             this._PermissionReadOnly = null;
             this._UserID = null;
             this.dataSetReference.Clear();
+            this.userControlQueryList.clearQueryList();
             this.splitContainerData.Visible = false;
             if (this.ServerConnection.ConnectionIsValid)
             {
                 this.Text = " DiversityReferences - " + DiversityWorkbench.Settings.DatabaseServer + " - " + DiversityWorkbench.Settings.DatabaseName;
                 this._DatabaseVersion = DiversityWorkbench.Database.DatabaseVersion(DiversityWorkbench.Settings.ConnectionString);
-                this.DatabaseVersionMismatch = this._DatabaseVersion != Properties.Settings.Default.DatabaseVersion;
                 if (!FormFunctions.getObjectPermissions("ReferenceTitle", "UPDATE"))
                     this.PermissionReadOnly = true;
+                this.DatabaseVersionMismatch = this._DatabaseVersion != Properties.Settings.Default.DatabaseVersion;
                 this.userControlQueryList.setConnection(DiversityWorkbench.Settings.ConnectionString, "ReferenceTitle");
                 this.userControlQueryList.setQueryConditions(this.Reference.QueryConditions(), FormDiversityReferencesSettings.Default.QueryConditionVisibility);
-                this.initReference();
+                try
+                {
+                    this.initReference();
+                }
+                catch (Exception ex)
+                {
+                    // A database of another version may lack the tables of the panel; its menus offer the update.
+                    DiversityWorkbench.ExceptionHandling.WriteToErrorLogFile(ex);
+                }
             }
             else
             {
@@ -1095,12 +1111,26 @@ namespace DiversityReferences.Forms
 
         private void FormDiversityReferences_Load(object sender, EventArgs e)
         {
+            // Mono's bindings write a value back while they show it, let a text that the column can't take end the program,
+            // store '' for an emptied field and keep showing a value when their table has no row left: as on .NET, the panel's
+            // bindings show without writing, keep such a text out, store NULL and show nothing without a row.
+            foreach (Binding b in this.Bindings(this.splitContainerData))
+            {
+                DataSourceUpdateMode mode = b.DataSourceUpdateMode;
+                ((BindingSource)b.DataSource).ListChanged += (s, a) => { if (((BindingSource)s).Count == 0) b.Control.Text = null; };
+                b.Format += (s, a) => b.DataSourceUpdateMode = DataSourceUpdateMode.Never;
+                b.BindingComplete += (s, a) => { if (a.BindingCompleteContext == BindingCompleteContext.ControlUpdate) b.DataSourceUpdateMode = mode; };
+                b.Parse += (s, a) => { if (a.Value == null || a.Value.Equals(b.NullValue)) a.Value = b.DataSourceNullValue; };
+                b.FormattingEnabled = true;
+            }
         }
+
+        private IEnumerable<Binding> Bindings(Control c) => c.DataBindings.Cast<Binding>().Concat(c.Controls.Cast<Control>().SelectMany(this.Bindings));
 
         private void FormDiversityReferences_Shown(object sender, EventArgs e)
         {
-            // The database of the last session is opened again where its login still works.
-            if (DiversityWorkbench.Settings.DatabaseName.Length > 0 && this.ServerConnection.ConnectionIsValid)
+            // The database of the last session is opened again where its login still works, unless the command line opened one.
+            if (DiversityWorkbench.Settings.DatabaseName.Length > 0 && this.ServerConnection.ConnectionIsValid && this.userControlQueryList.Connection == null)
                 this.setDatabase();
         }
 
@@ -1213,13 +1243,7 @@ namespace DiversityReferences.Forms
                     new System.Data.SqlClient.SqlParameter("@RefID", ID));
                 this.fillTable(this.dataSetReference.ProjectListNoAccess, "SELECT P.Project, P.ProjectID FROM ProjectProxy P INNER JOIN ReferenceProject R ON R.ProjectID = P.ProjectID WHERE R.RefID = @RefID AND P.ProjectID NOT IN (SELECT ProjectID FROM ProjectList) ORDER BY P.Project",
                     new System.Data.SqlClient.SqlParameter("@RefID", ID));
-                if (this.dataSetReference.ReferencePrivateNote.Rows.Count == 0 && this.dataSetReference.ReferenceTitle.Rows.Count > 0)
-                {
-                    DataSetReference.ReferencePrivateNoteRow n = this.dataSetReference.ReferencePrivateNote.NewReferencePrivateNoteRow();
-                    n.RefID = ID;
-                    n.UserID = this.UserID;
-                    this.dataSetReference.ReferencePrivateNote.Rows.Add(n);
-                }
+                this.addPrivateNote();
                 this.fillLinks();
             }
             catch (Exception ex)
@@ -1228,6 +1252,20 @@ namespace DiversityReferences.Forms
             }
             this.groupBoxReference.Text = "Reference " + (this.RefID > -1 ? this.RefID.ToString() : "");
             this.splitContainerData.Visible = this.RefID > -1;
+        }
+
+        /// <summary>
+        /// The private note box edits an empty new note where the user has none yet.
+        /// </summary>
+        private void addPrivateNote()
+        {
+            if (this.dataSetReference.ReferencePrivateNote.Rows.Count == 0 && this.RefID > -1)
+            {
+                DataSetReference.ReferencePrivateNoteRow n = this.dataSetReference.ReferencePrivateNote.NewReferencePrivateNoteRow();
+                n.RefID = this.RefID;
+                n.UserID = this.UserID;
+                this.dataSetReference.ReferencePrivateNote.Rows.Add(n);
+            }
         }
 
         /// <summary>
@@ -1243,23 +1281,26 @@ namespace DiversityReferences.Forms
                 bs.EndEdit();
             foreach (System.Data.DataRow r in this.dataSetReference.ReferencePrivateNote.Select("Content IS NULL OR Content = ''", "", System.Data.DataViewRowState.Added))
                 r.Delete();
-            if (!this.dataSetReference.HasChanges() || this.PermissionReadOnly)
-                return;
-            if (ask && MessageBox.Show("Save the changes of the reference?", "Save", MessageBoxButtons.YesNo) != DialogResult.Yes)
-                return;
-            try
+            if (this.dataSetReference.HasChanges() && !this.PermissionReadOnly
+                && (!ask || MessageBox.Show("Save the changes of the reference?", "Save", MessageBoxButtons.YesNo) == DialogResult.Yes))
             {
-                DataSetReference.ReferenceTitleRow t = (DataSetReference.ReferenceTitleRow)this.dataSetReference.ReferenceTitle.Rows[0];
-                t.RefDescription_Cache = Reference.Description(this.dataSetReference.ReferenceRelator.Select("", "Sequence").Select(r => r["Name"].ToString()), t["DateYear"], t["Title"]);
-                foreach (string table in ReferenceTables)
-                    this._Adapters[table].Update(this.dataSetReference.Tables[table]);
-                this.userControlQueryList.AddListItem(t.RefID, t.IsNull("Title") ? t.RefDescription_Cache : t.Title);
+                try
+                {
+                    DataSetReference.ReferenceTitleRow t = (DataSetReference.ReferenceTitleRow)this.dataSetReference.ReferenceTitle.Rows[0];
+                    t.RefDescription_Cache = Reference.Description(this.dataSetReference.ReferenceRelator.Select("", "Sequence").Select(r => r["Name"].ToString()), t["DateYear"], t["Title"]);
+                    foreach (string table in ReferenceTables)
+                        this._Adapters[table].Update(this.dataSetReference.Tables[table]);
+                    if (this.userControlQueryList.ListOfIDs.Contains(t.RefID))
+                        this.userControlQueryList.AddListItem(t.RefID, t[this.userControlQueryList.QueryDisplayColumn.DisplayColumn].ToString());
+                    this.referenceTitleBindingSource.ResetBindings(false);
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(ex.Message, "Save failed", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    DiversityWorkbench.ExceptionHandling.WriteToErrorLogFile(ex);
+                }
             }
-            catch (Exception ex)
-            {
-                MessageBox.Show(ex.Message, "Save failed", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                DiversityWorkbench.ExceptionHandling.WriteToErrorLogFile(ex);
-            }
+            this.addPrivateNote();
         }
 
         private void newReference()
@@ -1275,8 +1316,8 @@ namespace DiversityReferences.Forms
                 cmd.Parameters.AddWithValue("@Title", "New reference");
                 c.Open();
                 int ID = Convert.ToInt32(cmd.ExecuteScalar());
-                this.userControlQueryList.AddListItem(ID, "New reference");
                 this.fillReference(ID);
+                this.userControlQueryList.AddListItem(ID, "New reference");
             }
         }
 
@@ -1317,6 +1358,7 @@ namespace DiversityReferences.Forms
             foreach (string table in ReferenceTables)
                 this.dataSetReference.Tables[table].Clear();
             this.userControlQueryList.RemoveListItem(ID);
+            this.groupBoxReference.Text = "Reference";
             this.splitContainerData.Visible = false;
         }
 
@@ -1489,8 +1531,8 @@ namespace DiversityReferences.Forms
             if (l == null)
                 return;
             this.updateReference(false);
-            this.userControlQueryList.AddListItem(l.RefID, l.ToString());
             this.fillReference(l.RefID);
+            this.userControlQueryList.AddListItem(l.RefID, l.ToString());
         }
 
         private void setLinks(ListBox lb)

@@ -310,6 +310,8 @@ namespace DiversityWorkbench.UserControls
             if (present == null) _dtResult.Rows.Add(ID, display ?? ""); else present["Display"] = display ?? "";
             _dtResult.AcceptChanges();
             UpdateHeader();
+            listBoxQueryResult.ClearSelected();
+            listBoxQueryResult.SelectedValue = ID;
         }
 
         public void RemoveListItem(int ID)
