@@ -1049,6 +1049,7 @@ namespace DiversityReferences.Forms
             this._UserID = null;
             this.dataSetReference.Clear();
             this.userControlQueryList.clearQueryList();
+            this.groupBoxReference.Text = "Reference";
             this.splitContainerData.Visible = false;
             if (this.ServerConnection.ConnectionIsValid)
             {
@@ -1067,6 +1068,7 @@ namespace DiversityReferences.Forms
                 {
                     // A database of another version may lack the tables of the panel; its menus offer the update.
                     DiversityWorkbench.ExceptionHandling.WriteToErrorLogFile(ex);
+                    this.setReadOnlyState();
                 }
             }
             else
@@ -1119,7 +1121,15 @@ namespace DiversityReferences.Forms
                 DataSourceUpdateMode mode = b.DataSourceUpdateMode;
                 ((BindingSource)b.DataSource).ListChanged += (s, a) => { if (((BindingSource)s).Count == 0) b.Control.Text = null; };
                 b.Format += (s, a) => b.DataSourceUpdateMode = DataSourceUpdateMode.Never;
-                b.BindingComplete += (s, a) => { if (a.BindingCompleteContext == BindingCompleteContext.ControlUpdate) b.DataSourceUpdateMode = mode; };
+                b.BindingComplete += (s, a) =>
+                {
+                    if (a.BindingCompleteContext != BindingCompleteContext.ControlUpdate)
+                        return;
+                    b.DataSourceUpdateMode = mode;
+                    // A combo box that shows no item may still hold the text of an item it showed before.
+                    if (b.Control is ComboBox c && c.SelectedIndex < 0)
+                        c.Text = null;
+                };
                 b.Parse += (s, a) => { if (a.Value == null || a.Value.Equals(b.NullValue)) a.Value = b.DataSourceNullValue; };
                 b.FormattingEnabled = true;
             }
