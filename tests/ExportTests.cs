@@ -50,6 +50,7 @@ namespace DiversityReferences.Tests
                 list.AddListItem(_B, "B");
                 Forms.FormExport x = null;
                 bool refIdShown = true;
+                string plainIssue = null;
                 Dialogs.Answer(() => ReferenceTests.Call(main, "exportToolStripMenuItem_Click", null, EventArgs.Empty), d =>
                 {
                     x = (Forms.FormExport)d;
@@ -57,13 +58,17 @@ namespace DiversityReferences.Tests
                     Field<ComboBox>(x, "comboBoxSeparator").Text = ",";
                     Field<ComboBox>(x, "comboBoxSeparatorForLastAuthor").Text = "and";
                     Field<ComboBox>(x, "comboBoxYearFormat").Text = "(....)";
-                    Field<ComboBox>(x, "comboBoxFormatIssue").Text = "(....)";
+                    Field<ComboBox>(x, "comboBoxFormatIssue").Text = "";
                     ReferenceTests.Call(x, "buttonTransferToGrid_Click", null, EventArgs.Empty);
+                    ReferenceTests.Call(x, "buttonTransferFromGridToText_Click", null, EventArgs.Empty);
+                    plainIssue = Field<RichTextBox>(x, "richTextBoxTextExport").Text;
+                    Field<ComboBox>(x, "comboBoxFormatIssue").Text = "(....)";
                     ReferenceTests.Call(x, "buttonTransferFromGridToText_Click", null, EventArgs.Empty);
                     Field<TextBox>(x, "textBoxTextExportSavePath").Text = file;
                     d.Close();
                 });
                 Assert.That(refIdShown, Is.False);
+                Assert.That(plainIssue, Does.Contain("Ecol. Exp., 12 3 1-9, "));
                 Assert.That(Dialogs.Answer(() => ReferenceTests.Call(x, "buttonTextExportSave_Click", null, EventArgs.Empty)).Count, Is.EqualTo(1));
             }
             Assert.That(File.ReadAllText(file), Is.EqualTo("Schmidt, A., Doe, J. and P. Meyer (2001) On ants, \"bees\", Ecol. Exp., 12(3) 1-9, \r\n" +

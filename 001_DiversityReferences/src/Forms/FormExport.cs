@@ -462,9 +462,9 @@ namespace DiversityReferences.Forms
                                 // Trimming the whole row removes the space left by the previous
                                 // field, so the volume follows it directly.
                                 ResultRow = ResultRow.Trim();
-                                // A space is added after the volume only when the year is not in
-                                // parentheses and Issue is the next visible column.
-                                if (this.FormatYear != "()" && this.NextColumnDataProperty(kv.Value) == "Issue")
+                                // A space follows the volume unless the next visible column is
+                                // the issue in parentheses, giving "12(3)".
+                                if (this.FormatIssue != "()" || this.NextColumnDataProperty(kv.Value) != "Issue")
                                     ResultRow += " ";
                             }
                             else if (this.dataGridViewTextExport.Columns[kv.Value].DataPropertyName == "Issue")
