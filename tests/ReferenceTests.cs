@@ -64,6 +64,7 @@ namespace DiversityReferences.Tests
         {
             int full = int.Parse(Scalar("INSERT INTO ReferenceTitle (RefType, Title, Volume, Publisher) VALUES ('BOOK', 'Full', '12', 'Springer'); SELECT SCOPE_IDENTITY()"));
             FormFunctions.SqlExecuteNonQuery("INSERT INTO ReferenceNote (RefID, Language, Content) VALUES (" + full + ", 'en', 'An abstract')");
+            FormFunctions.SqlExecuteNonQuery("INSERT INTO ReferenceDescriptor (RefID, ElementID, Content) VALUES (" + full + ", 1, 'Bryum')");
             int bare = int.Parse(Scalar("INSERT INTO ReferenceTitle (RefType, Title) VALUES ('BOOK', 'Bare'); SELECT SCOPE_IDENTITY()"));
             using (var f = new Forms.FormDiversityReferences())
             {
@@ -89,7 +90,15 @@ namespace DiversityReferences.Tests
                 Tab("tabPageNotes");
                 Box("textBoxPrivateNote").Text = "Mine";
                 Call(f, "updateReference", false);
+
+                Call(f, "fillReference", full);
+                Tab("tabPageDescriptors");
+                MainWindowTests.Field<ComboBox>(f, "comboBoxKeywordsLanguage").SelectedValue = "la";
+                Tab("tabPageAbstracts");
+                MainWindowTests.Field<ComboBox>(f, "comboBoxNoteLanguage").SelectedValue = "de";
+                Call(f, "updateReference", false);
             }
+            Assert.That(Scalar("SELECT Language FROM ReferenceDescriptor WHERE RefID = " + full) + Scalar("SELECT Language FROM ReferenceNote WHERE RefID = " + full), Is.EqualTo("lade"));
             Assert.That(Scalar("SELECT Name FROM ReferenceRelator WHERE RefID = " + bare), Is.EqualTo("Doe"));
             Assert.That(Scalar("SELECT RefType + '|' + ISNULL(CAST(DateYear AS VARCHAR), 'NULL') + '|' + ISNULL(Volume, 'NULL') FROM ReferenceTitle WHERE RefID = " + bare), Is.EqualTo("JOUR|NULL|NULL"));
             Assert.That(Scalar("SELECT Content FROM ReferencePrivateNote WHERE RefID = " + bare), Is.EqualTo("Mine"));

@@ -126,6 +126,8 @@ namespace DiversityReferences.Forms
             this.referenceTitleSourceBindingSource = new System.Windows.Forms.BindingSource(this.components);
             this.referenceTitleReplacementBindingSource = new System.Windows.Forms.BindingSource(this.components);
             this.workbenchISOLanguageEnumBindingSource = new System.Windows.Forms.BindingSource(this.components);
+            this.workbenchISOLanguageEnumKeywordsBindingSource = new System.Windows.Forms.BindingSource(this.components);
+            this.workbenchISOLanguageEnumNoteBindingSource = new System.Windows.Forms.BindingSource(this.components);
             this.referenceRelatorBindingSource = new System.Windows.Forms.BindingSource(this.components);
             this.refRelatorRoleEnumBindingSource = new System.Windows.Forms.BindingSource(this.components);
             this.referenceDescriptorBindingSource = new System.Windows.Forms.BindingSource(this.components);
@@ -760,6 +762,10 @@ namespace DiversityReferences.Forms
             // 
             this.workbenchISOLanguageEnumBindingSource.DataMember = "WorkbenchISO_Language_Enum";
             this.workbenchISOLanguageEnumBindingSource.DataSource = this.dataSetReference;
+            this.workbenchISOLanguageEnumKeywordsBindingSource.DataMember = "WorkbenchISO_Language_Enum";
+            this.workbenchISOLanguageEnumKeywordsBindingSource.DataSource = this.dataSetReference;
+            this.workbenchISOLanguageEnumNoteBindingSource.DataMember = "WorkbenchISO_Language_Enum";
+            this.workbenchISOLanguageEnumNoteBindingSource.DataSource = this.dataSetReference;
             // 
             // referenceRelatorBindingSource
             // 
@@ -1502,7 +1508,7 @@ namespace DiversityReferences.Forms
             this.labelKeywordsLanguage.Name = "labelKeywordsLanguage";
             this.labelKeywordsLanguage.Text = "Language";
             this.comboBoxKeywordsLanguage.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.comboBoxKeywordsLanguage.DataSource = this.dataSetReference.WorkbenchISO_Language_Enum;
+            this.comboBoxKeywordsLanguage.DataSource = this.workbenchISOLanguageEnumKeywordsBindingSource;
             this.comboBoxKeywordsLanguage.DisplayMember = "Description";
             this.comboBoxKeywordsLanguage.ValueMember = "Code";
             this.comboBoxKeywordsLanguage.Name = "comboBoxKeywordsLanguage";
@@ -1586,7 +1592,7 @@ namespace DiversityReferences.Forms
             this.labelNoteLanguage.Name = "labelNoteLanguage";
             this.labelNoteLanguage.Text = "Language";
             this.comboBoxNoteLanguage.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.comboBoxNoteLanguage.DataSource = this.dataSetReference.WorkbenchISO_Language_Enum;
+            this.comboBoxNoteLanguage.DataSource = this.workbenchISOLanguageEnumNoteBindingSource;
             this.comboBoxNoteLanguage.DisplayMember = "Description";
             this.comboBoxNoteLanguage.ValueMember = "Code";
             this.comboBoxNoteLanguage.Name = "comboBoxNoteLanguage";
@@ -2133,6 +2139,8 @@ namespace DiversityReferences.Forms
         private System.Windows.Forms.BindingSource referenceTitleSourceBindingSource;
         private System.Windows.Forms.BindingSource referenceTitleReplacementBindingSource;
         private System.Windows.Forms.BindingSource workbenchISOLanguageEnumBindingSource;
+        private System.Windows.Forms.BindingSource workbenchISOLanguageEnumKeywordsBindingSource;
+        private System.Windows.Forms.BindingSource workbenchISOLanguageEnumNoteBindingSource;
         private System.Windows.Forms.BindingSource referenceRelatorBindingSource;
         private System.Windows.Forms.BindingSource refRelatorRoleEnumBindingSource;
         private System.Windows.Forms.BindingSource referenceDescriptorBindingSource;

@@ -1303,6 +1303,9 @@ namespace DiversityReferences.Forms
                     if (this.userControlQueryList.ListOfIDs.Contains(t.RefID))
                         this.userControlQueryList.AddListItem(t.RefID, t[this.userControlQueryList.QueryDisplayColumn.DisplayColumn].ToString());
                     this.referenceTitleBindingSource.ResetBindings(false);
+                    // Mono paints a part list anew only when another part is chosen: the lists show the saved values at once.
+                    foreach (ListBox lb in new[] { this.listBoxRelator, this.listBoxKeywords, this.listBoxPrivateDescriptor, this.listBoxNote, this.listBoxAvailability })
+                        lb.Refresh();
                 }
                 catch (Exception ex)
                 {
