@@ -52,6 +52,8 @@ namespace DiversityReferences.Tests
                 Assert.That(seen.Count, Is.EqualTo(3), string.Join("; ", seen));
                 Assert.That(selected, Is.EqualTo("FIELDNOTEB"));
                 Assert.That(MainWindowTests.Field<DataSetReference>(main, "dataSetReference").Ref_Type_Enum.Select("RefType = 'FIELDNOTEB'"), Has.Length.EqualTo(1));
+                Assert.That(MainWindowTests.Field<DiversityWorkbench.UserControls.UserControlQueryList>(main, "userControlQueryList").QueryConditions
+                    .Single(c => c.Column == "RefType").dtValues.Select("Value = 'FIELDNOTEB'"), Has.Length.EqualTo(1));
             }
             Assert.That(Scalar("SELECT Label + '|' + UserDef1 FROM Ref_Type_Enum WHERE RefType = 'FIELDNOTEB'"), Is.EqualTo("Field notebook|Collector"));
         }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using NUnit.Framework;
@@ -12,17 +13,20 @@ namespace DiversityReferences.Tests
     {
         private static string Ref(string title) => FormFunctions.SqlExecuteScalar("INSERT INTO ReferenceTitle (RefType, Title) VALUES ('JOUR', '" + title + "'); SELECT SCOPE_IDENTITY()");
 
-        /// <summary>Lists the references in the main window, opens the editor through its menu item, edits the grid and saves; returns the dialogs seen.</summary>
-        private static List<string> Edit(string menuItem, string ids, Action<DataGridView> edit)
+        /// <summary>Lists the references in the main window, opens the editor through its menu item, edits the grid and saves; returns the dialogs seen.
+        /// With <paramref name="shown"/> the main window shows the reference first and hands itself to it once the editor is closed.</summary>
+        private static List<string> Edit(string menuItem, string ids, Action<DataGridView> edit, Action<Forms.FormDiversityReferences> shown = null)
         {
             using (var f = new Forms.FormDiversityReferences())
             {
                 var q = MainWindowTests.Field<DiversityWorkbench.UserControls.UserControlQueryList>(f, "userControlQueryList");
                 q.IsPredefinedQuery = true;
                 q.setQueryConditions("t", "ReferenceTitle", " WHERE RefID IN (" + ids + ")", "d");
+                if (shown != null)
+                    ReferenceTests.Call(f, "fillReference", int.Parse(ids));
                 var item = MainWindowTests.Field<ToolStripMenuItem>(f, menuItem);
                 Assert.That(item.Available, Is.True);
-                return Dialogs.Answer(() => item.PerformClick(), d =>
+                List<string> seen = Dialogs.Answer(() => item.PerformClick(), d =>
                 {
                     if (d is FormTableEditor t)
                     {
@@ -31,6 +35,8 @@ namespace DiversityReferences.Tests
                     }
                     d.Close();
                 });
+                shown?.Invoke(f);
+                return seen;
             }
         }
 
@@ -53,6 +59,29 @@ namespace DiversityReferences.Tests
             Assert.That(new object[] { rows, shown }, Is.EqualTo(new object[] { 2, "Editor test B" }));
             Assert.That(FormFunctions.SqlExecuteScalar("SELECT Role FROM ReferenceRelator WHERE RefID = " + b), Is.EqualTo("edt"));
             Assert.That(FormFunctions.SqlExecuteScalar("SELECT Role FROM ReferenceRelator WHERE RefID = " + a), Is.EqualTo("aut"));
+        }
+
+        [Test]
+        public void ShownReferenceChangedInTheEditorIsShownAnewAndSavesAfterwards()
+        {
+            string id = Ref("Editor test D");
+            object volume = null;
+            List<string> afterwards = null;
+            Edit("referenceToolStripMenuItem", id, g =>
+            {
+                g.CurrentCell = g.Rows[0].Cells["Volume"];
+                if (g.BeginEdit(true))
+                    g.EditingControl.Text = "46";
+            }, f =>
+            {
+                DataRow title = MainWindowTests.Field<DataSetReference>(f, "dataSetReference").ReferenceTitle.Rows[0];
+                volume = title["Volume"];
+                title["DateDay"] = 5;
+                afterwards = Dialogs.Answer(() => ReferenceTests.Call(f, "updateReference", false));
+            });
+            Assert.That(volume, Is.EqualTo("46"));
+            Assert.That(afterwards, Is.Empty);
+            Assert.That(FormFunctions.SqlExecuteScalar("SELECT Volume + '|' + CAST(DateDay AS VARCHAR) FROM ReferenceTitle WHERE RefID = " + id), Is.EqualTo("46|5"));
         }
 
         [Test]

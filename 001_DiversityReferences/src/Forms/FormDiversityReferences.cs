@@ -719,11 +719,12 @@ namespace DiversityReferences.Forms
         {
             FormReferenceType f = new FormReferenceType(this.PermissionReadOnly);
             f.ShowDialog();
-            // An added type can be chosen at once: the list of types is loaded again and the reference shown anew.
+            // An added type can be chosen at once: the list of types and the query conditions are built again and the reference shown anew.
             if (f.InsertDone)
             {
                 this.updateReference(false);
                 this.fillTable(this.dataSetReference.Ref_Type_Enum, "SELECT * FROM Ref_Type_Enum ORDER BY Label");
+                this.setQueryConditions();
                 this.fillReference(this.RefID);
             }
         }
@@ -738,6 +739,7 @@ namespace DiversityReferences.Forms
 
         private void TableEditing(string tableName, string whereClause, System.Drawing.Image formIcon, List<string> readOnlyColumns = null, Dictionary<string, DiversityWorkbench.Forms.FormTableEditor.ComboBoxValues> comboBoxColumns = null)
         {
+            this.updateReference(false);
             this.Cursor = Cursors.WaitCursor;
             try
             {
@@ -777,6 +779,7 @@ namespace DiversityReferences.Forms
                     t.ReadOnly = this.PermissionReadOnly;
                     t.setHelpProvider(this.helpProviderDiversityReferences.HelpNamespace, "Table editor");
                     t.ShowDialog();
+                    this.showReferenceAnew();
                 }
             }
             catch (Exception ex)
@@ -924,6 +927,7 @@ namespace DiversityReferences.Forms
                     FormImport f = new FormImport();
                     DiversityWorkbench.Forms.FormFunctions.SetHelp(this.helpProviderDiversityReferences, f, "Import text");
                     f.ShowDialog();
+                    this.showReferenceAnew();
                     // ImportList holds the IDs of the imported titles, which are then listed as a
                     // predefined query.
                     if (f.ImportList.Count > 0)
@@ -1015,6 +1019,7 @@ namespace DiversityReferences.Forms
                     // opens modally.
                     sw.Close();
                     f.ShowDialog();
+                    this.showReferenceAnew();
                 }
                 else
                 {
@@ -1059,7 +1064,7 @@ namespace DiversityReferences.Forms
                     this.PermissionReadOnly = true;
                 this.DatabaseVersionMismatch = this._DatabaseVersion != Properties.Settings.Default.DatabaseVersion;
                 this.userControlQueryList.setConnection(DiversityWorkbench.Settings.ConnectionString, "ReferenceTitle");
-                this.userControlQueryList.setQueryConditions(this.Reference.QueryConditions(), FormDiversityReferencesSettings.Default.QueryConditionVisibility);
+                this.setQueryConditions();
                 try
                 {
                     this.initReference();
@@ -1078,6 +1083,12 @@ namespace DiversityReferences.Forms
             }
             this.initMenu();
         }
+
+        /// <summary>
+        /// Builds the query conditions; conditions built before keep the user's current choice of shown ones, the first ones take the saved choice.
+        /// </summary>
+        private void setQueryConditions() => this.userControlQueryList.setQueryConditions(this.Reference.QueryConditions(), this.userControlQueryList.QueryConditions.Count > 0
+            ? this.userControlQueryList.QueryConditionVisiblity : FormDiversityReferencesSettings.Default.QueryConditionVisibility);
 
         private void saveSettings()
         {
@@ -1226,6 +1237,15 @@ namespace DiversityReferences.Forms
                 return;
             this.updateReference(false);
             this.fillReference(ID);
+        }
+
+        /// <summary>
+        /// Shows the reference as the database holds it after another window changed it, with the keyword types loaded again.
+        /// </summary>
+        private void showReferenceAnew()
+        {
+            this.fillTable(this.dataSetReference.ReferenceDescriptorElement, "SELECT * FROM ReferenceDescriptorElement ORDER BY DisplayOrder");
+            this.fillReference(this.RefID);
         }
 
         /// <summary>
