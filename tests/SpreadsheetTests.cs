@@ -82,8 +82,10 @@ namespace DiversityReferences.Tests
                 f.Requery();
                 DataGridViewRow row = Grid(f, "dataGridView").Rows[1];
                 row.Cells[Alias(f, "ReferenceTitle", "SeriesTitle")].Value = "";
+                row.Cells[Alias(f, "ReferenceTitle", "DateFrom_Cache")].Value = DateTime.MinValue;
                 row.Cells[Alias(f, "ReferenceRelator", "Name")].Value = "";
                 Grid(f, "dataGridViewAdding").Rows[0].Cells[Alias(f, "ReferenceTitle", "Title")].Value = "";
+                Grid(f, "dataGridViewAdding").Rows[0].Cells[Alias(f, "ReferenceTitle", "PlausibilityCheckedWhen")].Value = DateTime.MinValue;
                 Assert.That(Field<Button>(f, "buttonSaveData").BackColor, Is.Not.EqualTo(System.Drawing.Color.Yellow));
                 Grid(f, "dataGridView").Rows[3].Cells[Alias(f, "ReferenceTitle", "Title")].Value = "Sheet title 4 edited";
                 Assert.That(f.SaveData(), Is.True);
