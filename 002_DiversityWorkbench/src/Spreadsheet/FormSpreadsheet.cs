@@ -502,6 +502,7 @@ namespace DiversityWorkbench.Spreadsheet
         {
             if (this.dataGridViewFilter.Rows.Count == 0)
                 return;
+            this.dataGridViewFilter.EndEdit();
             foreach (DataGridViewCell c in this.dataGridViewFilter.Rows[0].Cells)
                 c.Value = "";
             this.Requery();
