@@ -143,6 +143,24 @@ namespace DiversityReferences.Tests
         }
 
         [Test]
+        public void DeletingTakesTheMarkedRowAndNotTheCurrentOne()
+        {
+            foreach (string title in new[] { "Sheet delete marked", "Sheet delete current" })
+                Scalar("INSERT INTO ReferenceTitle (RefType, Title) VALUES (N'BOOK', @P0)", title);
+            Run(f =>
+            {
+                Grid(f, "dataGridViewFilter").Rows[0].Cells[Alias(f, "ReferenceTitle", "Title")].Value = "Sheet delete";
+                f.Requery();
+                DataGridView grid = Grid(f, "dataGridView");
+                grid.CurrentCell = grid.Rows[1].Cells[Alias(f, "ReferenceTitle", "Title")];
+                Call(f, "dataGridView_RowHeaderMouseClick", new DataGridViewCellMouseEventArgs(-1, 0, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
+                Call(f, "toolStripMenuItemRemove_Click");
+            }, null, d => Dialogs.AllControls(d).OfType<Button>().First(b => b.Text.Contains("Yes")).PerformClick());
+            Assert.That(Scalar("SELECT COUNT(*) FROM ReferenceTitle WHERE Title = @P0", "Sheet delete marked"), Is.EqualTo(0));
+            Assert.That(Scalar("SELECT COUNT(*) FROM ReferenceTitle WHERE Title = @P0", "Sheet delete current"), Is.EqualTo(1));
+        }
+
+        [Test]
         public void WidthsShowTheWholeContent()
         {
             Run(f =>

@@ -736,7 +736,7 @@ namespace DiversityWorkbench.Spreadsheet
             if (this.dataGridView.CurrentCell == null || this._ReadOnly)
                 return;
             SheetTable t = this.Col(this.dataGridView.CurrentCell.ColumnIndex).Table;
-            List<DataRow> rows = this.dataGridView.SelectedCells.Cast<DataGridViewCell>().Select(c => this.Row(c.RowIndex)).Concat(new[] { this.CurrentRow })
+            List<DataRow> rows = this.dataGridView.SelectedCells.Cast<DataGridViewCell>().Select(c => this.Row(c.RowIndex)).DefaultIfEmpty(this.CurrentRow)
                 .Where(r => r != null).Distinct().ToList();
             if (MessageBox.Show("Delete " + rows.Count + " row(s) of " + t.Name + (t == this._Sheet.Main ? " with their joined rows" : "") + " from the database?",
                 "Delete", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
