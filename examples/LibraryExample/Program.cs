@@ -32,7 +32,7 @@ namespace LibraryExample
                 return 1;
             }
             Application.EnableVisualStyles();
-            Form f = new Form { Text = "Library example - " + args[4], ClientSize = new System.Drawing.Size(320, 80) };
+            Form f = new Form { Text = "Library example - " + args[4], ClientSize = new System.Drawing.Size(320, 80), StartPosition = FormStartPosition.CenterScreen };
             FlowLayoutPanel p = new FlowLayoutPanel { Dock = DockStyle.Fill };
             Button sheet = new Button { Text = "Spreadsheet: references and authors", AutoSize = true };
             sheet.Click += (s, e) => new DiversityWorkbench.Spreadsheet.FormSpreadsheet(new DiversityWorkbench.Spreadsheet.Sheet("ReferenceTitle", "ReferenceRelator")
