@@ -27,7 +27,7 @@ namespace DiversityReferences.Tests
         {
             FormFunctions.SqlExecuteNonQuery("INSERT INTO ReferencePeriodical (Abbreviation) VALUES (N'Ecol. Exp.')");
             _A = Insert("INSERT INTO ReferenceTitle (RefType, Title, DateYear, Periodical, Volume, Issue, Pages) VALUES ('JOUR', N'On ants, \"bees\"', 2001, N'Ecol. Exp.', N'12', N'3', N'1-9')");
-            _B = Insert("INSERT INTO ReferenceTitle (RefType, Title, DateYear, Publisher) VALUES ('BOOK', N'Meadows.', 1999, N'Ulmer')");
+            _B = Insert("INSERT INTO ReferenceTitle (RefType, Title, DateYear, Volume, Publisher) VALUES ('BOOK', N'Meadows.', 1999, N'3', N'Ulmer')");
             Relator(_A, 1, "Schmidt, A.", "http://127.0.0.1/DiversityAgents/1");
             Relator(_A, 2, "Doe, J.", null);
             Relator(_A, 3, "P. Meyer", "http://127.0.0.1/DiversityAgents/2");
@@ -72,7 +72,7 @@ namespace DiversityReferences.Tests
                 Assert.That(Dialogs.Answer(() => ReferenceTests.Call(x, "buttonTextExportSave_Click", null, EventArgs.Empty)).Count, Is.EqualTo(1));
             }
             Assert.That(File.ReadAllText(file), Is.EqualTo("Schmidt, A., Doe, J. and P. Meyer (2001) On ants, \"bees\", Ecol. Exp., 12(3) 1-9, \r\n" +
-                "Roe, R. (1999) Meadows., Ulmer, \r\n"));
+                "Roe, R. (1999) Meadows., 3 Ulmer, \r\n"));
         }
 
         [Test]

@@ -462,9 +462,9 @@ namespace DiversityReferences.Forms
                                 // Trimming the whole row removes the space left by the previous
                                 // field, so the volume follows it directly.
                                 ResultRow = ResultRow.Trim();
-                                // A space follows the volume unless the next visible column is
-                                // the issue in parentheses, giving "12(3)".
-                                if (this.FormatIssue != "()" || this.NextColumnDataProperty(kv.Value) != "Issue")
+                                // A space follows the volume unless the next field is the issue
+                                // in parentheses, giving "12(3)".
+                                if (this.FormatIssue != "()" || this.NextColumnDataProperty(kv.Value) != "Issue" || row.Cells[ColumnIndex[kv.Key + 1]].Value.ToString().Trim().Length == 0)
                                     ResultRow += " ";
                             }
                             else if (this.dataGridViewTextExport.Columns[kv.Value].DataPropertyName == "Issue")
