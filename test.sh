@@ -8,4 +8,4 @@ fi
 dotnet build stubs/SqlServer -c Release -v q -nologo
 dotnet build DiversityReferences.sln -v q -nologo
 runner="${NUGET_PACKAGES:-$HOME/.nuget/packages}/nunit.consolerunner/3.16.3/tools/nunit3-console.exe"
-MONO_IOMAP=all xvfb-run -a mono "$runner" tests/bin/Debug/net48/Tests.dll --noresult --work=tests/bin
+MONO_IOMAP=all xvfb-run -a mono "$runner" tests/bin/Debug/net48/Tests.dll --noresult --work=tests/bin --inprocess
