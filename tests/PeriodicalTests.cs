@@ -98,13 +98,34 @@ namespace DiversityReferences.Tests
         public void DeletingSeveralSkipsThePeriodicalInUse()
         {
             FormFunctions.SqlExecuteNonQuery("INSERT INTO ReferencePeriodical (Abbreviation) VALUES ('Free J.'); INSERT INTO ReferencePeriodical (Abbreviation) VALUES ('Cited J.')");
-            FormFunctions.SqlExecuteNonQuery("INSERT INTO ReferenceTitle (RefType, Title, Periodical) VALUES ('JOUR', 'Cited title', 'Cited J.')");
+            FormFunctions.SqlExecuteNonQuery("INSERT INTO ReferencePeriodical (Abbreviation, FullName) VALUES ('Free N.', 'Free Name'); INSERT INTO ReferencePeriodical (Abbreviation, FullName) VALUES ('Cited N.', 'Cited Name')");
+            FormFunctions.SqlExecuteNonQuery("INSERT INTO ReferenceTitle (RefType, Title, Periodical) VALUES ('JOUR', 'Cited title', 'Cited J.'); INSERT INTO ReferenceTitle (RefType, Title, Periodical) VALUES ('JOUR', 'Cited by name', 'Cited N.')");
             using (var f = Open(out var q))
             {
                 Select(q, "Free J.", "Cited J.");
                 Answer(() => q.toolStripButtonDelete.PerformClick(), null);
                 Assert.That(Scalar("SELECT COUNT(*) FROM ReferencePeriodical WHERE Abbreviation IN ('Free J.', 'Cited J.')"), Is.EqualTo("1"));
                 Assert.That(Scalar("SELECT COUNT(*) FROM ReferencePeriodical WHERE Abbreviation = 'Cited J.'"), Is.EqualTo("1"));
+                // The list showing the full names deletes the periodicals behind them.
+                MainWindowTests.Field<ToolStripComboBox>(q, "toolStripComboBoxDisplayColumn").SelectedIndex = 1;
+                Select(q, "Free Name", "Cited Name");
+                Answer(() => q.toolStripButtonDelete.PerformClick(), null);
+                Assert.That(Scalar("SELECT Abbreviation FROM ReferencePeriodical WHERE Abbreviation IN ('Free N.', 'Cited N.')"), Is.EqualTo("Cited N."));
+                Assert.That(q.listBoxQueryResult.Items.Cast<DataRowView>().Select(r => r["Display"].ToString()), Does.Contain("Cited Name").And.No.Contain("Free Name"));
+                Answer(() => f.Close(), null, "No");
+            }
+        }
+
+        [Test]
+        public void HistoryOfAPeriodicalDeletedMeanwhileAsksForASelection()
+        {
+            FormFunctions.SqlExecuteNonQuery("INSERT INTO ReferencePeriodical (Abbreviation) VALUES ('Gone J.')");
+            using (var f = Open(out var q))
+            {
+                FormFunctions.SqlExecuteNonQuery("DELETE FROM ReferencePeriodical WHERE Abbreviation = 'Gone J.'");
+                Select(q, "Gone J.");
+                // The message asks for a selection instead of opening the history.
+                Assert.That(Answer(() => Call(f, "buttonHistory_Click", null, EventArgs.Empty), null), Is.EqualTo(new[] { ": OK" }));
                 Answer(() => f.Close(), null, "No");
             }
         }

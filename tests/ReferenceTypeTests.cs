@@ -73,6 +73,22 @@ namespace DiversityReferences.Tests
         }
 
         [Test]
+        public void LabelEditThatCannotBeSavedKeepsTheFormOpen()
+        {
+            using (var f = new Forms.FormReferenceType(false))
+            {
+                f.Show();
+                Edit(f, "Thesis", "miscellaneous1DataGridViewTextBoxColumn", "University");
+                FormFunctions.SqlExecuteNonQuery("UPDATE Ref_Type_Enum SET Miscellaneous1 = 'Faculty' WHERE Label = 'Thesis'");
+                var seen = PeriodicalTests.Answer(() => f.Close(), null, "Yes");
+                Assert.That(seen.Count, Is.EqualTo(2), string.Join("; ", seen));
+                Assert.That(f.Visible, Is.True);
+                PeriodicalTests.Answer(() => f.Close(), null, "No");
+            }
+            Assert.That(Scalar("SELECT Miscellaneous1 FROM Ref_Type_Enum WHERE Label = 'Thesis'"), Is.EqualTo("Faculty"));
+        }
+
+        [Test]
         public void LabelEditIsSavedOnClosingAndItsHistoryShowsTheOldLabel()
         {
             using (var f = new Forms.FormReferenceType(false))

@@ -47,6 +47,7 @@ namespace DiversityReferences.Tests
                     import = (Forms.FormImport)d;
                     MainWindowTests.Field<ComboBox>(d, "comboBoxSource").Text = "Menu test";
                     MainWindowTests.Field<TextBox>(d, "textBoxFileName").Text = file;
+                    MainWindowTests.Field<ComboBox>(d, "comboBoxLanguageDescriptors").SelectedValue = "de";
                     d.BeginInvoke((Action)(() => { Call(d, "buttonStart_Click", null, EventArgs.Empty); d.Close(); }));
                 });
                 Assert.That(import.ImportList.Count, Is.EqualTo(2));
@@ -59,11 +60,22 @@ namespace DiversityReferences.Tests
                 Is.EqualTo("JOUR|Alp. Bot.|5|Doe, J.; Roe, R. (2001): Mosses of the Alps"));
             Assert.That(Scalar("SELECT Address FROM ReferenceRelator WHERE Sequence = 1 AND RefID = " + id), Is.EqualTo("Berlin"));
             Assert.That(Scalar("SELECT COUNT(*) FROM ReferenceRelator WHERE RefID = " + id), Is.EqualTo("2"));
-            Assert.That(Scalar("SELECT COUNT(*) FROM ReferenceDescriptor WHERE RefID = " + id), Is.EqualTo("2"));
+            Assert.That(Scalar("SELECT COUNT(*) FROM ReferenceDescriptor WHERE Language = 'de' AND RefID = " + id), Is.EqualTo("2"));
             Assert.That(Scalar("SELECT Language + ': ' + Content FROM ReferenceNote WHERE RefID = " + id), Is.EqualTo("en: Mosses were counted on ten summits."));
             Assert.That(Scalar("SELECT COUNT(*) FROM ReferenceAvailability WHERE Availability IN (N'Shelf A', N'Library B') AND RefID = " + id), Is.EqualTo("2"));
             Assert.That(Scalar("SELECT COUNT(*) FROM ReferencePeriodical WHERE Abbreviation = N'Alp. Bot.'"), Is.EqualTo("1"));
             Assert.That(Scalar("SELECT COUNT(*) FROM ReferenceTitle T INNER JOIN ReferenceNote N ON N.RefID = T.RefID WHERE T.RefType = 'BOOK' AND T.ImportedFrom = N'Menu test'"), Is.EqualTo("1"));
+        }
+
+        [Test]
+        public void OlderImportFormKeepsTheChoiceOfEachLanguageBox()
+        {
+            using (var f = new FormImport())
+            {
+                f.Show();
+                MainWindowTests.Field<ComboBox>(f, "comboBoxLanguageDescriptors").SelectedValue = "de";
+                Assert.That(MainWindowTests.Field<ComboBox>(f, "comboBoxLanguageCode").SelectedValue, Is.EqualTo("en"));
+            }
         }
 
         [Test]

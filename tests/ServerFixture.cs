@@ -19,6 +19,8 @@ namespace DiversityReferences.Tests
     public class ServerFixture
     {
         public const string Login = "sa", Password = "Test-Password1", DatabaseName = "DiversityReferences_Test";
+        /// <summary>A login without server rights, for a user that the database grants less.</summary>
+        public const string Reader = "reader", ReaderPassword = "Reader-Password1";
         public static int Port;
         private static Process _Server;
 
@@ -33,7 +35,7 @@ namespace DiversityReferences.Tests
             l.Start();
             Port = ((IPEndPoint)l.LocalEndpoint).Port;
             l.Stop();
-            _Server = Process.Start(new ProcessStartInfo("dotnet", $"\"{dll}\" --port {Port} --data \"{data}\" --login {Login}:{Password}")
+            _Server = Process.Start(new ProcessStartInfo("dotnet", $"\"{dll}\" --port {Port} --data \"{data}\" --login {Login}:{Password} --login {Reader}:{ReaderPassword}:user")
                 { UseShellExecute = false, RedirectStandardOutput = true });
             string line;
             while ((line = _Server.StandardOutput.ReadLine()) != null && !line.Contains("listening")) { }
@@ -55,12 +57,12 @@ namespace DiversityReferences.Tests
         /// <summary>
         /// Points the settings at the stand-in as the login dialog does.
         /// </summary>
-        public static void Connect(string database, string password = Password)
+        public static void Connect(string database, string password = Password, string login = Login)
         {
             DiversityWorkbench.Settings.DatabaseServer = "127.0.0.1";
             DiversityWorkbench.Settings.DatabasePort = Port;
             DiversityWorkbench.Settings.IsTrustedConnection = false;
-            DiversityWorkbench.Settings.DatabaseUser = Login;
+            DiversityWorkbench.Settings.DatabaseUser = login;
             DiversityWorkbench.Settings.Password = password;
             DiversityWorkbench.Settings.DatabaseName = database;
         }

@@ -85,6 +85,26 @@ namespace DiversityReferences.Tests
         }
 
         [Test]
+        public void EditorOfAUserWithoutTheUpdateRightIsReadOnly()
+        {
+            string id = Ref("Editor test E");
+            FormFunctions.SqlExecuteNonQuery("INSERT INTO ReferenceRelator (RefID, Role, Sequence, Name) VALUES (" + id + ", 'aut', 1, 'Reader')");
+            FormFunctions.SqlExecuteNonQuery("EXEC sp_addrolemember 'DiversityReferencesUser', '" + ServerFixture.Reader + "'");
+            bool editable = true;
+            ServerFixture.Connect(ServerFixture.DatabaseName, ServerFixture.ReaderPassword, ServerFixture.Reader);
+            try
+            {
+                Edit("authorToolStripMenuItem", id, g =>
+                {
+                    g.CurrentCell = g.Rows[0].Cells["Name"];
+                    editable = g.BeginEdit(true);
+                });
+            }
+            finally { ServerFixture.Connect(ServerFixture.DatabaseName); }
+            Assert.That(editable, Is.False);
+        }
+
+        [Test]
         public void LockedIdColumnStaysAsItWas()
         {
             string id = FormFunctions.SqlExecuteScalar("INSERT INTO ReferenceDescriptorElement (ElementLabel) VALUES ('Habitat'); SELECT SCOPE_IDENTITY()");

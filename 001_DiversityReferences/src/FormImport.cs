@@ -187,7 +187,8 @@ namespace DiversityReferences
         }
 
         /// <summary>
-        /// One table backs both language lists. Both lists start on the row whose Code is "en".
+        /// Both language lists show one table, each through its own copy so that each keeps its own
+        /// choice. Both lists start on the row whose Code is "en".
         /// </summary>
         private void setLanguageSource()
         {
@@ -198,7 +199,7 @@ namespace DiversityReferences
             this.comboBoxLanguageCode.DataSource = dt;
             this.comboBoxLanguageCode.DisplayMember = "DisplayText";
             this.comboBoxLanguageCode.ValueMember = "Code";
-            this.comboBoxLanguageDescriptors.DataSource = dt;
+            this.comboBoxLanguageDescriptors.DataSource = dt.Copy();
             this.comboBoxLanguageDescriptors.DisplayMember = "DisplayText";
             this.comboBoxLanguageDescriptors.ValueMember = "Code";
             int index = 0;
@@ -273,8 +274,8 @@ namespace DiversityReferences
         /// <summary>
         /// Builds a map from the file's keyword tag, typed in a text box, to the ElementID chosen
         /// beside it. For example, "KW" next to an element with ID 3 gives {"KW", 3}. Rows with an
-        /// empty tag or no selection are skipped. A repeated tag makes Add throw, which ends the
-        /// loop, so only the pairs added before it are kept.
+        /// empty tag or no selection are skipped. A repeated tag keeps its first pair, and the
+        /// rows after it still count.
         /// </summary>
         private Dictionary<string, int> DescriptorElementMapping
         {
@@ -306,7 +307,8 @@ namespace DiversityReferences
                     for (int i = 0; i < 8; i++)
                     {
                         if (mappings[i].Text.Length > 0
-                            && elements[i].SelectedValue != null)
+                            && elements[i].SelectedValue != null
+                            && !dict.ContainsKey(mappings[i].Text))
                         {
                             dict.Add(mappings[i].Text, int.Parse(elements[i].SelectedValue.ToString()));
                         }

@@ -68,7 +68,7 @@ namespace DiversityReferences.Forms
                                     if (l.Count > 5)
                                     {
                                         string User = l[5];
-                                        string Password = l[6];
+                                        string Password = l.Count > 6 ? l[6] : "";
                                         if (User.Length > 0 && Password.Length > 0)
                                         {
                                             DiversityWorkbench.Settings.DatabaseUser = User;
@@ -264,6 +264,7 @@ namespace DiversityReferences.Forms
                     {
                         // A failed query returns -1 without caching it, so the next access tries
                         // again.
+                        myConnection.Close();
                         return -1;
                     }
                 }
@@ -530,7 +531,11 @@ namespace DiversityReferences.Forms
                 }
 
             }
-            catch { }
+            catch (Exception ex)
+            {
+                DiversityWorkbench.ExceptionHandling.WriteToErrorLogFile(ex);
+                MessageBox.Show(ex.Message);
+            }
         }
 
         private void currentServerActivityToolStripMenuItem_Click(object sender, EventArgs e)
@@ -539,8 +544,10 @@ namespace DiversityReferences.Forms
             {
                 DiversityWorkbench.Forms.FormFunctions.ShowServerActiviy(null, null, false);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                DiversityWorkbench.ExceptionHandling.WriteToErrorLogFile(ex);
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -776,7 +783,7 @@ namespace DiversityReferences.Forms
                     // The editor is sized 10 pixels smaller than the main form.
                     t.Width = this.Width - 10;
                     t.Height = this.Height - 10;
-                    t.ReadOnly = this.PermissionReadOnly;
+                    t.ReadOnly = t.ReadOnly || this.PermissionReadOnly;
                     t.setHelpProvider(this.helpProviderDiversityReferences.HelpNamespace, "Table editor");
                     t.ShowDialog();
                     this.showReferenceAnew();
@@ -1030,7 +1037,9 @@ namespace DiversityReferences.Forms
             {
                 DiversityWorkbench.ExceptionHandling.WriteToErrorLogFile(ex);
             }
-            // The cursor is reset even after an exception has been logged.
+            // The progress window is released and the cursor is reset even after an exception
+            // has been logged.
+            sw.Dispose();
             this.Cursor = Cursors.Default;
         }
 

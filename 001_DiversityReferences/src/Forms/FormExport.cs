@@ -334,7 +334,7 @@ namespace DiversityReferences.Forms
                 {
                     return SeparatorsLastAgent[this.comboBoxSeparatorForLastAuthor.Text];
                 }
-                catch { return "."; }
+                catch { return ""; }
             }
         }
         private Dictionary<string, string> SeparatorsLastAgent { get { return new Dictionary<string, string>() { { "", "" }, { "and", "and" }, { "und", "und" }, { "&", "&" } }; } }

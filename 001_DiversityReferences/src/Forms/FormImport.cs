@@ -195,8 +195,8 @@ namespace DiversityReferences.Forms
         /// </summary>
         private void setLanguageSource()
         {
-            // Both language boxes use one table. It is ordered by DisplayOrder, so the index found
-            // below depends on that order.
+            // Both language boxes show one table, the second through a copy so that each box keeps its
+            // own choice. It is ordered by DisplayOrder, so the index found below depends on that order.
             SqlDataAdapter da = new SqlDataAdapter("SELECT Code, Description AS DisplayText FROM dbo.WorkbenchISO_Language_Enum ORDER BY DisplayOrder ",
                 DiversityWorkbench.Settings.ConnectionString);
             System.Data.DataTable dt = new System.Data.DataTable();
@@ -204,7 +204,7 @@ namespace DiversityReferences.Forms
             this.comboBoxLanguageCode.DataSource = dt;
             this.comboBoxLanguageCode.DisplayMember = "DisplayText";
             this.comboBoxLanguageCode.ValueMember = "Code";
-            this.comboBoxLanguageDescriptors.DataSource = dt;
+            this.comboBoxLanguageDescriptors.DataSource = dt.Copy();
             this.comboBoxLanguageDescriptors.DisplayMember = "DisplayText";
             this.comboBoxLanguageDescriptors.ValueMember = "Code";
             // i becomes the position of the first row whose code is "en". If there is no such row,
@@ -316,11 +316,11 @@ namespace DiversityReferences.Forms
                 {
                     for (int i = 0; i < 8; i++)
                     {
-                        // If the same text appears in two rows, Dictionary.Add throws. The
-                        // exception is caught, so the mapping keeps only the rows before the
-                        // repeat.
+                        // If the same text appears in two rows, the first row's mapping is kept
+                        // and the later rows still count.
                         if (Fields[i].Text.Length > 0
-                            && Boxes[i].SelectedValue != null)
+                            && Boxes[i].SelectedValue != null
+                            && !Dic.ContainsKey(Fields[i].Text))
                             Dic.Add(Fields[i].Text, int.Parse(Boxes[i].SelectedValue.ToString()));
                     }
                 }

@@ -498,8 +498,7 @@ namespace DiversityReferences.Forms
                     {
                         this._PeriodicalAbbr = this.dataSetPeriodical.ReferencePeriodical.Rows[0]["Abbreviation"].ToString();
                         // The label is the text shown in the query list, which can differ from the
-                        // stored abbreviation. It is used only in messages and in the history
-                        // lookup.
+                        // stored abbreviation. It is used only in messages.
                         this._PeriodicalLabel = ((DataRowView)this.userControlQueryList.listBoxQueryResult.SelectedItem)[this.userControlQueryList.listBoxQueryResult.DisplayMember].ToString();
                         // Synonyms are linked by the abbreviation text, not by PeriodicalID.
                         // Renaming a periodical therefore changes which synonyms are found here.
@@ -634,17 +633,20 @@ namespace DiversityReferences.Forms
                     {
                         List<int> DeletedIDs = new List<int>();
                         List<string> NotDeletedAbbr = new List<string>();
+                        DataTable Abbreviations = new DataTable();
+                        FormFunctions.SqlFillTable("SELECT PeriodicalID, Abbreviation FROM ReferencePeriodical", ref Abbreviations, "");
                         foreach (DataRowView r in this.userControlQueryList.listBoxQueryResult.SelectedItems)
                         {
-                            // "Display" is taken as the abbreviation of the list item, matching
-                            // the first display column set in setQueryDisplayColumns.
-                            string SqlCount = String.Format("SELECT COUNT(*) FROM ReferenceTitle WHERE Periodical='{0}'", SqlEscape(r["Display"]));
+                            // The list may display the full name, so the abbreviation is taken
+                            // by the ID of the list item. "Display" names it in the messages.
+                            string Abbreviation = Abbreviations.Select("PeriodicalID = " + r["ID"])[0]["Abbreviation"].ToString();
+                            string SqlCount = String.Format("SELECT COUNT(*) FROM ReferenceTitle WHERE Periodical='{0}'", SqlEscape(Abbreviation));
                             string Count = FormFunctions.SqlExecuteScalar(SqlCount);
                             // SqlExecuteScalar returns its result as text, so the count is
                             // compared with "0" as a string.
                             if (Count == "0")
                             {
-                                string SqlDelete = String.Format("DELETE FROM ReferencePeriodical WHERE Abbreviation = '{0}'", SqlEscape(r["Display"]));
+                                string SqlDelete = String.Format("DELETE FROM ReferencePeriodical WHERE Abbreviation = '{0}'", SqlEscape(Abbreviation));
                                 if (FormFunctions.SqlExecuteNonQuery(SqlDelete))
                                     DeletedIDs.Add((int)r["ID"]);
                                 else
@@ -739,8 +741,10 @@ namespace DiversityReferences.Forms
                 else
                     MessageBox.Show("Please select the periodical that should be deleted");
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                ExceptionHandling.WriteToErrorLogFile(ex);
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -1037,10 +1041,10 @@ namespace DiversityReferences.Forms
                     // name or the name before a rename).
                     string sqlValue = "SELECT PeriodicalID FROM ReferencePeriodical WHERE Abbreviation = '" + SqlEscape(this._PeriodicalAbbr) + "' ORDER BY Abbreviation";
                     string sResult = FormFunctions.SqlExecuteScalar(sqlValue);
-                    // If parsing fails, TryParse sets PeriodicalID to 0, and 0 passes the check
-                    // below. An empty result therefore only stops the dialog when the lookup
-                    // threw.
-                    int.TryParse(sResult, out PeriodicalID);
+                    // An empty result, as for a periodical that is not found, stops the dialog
+                    // below.
+                    if (!int.TryParse(sResult, out PeriodicalID))
+                        PeriodicalID = -1;
                 }
                 catch (Exception Ex)
                 {

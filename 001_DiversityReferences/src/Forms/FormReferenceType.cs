@@ -186,9 +186,10 @@ namespace DiversityReferences.Forms
             }
             catch (Exception e)
             {
-                // Save errors are shown but still return true, so the form closes or the add
-                // continues after a failed Update.
+                // Save errors are shown and return false, so the form stays open and the add
+                // does not continue after a failed Update.
                 MessageBox.Show(e.Message);
+                return false;
             }
 
             return true;
