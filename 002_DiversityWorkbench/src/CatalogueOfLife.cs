@@ -71,8 +71,9 @@ namespace DiversityWorkbench
 
                 return bStarted;
             }
-            catch
+            catch (Exception ex)
             {
+                ExceptionHandling.WriteToErrorLogFile(ex);
                 return startMySql();
             }
         }
@@ -100,11 +101,13 @@ namespace DiversityWorkbench
             {
                 System.Diagnostics.ProcessStartInfo P = new System.Diagnostics.ProcessStartInfo();
                 string ApplicationPath = "C:\\Programme\\Catalogue of Life\\2008 Annual Checklist\\microweb.exe";
+                if (!System.IO.File.Exists(ApplicationPath)) ApplicationPath = "C:\\Programs\\Catalogue of Life\\2008 Annual Checklist\\microweb.exe";
                 P.FileName = ApplicationPath;
                 P.CreateNoWindow = true;
                 System.Diagnostics.Process process = new System.Diagnostics.Process();
                 process.StartInfo = P;
                 process.Start();
+                process.Dispose();
                 return true;
             }
             catch

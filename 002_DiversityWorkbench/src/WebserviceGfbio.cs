@@ -37,7 +37,8 @@ namespace DiversityWorkbench
         }
 
         /// <summary>
-        /// Never returns null; stays empty until AddNode finds a label without "@".
+        /// Never returns null; BuildUnitTree clears it, and it stays empty until AddNode finds a
+        /// label without "@".
         /// </summary>
         public string CurrentTerm
         {
@@ -118,21 +119,22 @@ namespace DiversityWorkbench
         }
 
         /// <summary>
-        /// Makes sure DtQuery has a row whose first column equals ID, selects the list box item at
-        /// that row's index, then shows the record. The list box items must follow the row order of
-        /// DtQuery.
+        /// Shows the record, makes sure DtQuery has a row whose first column equals ID, then
+        /// selects the list box item at that row's index. The list box items must follow the row
+        /// order of DtQuery.
         /// </summary>
         public virtual void AddAndBuildUnitTree(int ID, TreeView TreeView, ListBox ListBox, DataTable DtQuery)
         {
             string URI = this.UriXmlRecord() + ID.ToString();
+            this.BuildUnitTree(URI, TreeView);
             if (DtQuery.Columns.Count > 0)
             {
                 // The ID is compared unquoted, so the first column must hold numeric values.
                 string Filter = DtQuery.Columns[0].ColumnName + " = " + ID.ToString();
                 DataRow[] Rs = DtQuery.Select(Filter);
                 DataRow R;
-                // A new row needs at least two columns; column 1 gets the term last read by
-                // AddNode.
+                // A new row needs at least two columns; column 1 gets the term AddNode read from
+                // this record.
                 if (Rs.Length == 0)
                 {
                     R = DtQuery.NewRow();
@@ -154,11 +156,10 @@ namespace DiversityWorkbench
                     i++;
                 }
             }
-            this.BuildUnitTree(URI, TreeView);
         }
 
         /// <summary>
-        /// Any failure is ignored and the tree keeps its previous content.
+        /// On any failure the tree keeps its previous content.
         /// </summary>
         public override void BuildUnitTree(int ID, TreeView TreeView)
         {
@@ -174,14 +175,15 @@ namespace DiversityWorkbench
         }
 
         /// <summary>
-        /// Loads the XML record and rebuilds the tree from it. UriCurrentHtmlRecord is cleared
-        /// before AddNode refills it, so it belongs to this record only. Every exception is
-        /// swallowed, leaving the tree as it was.
+        /// Loads the XML record and rebuilds the tree from it. UriCurrentHtmlRecord and
+        /// _CurrentTerm are cleared before AddNode refills them, so they belong to this record
+        /// only. Every exception is logged, leaving the tree as it was.
         /// </summary>
         public override void BuildUnitTree(string URI, TreeView TreeView)
         {
             Font BoldFont = new Font(FontFamily.GenericSansSerif, 8.25F, FontStyle.Bold);
             UriCurrentHtmlRecord = "";
+            _CurrentTerm = "";
             try
             {
                 string sUrl = URI;
@@ -211,8 +213,8 @@ namespace DiversityWorkbench
                 }
                 else {
                     // A root without children carries the message in the error_message attribute.
-                    // If that attribute is absent, the null access ends in the catch and nothing
-                    // is shown.
+                    // If that attribute is absent, the null access ends in the catch, which logs
+                    // it, and nothing is shown.
                     if (XML.DocumentElement.Attributes["error_message"].InnerText.Length > 0)
                     {
                         string Message = XML.DocumentElement.Attributes["error_message"].InnerText;
@@ -220,7 +222,7 @@ namespace DiversityWorkbench
                     }
                 }
             }
-            catch (System.Exception ex) { }
+            catch (System.Exception ex) { ExceptionHandling.WriteToErrorLogFile(ex); }
         }
 
         /// <summary>
@@ -255,8 +257,8 @@ namespace DiversityWorkbench
                         {
                             tNode = inTreeNode.Nodes[i];
                             tNode.ForeColor = this.NodeColorForHeaders;
-                            // Names in NotShownColumns keep their gray header node but get no
-                            // children.
+                            // Names in NotShownColumns get no children, so RemoveEmptyNodesFromTree
+                            // removes their gray header node.
                             if (!this.NotShownColumns.Contains(xNode.Name))
                                 this.AddNode(xNode, tNode);
                         }
@@ -268,15 +270,13 @@ namespace DiversityWorkbench
                 }
                 else
                 {
-                    System.Drawing.Font SubItemFont = new Font(FontFamily.GenericSansSerif, 8.25F, FontStyle.Underline);
-                    System.Drawing.Font HeaderFont = new Font(FontFamily.GenericSansSerif, 8.25F, FontStyle.Underline);
                     inTreeNode.Text = (inXmlNode.OuterXml).Trim() ;
                     inTreeNode.ForeColor = Color.Black;
                     // Text of a label inside results. The part from "@" on moves to the parent
                     // header: "abc@en" gives the parent "label @en" and the leaf "abc".
                     if (inXmlNode.ParentNode.Name == "label" && inXmlNode.ParentNode.ParentNode.Name == "results")
                     {
-                        inTreeNode.NodeFont = SubItemFont;
+                        inTreeNode.NodeFont = new Font(FontFamily.GenericSansSerif, 8.25F, FontStyle.Underline);
                         if (inXmlNode.Value.IndexOf("@") > -1)
                         {
                             TreeNode PN = inTreeNode.Parent;
@@ -304,10 +304,11 @@ namespace DiversityWorkbench
         {
             try
             {
-                foreach (TreeNode N in Node.Nodes)
+                for (int i = Node.Nodes.Count - 1; i >= 0; i--)
                 {
-                    if (N.Nodes.Count == 0 & N.ForeColor == NodeColorForHeaders) { }
-                    else RemoveEmptyNodesFromTree(N);
+                    TreeNode N = Node.Nodes[i];
+                    RemoveEmptyNodesFromTree(N);
+                    if (N.Nodes.Count == 0 & N.ForeColor == NodeColorForHeaders) N.Remove();
                 }
             }
             catch (Exception ex) { }
@@ -444,12 +445,15 @@ namespace DiversityWorkbench
                 }
                 catch (Exception exc22) { }
                 if (_UnitValues is null) _UnitValues = new Dictionary<string, string>();
-                // With rows present, _UnitValues is left unchanged. Rs[0] needs a row whose _URI
-                // equals URI; otherwise the outer catch logs the error.
+                // _UnitValues always gets the values of this record. With rows present no row is
+                // added, whether or not one has a _URI equal to URI.
+                _UnitValues.Clear();
+                foreach (KeyValuePair<string, string> KV in ValuePerColumn)
+                    _UnitValues.Add(KV.Key, KV.Value);
                 if (dtQuery.Rows.Count > 0) // If there is already a row for this URI then nothing needs to be done
                 {
                     Rs = dtQuery.Select(UriFilter);
-                    if (dtQuery.Columns.Count > 2)
+                    if (Rs.Length > 0 && dtQuery.Columns.Count > 2)
                     {
                         for (int i = 2; i < dtQuery.Columns.Count; i++)
                         {
@@ -473,9 +477,6 @@ namespace DiversityWorkbench
                         }
                     }
                     dtQuery.Rows.Add(R);
-                    _UnitValues.Clear();
-                    foreach (KeyValuePair<string, string> KV in ValuePerColumn)
-                        _UnitValues.Add(KV.Key, KV.Value);
                 }
             }
             catch (Exception ex) {
@@ -693,8 +694,8 @@ namespace DiversityWorkbench
                     dtQuery.Columns.Add(newcol2);
                 }
 
-                // The query text is inserted as given, between the list prefix and the suffix.
-                string sUrl = UriXmlList() + QueryRestriction + UriXmlSuffix();
+                // The query text is URL-encoded and inserted between the list prefix and the suffix.
+                string sUrl = UriXmlList() + System.Uri.EscapeDataString(QueryRestriction) + UriXmlSuffix();
                 System.Xml.XmlTextReader objXmlTextReader;    //Verwendung: http://msdn2.microsoft.com/en-us/library/system.xml.xmltextreader.aspx
                 objXmlTextReader = new System.Xml.XmlTextReader(sUrl);
                 try
@@ -712,12 +713,14 @@ namespace DiversityWorkbench
                     {
                         sUrl = sUrl.Replace(" ", "+");
                         sUrl = sUrl.Replace(",", "");
+                        objXmlTextReader.Close();
                         objXmlTextReader = new System.Xml.XmlTextReader(sUrl);
                     }
                 }
                 string _URI = "";
                 string _DisplayText = "";
                 string _Label = "";
+                using (objXmlTextReader)
                 while (objXmlTextReader.Read())
                 {
                     objXmlTextReader.MoveToContent();
@@ -784,7 +787,7 @@ namespace DiversityWorkbench
             }
             catch (System.Exception exc)
             {
-
+                ExceptionHandling.WriteToErrorLogFile(exc);
             }
         }
 

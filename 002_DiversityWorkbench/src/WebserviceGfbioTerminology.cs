@@ -22,8 +22,7 @@ namespace DiversityWorkbench
         protected Dictionary<string, Control> _AdditionalControls;
 
         /// <summary>
-        /// getQueryResults overwrites this with MaxRecords, and Restriction writes it into the
-        /// "max" pair, so a restriction built later uses the last MaxRecords.
+        /// getQueryResults overwrites this with MaxRecords.
         /// </summary>
         public int MaxResults = 50;
 
@@ -221,6 +220,7 @@ namespace DiversityWorkbench
 
             catch (Exception ex)
             {
+                ExceptionHandling.WriteToErrorLogFile(ex);
             }
         }
 
@@ -260,9 +260,6 @@ namespace DiversityWorkbench
                 }
                 else
                 {
-                    Font fb = new Font(FontFamily.GenericSansSerif, 8.25f, System.Drawing.FontStyle.Underline);
-                    Font fb2 = new Font(FontFamily.GenericSansSerif, 8.25f, System.Drawing.FontStyle.Underline);
-
                     inTreeNode.Text = inXmlNode.OuterXml.Trim();
                     inTreeNode.ForeColor = Color.Black;
 
@@ -270,7 +267,7 @@ namespace DiversityWorkbench
                     // levels deep, because Parent.Parent is expanded.
                     if (inXmlNode.ParentNode.Name == "name" && inXmlNode.ParentNode.ParentNode.Name == "result")
                     {
-                        inTreeNode.NodeFont = fb;
+                        inTreeNode.NodeFont = new Font(FontFamily.GenericSansSerif, 8.25f, System.Drawing.FontStyle.Underline);
                         this._CurrentTerm = inXmlNode.Value;
                         inTreeNode.ExpandAll();
                         inTreeNode.Parent.ExpandAll();
@@ -278,14 +275,14 @@ namespace DiversityWorkbench
                     }
                     else if (inXmlNode.ParentNode.Name == "name" && inXmlNode.ParentNode.ParentNode.Name == "accepted_name")
                     {
-                        inTreeNode.NodeFont = fb;
+                        inTreeNode.NodeFont = new Font(FontFamily.GenericSansSerif, 8.25f, System.Drawing.FontStyle.Underline);
                         inTreeNode.Parent.ExpandAll();
                         inTreeNode.Parent.Parent.ExpandAll();
                     }
 
                     else if (inXmlNode.ParentNode.Name == "id" && inXmlNode.ParentNode.ParentNode.Name != "result")
                     {
-                        inTreeNode.NodeFont = fb2;
+                        inTreeNode.NodeFont = new Font(FontFamily.GenericSansSerif, 8.25f, System.Drawing.FontStyle.Underline);
                         inTreeNode.ForeColor = Color.Blue;
                         inTreeNode.Tag = inXmlNode.OuterXml.Trim();
                     }
@@ -311,17 +308,18 @@ namespace DiversityWorkbench
         }
 
         /// <summary>
-        /// Childless gray header nodes are passed over; every other node is walked recursively.
+        /// Every node is walked recursively; gray header nodes left without children are removed.
         /// </summary>
         protected virtual void RemoveEmptyNodesFromTree(TreeNode Node)
         {
             try
             {
-                foreach (TreeNode tn in Node.Nodes)
+                for (int i = Node.Nodes.Count - 1; i >= 0; i--)
                 {
-                    if (tn.Nodes.Count == 0 && tn.ForeColor == NodeColorForHeaders)
-                        continue;
+                    TreeNode tn = Node.Nodes[i];
                     RemoveEmptyNodesFromTree(tn);
+                    if (tn.Nodes.Count == 0 && tn.ForeColor == NodeColorForHeaders)
+                        tn.Remove();
                 }
             }
             catch (Exception ex)
@@ -364,47 +362,24 @@ namespace DiversityWorkbench
         }
 
         /// <summary>
-        /// Builds "key=value" pairs joined by "&amp;"; every key appears even when its value is
-        /// empty, and values are not encoded. For example, MaxResults 50 and Title "Quercus" give
-        /// "max=50&amp;au=&amp;fr=&amp;to=&amp;t1=Quercus".
+        /// Returns the term to search for, URL-encoded, as it follows "query=" of UriXmlList. The
+        /// term is the value of the "Title" condition; Year and Authors are keys of a publication
+        /// service and are not sent. For example, Title "Quercus robur" gives "Quercus%20robur".
         /// </summary>
         public override string Restriction(System.Collections.Generic.List<QueryCondition> QueryConditions)
         {
             string Restriction = "";
-            Dictionary<string, string> DR = new Dictionary<string, string>();
-            DR.Add("max", MaxResults.ToString());
-            DR.Add("au", "");// authors");
-            DR.Add("fr", "");// from");
-            DR.Add("to", "");// to");
-            DR.Add("t1", ""); // Titel der Publikation
             foreach (QueryCondition qc in QueryConditions)
             {
-                // The cases compare against the same strings that QueryConditions() uses when it
+                // The case compares against the same string that QueryConditions() uses when it
                 // creates the conditions.
                 switch (qc.DisplayText)
                 {
                     case "Title":
-                        DR["t1"] = qc.Value;
-                        break;
-                    // A Year range fills fr from the lower and to from the upper value; an empty
-                    // bound keeps "".
-                    case "Year":
-                        if (qc.Value.Length > 0)
-                            DR["fr"] = qc.Value;
-                        if (qc.UpperValue.Length > 0)
-                            DR["to"] = qc.UpperValue;
-                        break;
-                    case "Authors":
-                        DR["au"] = qc.Value;
+                        Restriction = System.Uri.EscapeDataString(qc.Value);
                         break;
                 }
             }
-            foreach (KeyValuePair<string, string> kv in DR)
-                Restriction += "&" + kv.Key + "=" + kv.Value;
-            // Each pair is prefixed with "&", so the first one is cut here; DR always holds five
-            // pairs, so this always applies.
-            if (Restriction.StartsWith("&"))
-                Restriction = Restriction.Substring(1);
             return Restriction;
         }
 
@@ -431,17 +406,15 @@ namespace DiversityWorkbench
         {
             try
             {
-                object[] T = ReadJson(URI);
-
                 if (this._UnitValues == null)
                     this._UnitValues = new Dictionary<string, string>();
                 this._UnitValues.Clear();
+                object[] T = ReadJson(URI);
                 for (int i = 0; i < T.Length; i++)
                 {
                     System.Collections.Generic.Dictionary<string, object> Publication = (System.Collections.Generic.Dictionary<string, object>)T[i];
-                    // URI must contain this text; otherwise IndexOf returns -1, Substring throws,
-                    // and the catch logs it before any value of this record is added.
-                    Webservice.UriCurrentHtmlRecord = URI.Substring(URI.IndexOf("http://www.eu-nomen.eu"));
+                    // The link starts at this text in URI; without it the link is the whole URI.
+                    Webservice.UriCurrentHtmlRecord = URI.Substring(Math.Max(0, URI.IndexOf("http://www.eu-nomen.eu")));
                     this._UnitValues.Add("_URL", "http://dev-gfbio.bgbm.org/api/terminologies/GfbioTerminology/term?uri="+Publication["uri"].ToString());
                     this._UnitValues.Add("_DisplayText", Publication["label"].ToString());
                     this._UnitValues.Add("Taxon", Publication["label"].ToString());
@@ -481,8 +454,8 @@ namespace DiversityWorkbench
                         this._UnitValues.Add("Distribution", D);
 
                         // dtQuery must have both a _URI and a Distribution column; Distribution is
-                        // written back only when exactly one row matches the record's URL.
-                        DataRow[] DRs = dtQuery.Select("_URI = '" + this._UnitValues["_URL"].ToString() + "'", "");
+                        // written back only when exactly one row matches the record's uri.
+                        DataRow[] DRs = dtQuery.Select("_URI = '" + Publication["uri"].ToString().Replace("'", "''") + "'", "");
                         if (DRs.Length == 1)
                         {
                             DRs[0]["Distribution"] = D;
@@ -731,7 +704,8 @@ namespace DiversityWorkbench
             string URL = URI;
             System.Net.HttpWebRequest req = (HttpWebRequest)System.Net.WebRequest.Create(URL);
             // GetResponse is outside the try, so a network failure or an HTTP error status throws
-            // to the caller.
+            // to the caller. A failure while reading the body is logged and thrown to the caller
+            // too, and the response is closed in either case.
             HttpWebResponse webres = (HttpWebResponse)req.GetResponse();
             String jsonString = "";
 
@@ -763,6 +737,11 @@ namespace DiversityWorkbench
             catch (Exception ex)
             {
                 ExceptionHandling.WriteToErrorLogFile(ex);
+                throw;
+            }
+            finally
+            {
+                webres.Close();
             }
             #endregion
 
@@ -781,8 +760,8 @@ namespace DiversityWorkbench
 
         /// <summary>
         /// Rebuilds the columns of dtQuery and appends one row per search result that has a "uri".
-        /// An exception ends the loop without being rethrown, and rows already added stay in the
-        /// table.
+        /// An exception ends the loop and is logged without being rethrown, and rows already added
+        /// stay in the table.
         /// </summary>
         protected void readJsonInQueryTable(string QueryRestriction, int MaxRecords, ref System.Data.DataTable dtQuery)
         {
@@ -813,6 +792,10 @@ namespace DiversityWorkbench
                     dtQuery.Columns.Add(DCFamily);
                     DataColumn DCGenus = new DataColumn("sourceTerminology", System.Type.GetType("System.String"));
                     dtQuery.Columns.Add(DCGenus);
+                    DataColumn DCCitation = new DataColumn("Citation", System.Type.GetType("System.String"));
+                    dtQuery.Columns.Add(DCCitation);
+                    DataColumn DCDistribution = new DataColumn("Distribution", System.Type.GetType("System.String"));
+                    dtQuery.Columns.Add(DCDistribution);
                 }
 
                 // QueryRestriction is appended right after "query=" without any encoding, so it
@@ -870,6 +853,7 @@ namespace DiversityWorkbench
             }
             catch (Exception ex)
             {
+                ExceptionHandling.WriteToErrorLogFile(ex);
             }
         }
 

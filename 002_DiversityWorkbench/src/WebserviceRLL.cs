@@ -143,8 +143,8 @@ namespace DiversityWorkbench
         }
 
         /// <summary>
-        /// Copies the ID und the Searchresult into the Query table
-        /// then calls BuildUnitTree(URI, TreeView)
+        /// Calls BuildUnitTree(URI, TreeView)
+        /// then copies the ID und the Searchresult into the Query table
         /// </summary>
         /// <param name="ID">The unit ID</param>
         /// <param name="TreeView">The TreeView with the unit information</param>
@@ -152,9 +152,11 @@ namespace DiversityWorkbench
         /// <param name="DtQuery">the Datatable with the list of query results</param>
         public virtual void AddAndBuildUnitTree(int ID, TreeView TreeView, ListBox ListBox, DataTable DtQuery)
         {
-            // No suffix is added here, unlike BuildUnitTree(int, TreeView), so the request URI
-            // differs between the two paths.
-            string URI = UriXmlRecord() + ID.ToString();
+            // The suffix is added as in BuildUnitTree(int, TreeView), so the response comes in the
+            // parsed format.
+            string URI = UriXmlRecord() + ID.ToString() + UriXmlSuffix();
+            // Built first so that a new row gets the heading of this record.
+            BuildUnitTree(URI, TreeView);
 
             if (DtQuery.Columns.Count > 0)
             {
@@ -185,7 +187,6 @@ namespace DiversityWorkbench
                     i++;
                 }
             }
-            BuildUnitTree(URI, TreeView);
         }
 
         public override void BuildUnitTree(int ID, TreeView TreeView)
@@ -204,9 +205,10 @@ namespace DiversityWorkbench
         public override void BuildUnitTree(string URI, TreeView TreeView)
         {
             Font NodeFontHeadLine = new Font(FontFamily.GenericSansSerif, 8.25F, FontStyle.Bold);
-            // Reset before loading so a URL from a previous record is not kept when the new record
-            // has no url or online_resource element.
+            // Reset before loading so a URL or heading from a previous record is not kept when the
+            // new record has no url or online_resource element or no name under result.
             UriCurrentHtmlRecord = "";
+            _CurrentTaxon = "";
             try
             {
                 string UriXml = URI;
@@ -242,7 +244,7 @@ namespace DiversityWorkbench
                 else
                 {
                     // An empty document element is treated as a service error; if the
-                    // error_message attribute is missing, the exception is swallowed and nothing
+                    // error_message attribute is missing, the exception is logged and nothing
                     // is shown.
                     if (XmlDoc.DocumentElement.Attributes["error_message"].InnerText.Length > 0)
                     {
@@ -251,8 +253,9 @@ namespace DiversityWorkbench
                     }
                 }
             }
-            catch (System.Exception)
+            catch (System.Exception e)
             {
+                ExceptionHandling.WriteToErrorLogFile(e);
             }
         }
 
@@ -288,8 +291,8 @@ namespace DiversityWorkbench
 
                         TreeNode tNode = inTreeNode.Nodes[i];
                         tNode.ForeColor = NodeColorForHeaders;
-                        // Elements listed in NotShownColumns keep their header node but their
-                        // content is not expanded.
+                        // Elements listed in NotShownColumns get no content, so
+                        // RemoveEmptyNodesFromTree removes their header node.
                         if (!NotShownColumns.Contains(xNode.Name))
                             AddNode(xNode, tNode);
                     }
@@ -297,15 +300,13 @@ namespace DiversityWorkbench
                 //if the node has no child nodes, we want to display the content of the node
                 else
                 {
-                    Font NodeFontHeadLine = new Font(FontFamily.GenericSansSerif, 8.25F, FontStyle.Underline);
-                    Font NodeFontHyperLink = new Font(FontFamily.GenericSansSerif, 8.25F, FontStyle.Underline);
                     // For text nodes OuterXml is the escaped text, so entities such as &amp;
                     // appear escaped in the caption.
                     inTreeNode.Text = inXmlNode.OuterXml.Trim();
                     inTreeNode.ForeColor = Color.Black;
                     if (inXmlNode.ParentNode.Name == "name" && inXmlNode.ParentNode.ParentNode.Name == "result")
                     {
-                        inTreeNode.NodeFont = NodeFontHeadLine;
+                        inTreeNode.NodeFont = new Font(FontFamily.GenericSansSerif, 8.25F, FontStyle.Underline);
                         // The name under result starts a new heading; the author branch below
                         // appends to it, so name must come before author in the XML.
                         _CurrentTaxon = inXmlNode.Value;
@@ -315,13 +316,13 @@ namespace DiversityWorkbench
                     }
                     else if (inXmlNode.ParentNode.Name == "name" && inXmlNode.ParentNode.ParentNode.Name == "accepted_name")
                     {
-                        inTreeNode.NodeFont = NodeFontHeadLine;
+                        inTreeNode.NodeFont = new Font(FontFamily.GenericSansSerif, 8.25F, FontStyle.Underline);
                         inTreeNode.Parent.ExpandAll();
                         inTreeNode.Parent.Parent.ExpandAll();
                     }
                     else if (inXmlNode.ParentNode.Name == "id" && inXmlNode.ParentNode.ParentNode.Name != "result")
                     {
-                        inTreeNode.NodeFont = NodeFontHyperLink;
+                        inTreeNode.NodeFont = new Font(FontFamily.GenericSansSerif, 8.25F, FontStyle.Underline);
                         inTreeNode.ForeColor = Color.Blue;
                         // The tag keeps the ID text so a click handler can follow it as a link;
                         // IDs directly under result are not linked.
@@ -347,20 +348,20 @@ namespace DiversityWorkbench
         }
 
         /// <summary>
-        /// Walks the tree but removes nothing: header nodes without children are skipped, and all
-        /// others are only recursed into.
+        /// Walks the tree from the leaves up and removes header nodes left without children.
         /// </summary>
         protected virtual void RemoveEmptyNodesFromTree(TreeNode Node)
         {
             try
             {
-                foreach (TreeNode TreeNode in Node.Nodes)
+                for (int i = Node.Nodes.Count - 1; i >= 0; i--)
                 {
+                    TreeNode TreeNode = Node.Nodes[i];
+                    RemoveEmptyNodesFromTree(TreeNode);
                     if (TreeNode.Nodes.Count == 0 && TreeNode.ForeColor == NodeColorForHeaders)
                     {
-                        continue;
+                        TreeNode.Remove();
                     }
-                    RemoveEmptyNodesFromTree(TreeNode);
                 }
             }
             catch (System.Exception)
@@ -416,8 +417,7 @@ namespace DiversityWorkbench
                 switch (QC.DisplayText)
                 {
                     case "Title":
-                        // Values are inserted without URL encoding; readXmlInQuerytable retries
-                        // with spaces replaced by "+" and commas removed if the first read fails.
+                        // Values are URL-encoded when the pairs are joined below.
                         Restrictions["t1"] = QC.Value;
                         break;
                     case "Year":
@@ -434,7 +434,7 @@ namespace DiversityWorkbench
             }            
             foreach (KeyValuePair<string, string> KV in Restrictions)
             {
-                Result += "&" + KV.Key + "=" + KV.Value;
+                Result += "&" + KV.Key + "=" + System.Uri.EscapeDataString(KV.Value);
             }
             // Strips the separator before the first key so the result can follow the "?" of
             // UriXmlList directly.
@@ -514,16 +514,20 @@ namespace DiversityWorkbench
 
                 if (_UnitValues == null)
                     _UnitValues = new Dictionary<string, string>();
+                // _UnitValues always gets the values of this item.
+                _UnitValues.Clear();
+                foreach (KeyValuePair<string, string> KV in Columns)
+                    _UnitValues.Add(KV.Key, KV.Value);
                 if (dtQuery.Rows.Count > 0)
                 {
                     DataRow[] RRQuery = dtQuery.Select("_URI = '" + URI.Replace("'", "''") + "'");
 
-                    if (dtQuery.Columns.Count > 2)
+                    // With no row for URI nothing is added to a table that already has rows.
+                    if (RRQuery.Length > 0 && dtQuery.Columns.Count > 2)
                     {
                         for (int ic = 2; ic < dtQuery.Columns.Count; ic++)
                         {
-                            // Returns early if any detail column already holds text, so
-                            // _UnitValues is left unchanged for rows that were filled before.
+                            // Returns early if any detail column already holds text.
                             if (RRQuery[0][dtQuery.Columns[ic]].ToString().Length > 0)
                                 return;
                         }
@@ -547,9 +551,6 @@ namespace DiversityWorkbench
                     rNew["PaperUrl"] = Columns["paperUrl"];
                     rNew["JournalUrl"] = Columns["journalUrl"];
                     dtQuery.Rows.Add(rNew);
-                    _UnitValues.Clear();
-                    foreach (KeyValuePair<string, string> KV in Columns)
-                        _UnitValues.Add(KV.Key, KV.Value);
                 }
             }
             catch (System.Exception e)
@@ -801,6 +802,7 @@ namespace DiversityWorkbench
                     {
                         p_URL = p_URL.Replace(" ", "+");
                         p_URL = p_URL.Replace(",", "");
+                        textReader.Close();
                         textReader = new XmlTextReader(p_URL);
                         textReader.XmlResolver = null;
                     }
@@ -812,6 +814,7 @@ namespace DiversityWorkbench
                 string Author = "";
                 string Year = "";
 
+                using (textReader)
                 while (textReader.Read())
                 {
                     textReader.MoveToContent();
@@ -881,14 +884,15 @@ namespace DiversityWorkbench
                 }
 
             }
-            catch (System.Exception)
+            catch (System.Exception e)
             {
+                ExceptionHandling.WriteToErrorLogFile(e);
             }
         }
 
         /// <summary>
-        /// A new list on each access; element names added here are shown as headers but their
-        /// content is not expanded.
+        /// A new list on each access; element names added here are not shown, neither their
+        /// header nor their content.
         /// </summary>
         protected List<String> NotShownColumns { get { return new List<string>() { "name_html" }; } }
 
