@@ -51,11 +51,15 @@ namespace DiversityReferences.Tests
                 Forms.FormExport x = null;
                 bool refIdShown = true;
                 string plainIssue = null;
+                List<string> unknownLast = null;
                 Dialogs.Answer(() => ReferenceTests.Call(main, "exportToolStripMenuItem_Click", null, EventArgs.Empty), d =>
                 {
                     x = (Forms.FormExport)d;
                     refIdShown = Field<DataGridView>(x, "dataGridViewTextExport").Columns["RefID"].Visible;
                     Field<ComboBox>(x, "comboBoxSeparator").Text = ",";
+                    Field<ComboBox>(x, "comboBoxSeparatorForLastAuthor").Text = "x";
+                    ReferenceTests.Call(x, "buttonTransferToGrid_Click", null, EventArgs.Empty);
+                    unknownLast = Field<DataGridView>(x, "dataGridViewTextExport").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Authors"].Value.ToString()).ToList();
                     Field<ComboBox>(x, "comboBoxSeparatorForLastAuthor").Text = "and";
                     Field<ComboBox>(x, "comboBoxYearFormat").Text = "(....)";
                     Field<ComboBox>(x, "comboBoxFormatIssue").Text = "";
@@ -68,6 +72,8 @@ namespace DiversityReferences.Tests
                     d.Close();
                 });
                 Assert.That(refIdShown, Is.False);
+                // A last-author separator that is not offered falls back to the separator for fields.
+                Assert.That(unknownLast, Does.Contain("Schmidt, A., Doe, J., P. Meyer"));
                 Assert.That(plainIssue, Does.Contain("Ecol. Exp., 12 3 1-9, "));
                 Assert.That(Dialogs.Answer(() => ReferenceTests.Call(x, "buttonTextExportSave_Click", null, EventArgs.Empty)).Count, Is.EqualTo(1));
             }

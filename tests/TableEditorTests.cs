@@ -85,18 +85,18 @@ namespace DiversityReferences.Tests
         }
 
         [Test]
-        public void EditorOfAUserWithoutTheUpdateRightIsReadOnly()
+        public void EditorOfATableWithoutTheUpdateRightIsReadOnly()
         {
+            // An editor may update the references but not the keyword types.
+            FormFunctions.SqlExecuteNonQuery("EXEC sp_addrolemember 'DiversityReferencesEditor', '" + ServerFixture.Reader + "'");
             string id = Ref("Editor test E");
-            FormFunctions.SqlExecuteNonQuery("INSERT INTO ReferenceRelator (RefID, Role, Sequence, Name) VALUES (" + id + ", 'aut', 1, 'Reader')");
-            FormFunctions.SqlExecuteNonQuery("EXEC sp_addrolemember 'DiversityReferencesUser', '" + ServerFixture.Reader + "'");
             bool editable = true;
             ServerFixture.Connect(ServerFixture.DatabaseName, ServerFixture.ReaderPassword, ServerFixture.Reader);
             try
             {
-                Edit("authorToolStripMenuItem", id, g =>
+                Edit("keywordTypeToolStripMenuItem", id, g =>
                 {
-                    g.CurrentCell = g.Rows[0].Cells["Name"];
+                    g.CurrentCell = g.Rows[0].Cells["ElementLabel"];
                     editable = g.BeginEdit(true);
                 });
             }
