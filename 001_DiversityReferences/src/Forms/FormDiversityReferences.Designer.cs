@@ -10,19 +10,19 @@ namespace DiversityReferences.Forms
             base.Dispose(disposing);
         }
         /// <summary>
-        /// The designer code, split into parts; Part6 ends the layout and must run last.
+        /// The designer code in its sections; InitializeFormAndResumeLayout ends the layout and must run last.
         /// </summary>
         private void InitializeComponent()
         {
-            this.InitializeComponentPart1();
-            this.InitializeComponentPart2();
-            this.InitializeComponentPart3();
-            this.InitializeComponentPart4();
-            this.InitializeComponentPart5();
-            this.InitializeComponentPart6();
+            this.CreateControlsAndSuspendLayout();
+            this.InitializeMainMenu();
+            this.InitializeReferencePanelAndDataSources();
+            this.InitializeReferenceDetailTabs();
+            this.InitializeLinkAndHierarchyTabs();
+            this.InitializeFormAndResumeLayout();
         }
 
-        private void InitializeComponentPart1()
+        private void CreateControlsAndSuspendLayout()
         {
             this.components = new System.ComponentModel.Container();
             this.menuStripMain = new System.Windows.Forms.MenuStrip();
@@ -410,7 +410,7 @@ namespace DiversityReferences.Forms
         /// <summary>
         /// The main menu.
         /// </summary>
-        private void InitializeComponentPart2()
+        private void InitializeMainMenu()
         {
             this.menuStripMain.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.databaseMenuToolStripMenuItem,
@@ -664,7 +664,7 @@ namespace DiversityReferences.Forms
         /// <summary>
         /// The query panel beside the reference panel, its header and title area, and the data sources.
         /// </summary>
-        private void InitializeComponentPart3()
+        private void InitializeReferencePanelAndDataSources()
         {
             // 
             // splitContainerMain
@@ -1214,7 +1214,7 @@ namespace DiversityReferences.Forms
         /// <summary>
         /// The details of a reference: the tabs of authors, keywords, markers, abstracts, notes, availability and projects.
         /// </summary>
-        private void InitializeComponentPart4()
+        private void InitializeReferenceDetailTabs()
         {
             // 
             // tabControlReferenceDetails
@@ -1717,7 +1717,7 @@ namespace DiversityReferences.Forms
         /// <summary>
         /// The tabs of the links (images, web, PDF, full text, related), the hierarchy and the back links.
         /// </summary>
-        private void InitializeComponentPart5()
+        private void InitializeLinkAndHierarchyTabs()
         {
             // 
             // tabPageImages

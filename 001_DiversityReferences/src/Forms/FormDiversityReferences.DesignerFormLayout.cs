@@ -20,7 +20,7 @@ namespace DiversityReferences.Forms
         /// Must run last, because its ResumeLayout and EndInit calls apply the layout only once
         /// every control is set; the Update menu and read-only box start hidden.
         /// </summary>
-        private void InitializeComponentPart6()
+        private void InitializeFormAndResumeLayout()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FormDiversityReferences));
             this.keepErrorLogToolStripMenuItem.Click += new System.EventHandler(this.keepErrorLogToolStripMenuItem_Click);
