@@ -35,20 +35,20 @@ namespace DiversityReferences.Forms
                 // an update run.
                 if (args.Length > 2)
                 {
-                    string Step = "";
-                    List<string> l = new List<string>();
+                    string ArgumentText = "";
+                    List<string> ArgumentList = new List<string>();
                     foreach (string s in args)
                     {
-                        l.Add(s);
+                        ArgumentList.Add(s);
                         // The seventh argument is the password, so it is replaced by asterisks in
-                        // the Step text that goes into error messages and the log.
-                        if (l.Count == 7)
-                            Step += "********" + "\r\n";
+                        // the ArgumentText that goes into error messages and the log.
+                        if (ArgumentList.Count == 7)
+                            ArgumentText += "********" + "\r\n";
                         else
-                            Step += s + "\r\n";
+                            ArgumentText += s + "\r\n";
                     }
-                    Step = "Arguments:\r\n" + Step;
-                    string Argument = l[0].ToLower().Trim();
+                    ArgumentText = "Arguments:\r\n" + ArgumentText;
+                    string Argument = ArgumentList[0].ToLower().Trim();
                     switch (Argument)
                     {
                         case "singleitem":
@@ -57,18 +57,18 @@ namespace DiversityReferences.Forms
                                 int Port;
                                 // If the port argument is not a number, nothing else is applied
                                 // and the form opens without connecting to the given server.
-                                if (Int32.TryParse(l[2], out Port))
+                                if (Int32.TryParse(ArgumentList[2], out Port))
                                 {
-                                    DiversityWorkbench.Settings.DatabaseServer = l[1];
+                                    DiversityWorkbench.Settings.DatabaseServer = ArgumentList[1];
                                     DiversityWorkbench.Settings.DatabasePort = Port;
-                                    DiversityWorkbench.Settings.DatabaseName = l[3];
-                                    string DatasetURI = l[4];
+                                    DiversityWorkbench.Settings.DatabaseName = ArgumentList[3];
+                                    string DatasetURI = ArgumentList[4];
                                     // User and password are optional. If either of them is empty,
                                     // a trusted connection is used instead of a SQL login.
-                                    if (l.Count > 5)
+                                    if (ArgumentList.Count > 5)
                                     {
-                                        string User = l[5];
-                                        string Password = l.Count > 6 ? l[6] : "";
+                                        string User = ArgumentList[5];
+                                        string Password = ArgumentList.Count > 6 ? ArgumentList[6] : "";
                                         if (User.Length > 0 && Password.Length > 0)
                                         {
                                             DiversityWorkbench.Settings.DatabaseUser = User;
@@ -88,25 +88,25 @@ namespace DiversityReferences.Forms
                                         && DatabaseAccessible)
                                     {
                                         string ID = DiversityWorkbench.WorkbenchUnit.getIDFromURI(DatasetURI, true);
-                                        int test;
+                                        int numericID;
 
                                         // Only a numeric ID is put into the WHERE clause. Any
                                         // other value opens the form with an empty query list.
-                                        if (Int32.TryParse(ID, out test))
+                                        if (Int32.TryParse(ID, out numericID))
                                         {
-                                            string w = " WHERE RefID IN (" + ID + ")";
+                                            string whereClause = " WHERE RefID IN (" + ID + ")";
                                             this.userControlQueryList.clearQueryList();
                                             this.userControlQueryList.IsPredefinedQuery = true;
-                                            this.userControlQueryList.WhereClause = w;
-                                            this.userControlQueryList.setQueryConditions("Query results", "ReferenceTitle", w, "Found description IDs");
+                                            this.userControlQueryList.WhereClause = whereClause;
+                                            this.userControlQueryList.setQueryConditions("Query results", "ReferenceTitle", whereClause, "Found description IDs");
                                             this.userControlQueryList.StartQuery();
                                         }
                                     }
                                     else
                                     {
-                                        // Step lists the arguments that were passed, with the
+                                        // ArgumentText lists the arguments that were passed, with the
                                         // password masked, so the caller can see what was used.
-                                        MessageBox.Show("No database access" + "\r\n\r\n" + Step, "Data error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                        MessageBox.Show("No database access" + "\r\n\r\n" + ArgumentText, "Data error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                         this.Close();
                                         Application.Exit();
                                         // This ends the process here with exit code 0, so no
@@ -118,7 +118,7 @@ namespace DiversityReferences.Forms
                             }
                             catch (Exception ex)
                             {
-                                MessageBox.Show(ex.Message + "\r\n\r\n" + Step, "Data error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                MessageBox.Show(ex.Message + "\r\n\r\n" + ArgumentText, "Data error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 // The application is ended only when there is no valid connection.
                                 // If the connection works, the error is shown and the form stays
                                 // open.
@@ -137,17 +137,17 @@ namespace DiversityReferences.Forms
                             int ExitCode = 0;
                             try
                             {
-                                string DatabaseName = l[1];
+                                string DatabaseName = ArgumentList[1];
                                 // A form ID that is not a number throws here. The exception is
                                 // logged and the process exits with code 0.
-                                int FormID = Int32.Parse(l[2]);
+                                int FormID = Int32.Parse(ArgumentList[2]);
                                 if (DiversityWorkbench.Database.SilentDatabaseUpdate(DatabaseName, FormID, DiversityReferences.Properties.Settings.Default.DatabaseVersion, "DiversityReferencesUpdate_",
                                     DiversityWorkbench.WorkbenchResources.WorkbenchDirectory.HelpProviderNameSpace(), DiversityReferences.Properties.Resources.ResourceManager))
                                     ExitCode = 1;
                             }
                             catch (Exception ex)
                             {
-                                DiversityWorkbench.ExceptionHandling.WriteToErrorLogFile(ex, Step);
+                                DiversityWorkbench.ExceptionHandling.WriteToErrorLogFile(ex, ArgumentText);
                             }
                             // The process always ends after an update run, so the form never opens
                             // for the user in this mode.
