@@ -180,8 +180,8 @@ namespace DiversityReferences.Forms
                 {
                     // A version mismatch makes the form read-only without asking the server, and
                     // that result is not cached.
-                    bool _PermissionReadOnly = this.DatabaseVersionMismatch;
-                    if (!_PermissionReadOnly)
+                    bool readOnly = this.DatabaseVersionMismatch;
+                    if (!readOnly)
                     {
                         this._PermissionReadOnly = DiversityWorkbench.Forms.FormFunctions.SqlDatabaseReadOnly();
                         if (this._PermissionReadOnly.GetValueOrDefault())
@@ -189,10 +189,10 @@ namespace DiversityReferences.Forms
                             this.toolStripTextBoxReadOnly.ToolTipText = "Database is read-only";
                         }
                         // The cached value was set just above from SqlDatabaseReadOnly.
-                        _PermissionReadOnly = (bool)this._PermissionReadOnly;
+                        readOnly = (bool)this._PermissionReadOnly;
                     }
-                    this.toolStripTextBoxReadOnly.Visible = _PermissionReadOnly;
-                    return _PermissionReadOnly;
+                    this.toolStripTextBoxReadOnly.Visible = readOnly;
+                    return readOnly;
                 }
                 else
                     return (this._PermissionReadOnly.GetValueOrDefault() || this.DatabaseVersionMismatch);
@@ -294,8 +294,7 @@ namespace DiversityReferences.Forms
             get
             {
                 // Every access creates a new Reference for the current ServerConnection.
-                Reference r = new Reference(this.ServerConnection);
-                return r;
+                return new Reference(this.ServerConnection);
             }
         }
         #endregion
