@@ -24,16 +24,15 @@ namespace DiversityReferences
             // typeof(FormAbout) names this derived class, so the description is read from the
             // assembly that compiles this file, not from the base dialog's assembly.
             Assembly assy = typeof(FormAbout).Assembly;
-            string product = assy.GetName().Name;
 
             // Without a description attribute the label keeps whatever text it already had.
             if (System.Attribute.IsDefined(assy, typeof(AssemblyDescriptionAttribute)))
             {
-                AssemblyDescriptionAttribute nameAttr =
+                AssemblyDescriptionAttribute descriptionAttribute =
                     (AssemblyDescriptionAttribute)System.Attribute.GetCustomAttribute(assy, typeof(AssemblyDescriptionAttribute));
-                if (nameAttr != null)
+                if (descriptionAttribute != null)
                 {
-                    labelDescription.Text = nameAttr.Description;
+                    labelDescription.Text = descriptionAttribute.Description;
                 }
             }
         }
