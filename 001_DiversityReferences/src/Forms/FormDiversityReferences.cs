@@ -325,8 +325,7 @@ namespace DiversityReferences.Forms
         /// </summary>
         private void About()
         {
-            FormAbout f = new FormAbout();
-            f.ShowDialog();
+            new FormAbout().ShowDialog();
         }
 
         /// <summary>
