@@ -20,10 +20,10 @@ namespace DiversityReferences
         /// </summary>
         public static string Description(IEnumerable<string> authors, object year, object title)
         {
-            string d = string.Join("; ", authors);
+            string description = string.Join("; ", authors);
             if (year != null && year != DBNull.Value)
-                d += (d.Length > 0 ? " " : "") + "(" + year + ")";
-            return (d.Length > 0 ? d + ": " : "") + (title == DBNull.Value ? "" : title);
+                description += (description.Length > 0 ? " " : "") + "(" + year + ")";
+            return (description.Length > 0 ? description + ": " : "") + (title == DBNull.Value ? "" : title);
         }
 
         public Reference(DiversityWorkbench.ServerConnection serverConnection)
@@ -37,13 +37,13 @@ namespace DiversityReferences
         public List<DiversityWorkbench.QueryCondition> QueryConditions()
         {
             List<DiversityWorkbench.QueryCondition> QCs = new List<DiversityWorkbench.QueryCondition>();
-            string[,] title = {
+            string[,] titleColumns = {
                 { "1", "Title", "Title" }, { "1", "DateYear", "Year" }, { "1", "Periodical", "Periodical" }, { "1", "SourceTitle", "Source title" },
                 { "0", "SeriesTitle", "Series title" }, { "0", "Volume", "Volume" }, { "0", "Issue", "Issue" }, { "0", "Publisher", "Publisher" },
                 { "0", "PublPlace", "Place" }, { "0", "ISSN_ISBN", "ISSN/ISBN" }, { "0", "ImportedFrom", "Imported from" }, { "0", "RefDescription_Cache", "Description" } };
-            for (int i = 0; i < title.GetLength(0); i++)
-                QCs.Add(new DiversityWorkbench.QueryCondition(title[i, 0] == "1", "ReferenceTitle", "RefID", title[i, 1], "Reference", title[i, 2], title[i, 2], "",
-                    title[i, 1] == "DateYear" ? DiversityWorkbench.QueryCondition.QueryTypes.Numeric : DiversityWorkbench.QueryCondition.QueryTypes.Text));
+            for (int i = 0; i < titleColumns.GetLength(0); i++)
+                QCs.Add(new DiversityWorkbench.QueryCondition(titleColumns[i, 0] == "1", "ReferenceTitle", "RefID", titleColumns[i, 1], "Reference", titleColumns[i, 2], titleColumns[i, 2], "",
+                    titleColumns[i, 1] == "DateYear" ? DiversityWorkbench.QueryCondition.QueryTypes.Numeric : DiversityWorkbench.QueryCondition.QueryTypes.Text));
             QCs.Add(new DiversityWorkbench.QueryCondition(true, "ReferenceTitle", "RefID", "RefType", "Reference", "Type", "Reference type", "",
                 this.ValueTable("SELECT RefType AS [Value], Label AS Display FROM Ref_Type_Enum ORDER BY Label"), false));
             QCs.Add(new DiversityWorkbench.QueryCondition(true, "ReferenceRelator", "RefID", "Name", "Author", "Author", "Name of an author or editor", ""));
