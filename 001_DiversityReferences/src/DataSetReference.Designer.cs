@@ -15,10 +15,10 @@ namespace DiversityReferences {
             ///</summary>
             public event ProjectListNoAccessRowChangeEventHandler ProjectListNoAccessRowDeleted {
                 add {
-                    this.dy = (ProjectListNoAccessRowChangeEventHandler)global::System.Delegate.Combine(this.dy, value);
+                    this.rowDeletedHandler = (ProjectListNoAccessRowChangeEventHandler)global::System.Delegate.Combine(this.rowDeletedHandler, value);
                 }
                 remove {
-                    this.dy = (ProjectListNoAccessRowChangeEventHandler)global::System.Delegate.Remove(this.dy, value);
+                    this.rowDeletedHandler = (ProjectListNoAccessRowChangeEventHandler)global::System.Delegate.Remove(this.rowDeletedHandler, value);
                 }
             }
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -88,32 +88,32 @@ namespace DiversityReferences {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowChanged(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowChanged(e);
-                if ((this.dw != null)) {
-                    this.dw(this, new ProjectListNoAccessRowChangeEvent(((ProjectListNoAccessRow)(e.Row)), e.Action));
+                if ((this.rowChangedHandler != null)) {
+                    this.rowChangedHandler(this, new ProjectListNoAccessRowChangeEvent(((ProjectListNoAccessRow)(e.Row)), e.Action));
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowChanging(e);
-                if ((this.dv != null)) {
-                    this.dv(this, new ProjectListNoAccessRowChangeEvent(((ProjectListNoAccessRow)(e.Row)), e.Action));
+                if ((this.rowChangingHandler != null)) {
+                    this.rowChangingHandler(this, new ProjectListNoAccessRowChangeEvent(((ProjectListNoAccessRow)(e.Row)), e.Action));
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowDeleted(e);
-                if ((this.dy != null)) {
-                    this.dy(this, new ProjectListNoAccessRowChangeEvent(((ProjectListNoAccessRow)(e.Row)), e.Action));
+                if ((this.rowDeletedHandler != null)) {
+                    this.rowDeletedHandler(this, new ProjectListNoAccessRowChangeEvent(((ProjectListNoAccessRow)(e.Row)), e.Action));
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowDeleting(e);
-                if ((this.dx != null)) {
-                    this.dx(this, new ProjectListNoAccessRowChangeEvent(((ProjectListNoAccessRow)(e.Row)), e.Action));
+                if ((this.rowDeletingHandler != null)) {
+                    this.rowDeletingHandler(this, new ProjectListNoAccessRowChangeEvent(((ProjectListNoAccessRow)(e.Row)), e.Action));
                 }
             }
             

@@ -414,15 +414,15 @@ namespace DiversityReferences
         public partial class ProjectListNoAccessDataTable
         {
             private DataColumn columnProject, columnProjectID;
-            private ProjectListNoAccessRowChangeEventHandler dv, dw, dx, dy;
+            private ProjectListNoAccessRowChangeEventHandler rowChangingHandler, rowChangedHandler, rowDeletingHandler, rowDeletedHandler;
             public ProjectListNoAccessDataTable() { TableName = "ProjectListNoAccess"; BeginInit(); InitClass(); EndInit(); }
             public DataColumn ProjectColumn => columnProject;
             public DataColumn ProjectIDColumn => columnProjectID;
             public int Count => Rows.Count;
             public ProjectListNoAccessRow this[int index] => (ProjectListNoAccessRow)Rows[index];
-            public event ProjectListNoAccessRowChangeEventHandler ProjectListNoAccessRowChanging { add => dv += value; remove => dv -= value; }
-            public event ProjectListNoAccessRowChangeEventHandler ProjectListNoAccessRowChanged { add => dw += value; remove => dw -= value; }
-            public event ProjectListNoAccessRowChangeEventHandler ProjectListNoAccessRowDeleting { add => dx += value; remove => dx -= value; }
+            public event ProjectListNoAccessRowChangeEventHandler ProjectListNoAccessRowChanging { add => rowChangingHandler += value; remove => rowChangingHandler -= value; }
+            public event ProjectListNoAccessRowChangeEventHandler ProjectListNoAccessRowChanged { add => rowChangedHandler += value; remove => rowChangedHandler -= value; }
+            public event ProjectListNoAccessRowChangeEventHandler ProjectListNoAccessRowDeleting { add => rowDeletingHandler += value; remove => rowDeletingHandler -= value; }
         }
 
         public class ProjectListNoAccessRow : DataRow
