@@ -125,7 +125,6 @@ namespace DiversityReferences.Forms
             try
             {
                 DataGridViewColumn c = this.dataGridViewTextExport.Columns[CurrentColumnIndex];
-                int ColumnIndex = c.Index;
                 int CurrentDisplayIndex = c.DisplayIndex;
                 int NewDisplayIndex = CurrentDisplayIndex + 1;
                 // ColumnIndex holds visible columns only, keyed by display position. If the next
@@ -350,9 +349,7 @@ namespace DiversityReferences.Forms
                 {
                     if (c.Visible)
                     {
-                        int CurrentDisplayIndex = c.DisplayIndex;
-                        int ColumnIndex2 = c.Index;
-                        ColumnIndex.Add(CurrentDisplayIndex, ColumnIndex2);
+                        ColumnIndex.Add(c.DisplayIndex, c.Index);
                     }
                 }
                 return ColumnIndex;
@@ -370,9 +367,7 @@ namespace DiversityReferences.Forms
                 {
                     if (c.Visible)
                     {
-                        int CurrentDisplayIndex = c.DisplayIndex;
-                        int ColumnIndex = c.Index;
-                        ColumnDisplayIndex.Add(ColumnIndex, CurrentDisplayIndex);
+                        ColumnDisplayIndex.Add(c.Index, c.DisplayIndex);
                     }
                 }
                 return ColumnDisplayIndex;
