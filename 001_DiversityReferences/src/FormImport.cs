@@ -350,12 +350,12 @@ namespace DiversityReferences
             this.comboBoxTableUserDefined3.Tag = this.comboBoxColumnUserDef3;
             this.comboBoxTableUserDefined4.Tag = this.comboBoxColumnUserDef4;
             this.comboBoxTableUserDefined5.Tag = this.comboBoxColumnUserDef5;
-            foreach (ComboBox p in Tables)
+            foreach (ComboBox tableBox in Tables)
             {
                 // The table list is loaded only when the drop-down opens, so it reflects the
                 // current schema.
-                p.DropDown += new EventHandler(setTableList);
-                p.SelectedIndexChanged += new EventHandler(setColumnList);
+                tableBox.DropDown += new EventHandler(setTableList);
+                tableBox.SelectedIndexChanged += new EventHandler(setColumnList);
             }
         }
 
@@ -368,8 +368,8 @@ namespace DiversityReferences
             try
             {
                 ComboBox c = (ComboBox)sender;
-                ComboBox c2 = (ComboBox)c.Tag;
-                string t = c.Text;
+                ComboBox columnBox = (ComboBox)c.Tag;
+                string table = c.Text;
                 string SQL = "select name from sys.tables where name like 'Reference%' and name <> 'ReferenceDescriptorElement' and name <> 'ReferenceDescriptorElementRelation' " +
                     "and name <> 'Ref_Type_Enum' and name <> 'Ref_AvailabilityReprintStatus_Enum' and name <> 'ReferencePeriodical' and name <> 'ReferencePeriodicalSynonym' order by name";
                 DataTable dt = new DataTable();
@@ -379,7 +379,7 @@ namespace DiversityReferences
                 c.DataSource = dt;
                 c.DisplayMember = "name";
                 c.ValueMember = "name";
-                c.Text = t;
+                c.Text = table;
                 c.SelectedIndexChanged += setColumnList;
             }
             catch (Exception ex)
@@ -397,16 +397,16 @@ namespace DiversityReferences
             try
             {
                 ComboBox c = (ComboBox)sender;
-                ComboBox c2 = (ComboBox)c.Tag;
-                string t = c.Text;
+                ComboBox columnBox = (ComboBox)c.Tag;
+                string table = c.Text;
                 string SQL = "select sys.columns.name from sys.tables, sys.columns where sys.columns.object_id = sys.tables.object_id and sys.tables.name = @TableName and sys.columns.name not like 'Log%' and sys.columns.name not like '%ID' order by sys.columns.name";
                 DataTable dt = new DataTable();
                 SqlDataAdapter adapter = new SqlDataAdapter(SQL, DiversityWorkbench.Settings.ConnectionString);
-                adapter.SelectCommand.Parameters.AddWithValue("@TableName", t);
+                adapter.SelectCommand.Parameters.AddWithValue("@TableName", table);
                 adapter.Fill(dt);
-                c2.DataSource = dt;
-                c2.DisplayMember = "name";
-                c2.ValueMember = "name";
+                columnBox.DataSource = dt;
+                columnBox.DisplayMember = "name";
+                columnBox.ValueMember = "name";
             }
             catch (Exception ex)
             {

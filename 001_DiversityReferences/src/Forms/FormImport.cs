@@ -362,12 +362,12 @@ namespace DiversityReferences.Forms
             this.comboBoxTableUserDefined3.Tag = this.comboBoxColumnUserDef3;
             this.comboBoxTableUserDefined4.Tag = this.comboBoxColumnUserDef4;
             this.comboBoxTableUserDefined5.Tag = this.comboBoxColumnUserDef5;
-            foreach (ComboBox Co in tableBoxes)
+            foreach (ComboBox tableBox in tableBoxes)
             {
                 // The table list is queried again each time the box opens.
-                Co.DropDown += new EventHandler(this.setTableList);
+                tableBox.DropDown += new EventHandler(this.setTableList);
                 // Changing the table reloads the paired column list from the database.
-                Co.SelectedIndexChanged += new EventHandler(this.setColumnList);
+                tableBox.SelectedIndexChanged += new EventHandler(this.setColumnList);
             }
         }
 
