@@ -127,12 +127,12 @@ namespace DiversityReferences.Forms
             List<DiversityWorkbench.QueryCondition> QCs = new List<DiversityWorkbench.QueryCondition>();
             DataTable dtProject = new DataTable();
             string sqlProject = "SELECT ProjectID AS [Value], Project AS Display FROM " + DboPrefix + "ProjectList ORDER BY Display";
-            SqlDataAdapter savProjects = new SqlDataAdapter(sqlProject, ConnectionString);
+            SqlDataAdapter sdaProjects = new SqlDataAdapter(sqlProject, ConnectionString);
             // An empty connection string skips the fill, and fill errors are swallowed. In both
             // cases the table stays empty.
             if (ConnectionString.Length > 0)
             {
-                try { savProjects.Fill(dtProject); }
+                try { sdaProjects.Fill(dtProject); }
                 catch { }
             }
             // With more than one project, the list is reloaded with an extra empty row, so the
@@ -143,8 +143,8 @@ namespace DiversityReferences.Forms
                 dtProject.Clear();
                 sqlProject = "SELECT NULL AS [Value], NULL AS Display " +
                     "UNION SELECT ProjectID AS [Value], Project AS Display FROM " + DboPrefix + "ProjectList ORDER BY Display";
-                savProjects.SelectCommand.CommandText = sqlProject;
-                try { savProjects.Fill(dtProject); }
+                sdaProjects.SelectCommand.CommandText = sqlProject;
+                try { sdaProjects.Fill(dtProject); }
                 catch { }
             }
             // If both fills failed, the table gets its two columns anyway, so the query condition
@@ -206,10 +206,10 @@ namespace DiversityReferences.Forms
             System.Data.DataTable dtUsers = new System.Data.DataTable();
             string sqlUsers = "SELECT NULL AS [Value], NULL AS Display " +
                 "UNION SELECT CAST(ID AS NVARCHAR), CombinedNameCache FROM " + DboPrefix + "UserProxy ORDER BY Display";
-            SqlDataAdapter savUsers = new SqlDataAdapter(sqlUsers, ConnectionString);
+            SqlDataAdapter sdaUsers = new SqlDataAdapter(sqlUsers, ConnectionString);
             if (ConnectionString.Length > 0)
             {
-                try { savUsers.Fill(dtUsers); }
+                try { sdaUsers.Fill(dtUsers); }
                 catch { }
             }
             // ReferencePeriodical
@@ -632,7 +632,7 @@ namespace DiversityReferences.Forms
                     if (MessageBox.Show(msg, "Delete periodicals", MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
                     {
                         List<int> DeletedIDs = new List<int>();
-                        List<string> NotDeletedAbbr = new List<string>();
+                        List<string> NotDeletedNames = new List<string>();
                         DataTable Abbreviations = new DataTable();
                         FormFunctions.SqlFillTable("SELECT PeriodicalID, Abbreviation FROM ReferencePeriodical", ref Abbreviations, "");
                         foreach (DataRowView r in this.userControlQueryList.listBoxQueryResult.SelectedItems)
@@ -650,19 +650,19 @@ namespace DiversityReferences.Forms
                                 if (FormFunctions.SqlExecuteNonQuery(SqlDelete))
                                     DeletedIDs.Add((int)r["ID"]);
                                 else
-                                    NotDeletedAbbr.Add((string)r["Display"]);
+                                    NotDeletedNames.Add((string)r["Display"]);
                             }
                             else
-                                NotDeletedAbbr.Add((string)r["Display"]);
+                                NotDeletedNames.Add((string)r["Display"]);
                         }
                         foreach (int ID in DeletedIDs)
                         {
                             this.userControlQueryList.RemoveListItem(ID);
                         }
-                        if (NotDeletedAbbr.Count > 0)
+                        if (NotDeletedNames.Count > 0)
                         {
                             string Message = "The following periodicals have not been deleted:\r\n\r\n";
-                            foreach (string s in NotDeletedAbbr)
+                            foreach (string s in NotDeletedNames)
                                 Message += "'" + s + "'\r\n";
                             MessageBox.Show(Message);
                         }
@@ -672,11 +672,11 @@ namespace DiversityReferences.Forms
                         if (this.userControlQueryList.listBoxQueryResult.Items.Count>0)
                         {
                             this.userControlQueryList.listBoxQueryResult.ClearSelected();
-                            if (NotDeletedAbbr.Count > 0)
+                            if (NotDeletedNames.Count > 0)
                             {
                                 for (int i = 0; i < this.userControlQueryList.listBoxQueryResult.Items.Count; i++)
                                 {
-                                    if (NotDeletedAbbr.Contains((string)((DataRowView)this.userControlQueryList.listBoxQueryResult.Items[i])["Display"]))
+                                    if (NotDeletedNames.Contains((string)((DataRowView)this.userControlQueryList.listBoxQueryResult.Items[i])["Display"]))
                                         this.userControlQueryList.listBoxQueryResult.SelectedIndices.Add(i);
                                 }
                             }
@@ -1060,7 +1060,7 @@ namespace DiversityReferences.Forms
             {
                 // Pending edits are saved first, so the history includes them.
                 this.saveData(false);
-                string sqlHistory = "History of " + this.textBoxAbbreviation.Text;
+                string Title = "History of " + this.textBoxAbbreviation.Text;
                 List<DataTable> Tables = new List<DataTable>();
                 Tables.Add(DiversityWorkbench.Database.DtHistory(PeriodicalID, "PeriodicalID", this.dataSetPeriodical.ReferencePeriodical.TableName, "", HistoryCompleted, false));
                 string sqlPeriodicalSynonmy = "SELECT * FROM ReferencePeriodicalSynonym WHERE Abbreviation = '" + SqlEscape(this._PeriodicalAbbr) + "'";
@@ -1080,7 +1080,7 @@ namespace DiversityReferences.Forms
                     dtProject.TableName = "ReferencePeriodicalProject";
                     Tables.Add(DiversityWorkbench.Database.DtHistory(dtProject, HistoryCompleted));
                 }
-                FormHistory History = new FormHistory(sqlHistory,
+                FormHistory History = new FormHistory(Title,
                     Tables, DiversityWorkbench.WorkbenchResources.WorkbenchDirectory.HelpProviderNameSpace());
                 // Editors can restore, but only administrators and db_owner also get the root
                 // table map passed below.
