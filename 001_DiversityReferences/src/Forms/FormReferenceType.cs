@@ -118,8 +118,7 @@ namespace DiversityReferences.Forms
                 if (column.DataPropertyName == "Label")
                 {
                     column.Visible = true;
-                    var style = new DataGridViewCellStyle {BackColor = SystemColors.Control};
-                    column.DefaultCellStyle = style;
+                    column.DefaultCellStyle = new DataGridViewCellStyle {BackColor = SystemColors.Control};
                     column.HeaderText = "Reference type";
                     column.AutoSizeMode =
                         DataGridViewAutoSizeColumnMode.AllCells;
@@ -220,24 +219,24 @@ namespace DiversityReferences.Forms
         /// <summary>
         /// Asks for a new label, trims it and keeps at most 80 characters. Returns true only when
         /// the dialog is confirmed, and, if the text was truncated, only when the user accepts the
-        /// truncated text with OK. refType holds the text entered even when the result is false.
+        /// truncated text with OK. label holds the text entered even when the result is false.
         /// </summary>
-        private bool readRefType(ref string refType)
+        private bool readLabel(ref string label)
         {
             var result = false;
             try
             {
                 var formGetString =
-                    new FormGetString("New reference type", "Please enter a new reference type label!", refType);
+                    new FormGetString("New reference type", "Please enter a new reference type label!", label);
                 
                 if (formGetString.ShowDialog() == DialogResult.OK)
                 {
-                    refType = formGetString.String.Trim();
-                    if (refType.Length > 80)
+                    label = formGetString.String.Trim();
+                    if (label.Length > 80)
                     {
-                        refType = refType.Remove(80);
+                        label = label.Remove(80);
                         if (MessageBox.Show(
-                                "Reference type trunkated to 80 characters: \r\n\"" + refType + "\"",
+                                "Reference type trunkated to 80 characters: \r\n\"" + label + "\"",
                                 "String trunkated", MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk,
                                 MessageBoxDefaultButton.Button1) == DialogResult.OK)
                         {
@@ -257,7 +256,7 @@ namespace DiversityReferences.Forms
         }
 
         /// <summary>
-        /// Same as readRefType, but the text is upper-cased and limited to 10 characters.
+        /// Same as readLabel, but the text is upper-cased and limited to 10 characters.
         /// </summary>
         private bool readShortType(ref string refType)
         {
@@ -301,16 +300,16 @@ namespace DiversityReferences.Forms
                 if (!saveChanges())
                     return;
                 var label = "New type";
-                bool success = false;
-                while (!success)
+                bool done = false;
+                while (!done)
                 {
 
-                    // readRefType returns false when the label dialog is cancelled or a truncation
-                    // notice is declined, so success becomes true and the loop ends without
-                    // inserting. A confirmed label leaves success false, and the checks below run.
-                    success = !readRefType(ref label);
+                    // readLabel returns false when the label dialog is cancelled or a truncation
+                    // notice is declined, so done becomes true and the loop ends without
+                    // inserting. A confirmed label leaves done false, and the checks below run.
+                    done = !readLabel(ref label);
 
-                    if (success)
+                    if (done)
                         break;
 
                     // Doubling the single quotes keeps the label intact inside the SQL string
@@ -346,7 +345,7 @@ namespace DiversityReferences.Forms
                     if (refType.Length > 10)
                         refType = refType.Remove(10);
 
-                    // If the user cancels or declines the short code, success stays false and the
+                    // If the user cancels or declines the short code, done stays false and the
                     // outer loop asks for the label again, starting from the last label entered.
                     if (readShortType(ref refType))
                     {
@@ -411,7 +410,7 @@ namespace DiversityReferences.Forms
                         // InsertDone lets the caller know that a type was added, even if the user
                         // later closes the form without saving.
                         _InsertDone = true;
-                        success = true;
+                        done = true;
                     }
                 }
             }
@@ -463,16 +462,16 @@ namespace DiversityReferences.Forms
 
                 // History
                 string Title = "History of reference types";
-                List<DataTable> dt = new List<DataTable>();
+                List<DataTable> tables = new List<DataTable>();
                 // This query is parameterised, unlike the queries in buttonAdd_Click.
                 string Query = "SELECT * FROM Ref_Type_Enum WHERE RefType = @RefType";
-                DataTable dtTab1 = new DataTable();
+                DataTable dtRefType = new DataTable();
                 SqlDataAdapter Adap = new SqlDataAdapter(Query, DiversityWorkbench.Settings.ConnectionString);
                 Adap.SelectCommand.Parameters.AddWithValue("@RefType", refType);
-                Adap.Fill(dtTab1);
-                dtTab1.TableName = "Ref_Type_Enum";
-                dt.Add(Database.DtHistory(dtTab1, logOnlyLastAction));
-                DiversityWorkbench.Forms.FormHistory f = new DiversityWorkbench.Forms.FormHistory(Title, dt
+                Adap.Fill(dtRefType);
+                dtRefType.TableName = "Ref_Type_Enum";
+                tables.Add(Database.DtHistory(dtRefType, logOnlyLastAction));
+                DiversityWorkbench.Forms.FormHistory f = new DiversityWorkbench.Forms.FormHistory(Title, tables
                     , DiversityWorkbench.WorkbenchResources.WorkbenchDirectory.HelpProviderNameSpace())
                 {
                     ReadOnly = !(DiversityWorkbench.Database.DatabaseRoles()
