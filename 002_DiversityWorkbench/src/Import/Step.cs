@@ -53,9 +53,8 @@ namespace DiversityWorkbench.Import
         /// </summary>
         public string MissingColumn()
         {
-            TemplateColumn c = this.Columns.FirstOrDefault(x => x.Required && !this.FileColumns.ContainsKey(x.Name)
-                && (!this.FixedValues.ContainsKey(x.Name) || this.FixedValues[x.Name].Length == 0));
-            return c?.Name;
+            return this.Columns.FirstOrDefault(x => x.Required && !this.FileColumns.ContainsKey(x.Name)
+                && (!this.FixedValues.ContainsKey(x.Name) || this.FixedValues[x.Name].Length == 0))?.Name;
         }
 
         /// <summary>
