@@ -74,7 +74,7 @@ namespace DiversityWorkbench
         /// <summary>Shows the values held by the condition in the controls.</summary>
         public void ShowValues()
         {
-            bool l = _Loading; _Loading = true;
+            bool wasLoading = _Loading; _Loading = true;
             textBoxQueryCondition.Text = _QC.Value; textBoxQueryConditionUpper.Text = _QC.UpperValue;
             maskedTextBoxQueryConditionDay.Text = _QC.Day > 0 ? _QC.Day.ToString() : "";
             maskedTextBoxQueryConditionMonth.Text = _QC.Month > 0 ? _QC.Month.ToString() : "";
@@ -88,7 +88,7 @@ namespace DiversityWorkbench
                     if ((it.Value?.ToString() ?? "") == (v ?? "")) { comboBoxQueryCondition.SelectedItem = it; break; }
                 if (comboBoxQueryCondition.SelectedIndex < 0 && comboBoxQueryCondition.DropDownStyle != ComboBoxStyle.DropDownList) comboBoxQueryCondition.Text = v;
             }
-            _Loading = l;
+            _Loading = wasLoading;
         }
 
         protected override void Dispose(bool disposing)
