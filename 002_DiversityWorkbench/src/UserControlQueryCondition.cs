@@ -111,7 +111,7 @@ namespace DiversityWorkbench
             string id = "[" + (string.IsNullOrEmpty(qc.IdentityColumn) ? mainIdColumn : qc.IdentityColumn) + "]";
             string col = (child ? "" : "T.") + "[" + qc.Column + "]";
             string op = qc.Operator;
-            Func<object, string> P = v => { var p = new SqlParameter("@p" + parameters.Count, v); if (v is DateTime) p.SqlDbType = SqlDbType.DateTime; parameters.Add(p); return p.ParameterName; };
+            Func<object, string> addParameter = v => { var p = new SqlParameter("@p" + parameters.Count, v); if (v is DateTime) p.SqlDbType = SqlDbType.DateTime; parameters.Add(p); return p.ParameterName; };
             string inner; bool negate = false;
             if (qc.QueryType == QueryCondition.QueryTypes.Existence)
             {
@@ -126,16 +126,16 @@ namespace DiversityWorkbench
                 try { from = new DateTime(qc.Year, qc.Month > 0 ? qc.Month : 1, qc.Day > 0 ? qc.Day : 1); }
                 catch (ArgumentOutOfRangeException) { throw new FormatException(qc.Day + "." + qc.Month + "." + qc.Year + " " + Txt.is_not_a_valid_date); }
                 DateTime to = qc.Day > 0 ? from.AddDays(1) : qc.Month > 0 ? from.AddMonths(1) : from.AddYears(1);
-                if (op == "<") inner = col + " < " + P(from);
-                else if (op == ">") inner = col + " >= " + P(to);
+                if (op == "<") inner = col + " < " + addParameter(from);
+                else if (op == ">") inner = col + " >= " + addParameter(to);
                 else if (op == "—")
                 {
                     if (!DateTime.TryParse(qc.UpperValue, CultureInfo.InvariantCulture, DateTimeStyles.None, out DateTime up)
                         && !DateTime.TryParse(qc.UpperValue, out up))
                         throw new FormatException(qc.UpperValue + " " + Txt.is_not_a_valid_date);
-                    inner = col + " >= " + P(from) + " AND " + col + " < " + P(up.Date.AddDays(1));
+                    inner = col + " >= " + addParameter(from) + " AND " + col + " < " + addParameter(up.Date.AddDays(1));
                 }
-                else { inner = col + " >= " + P(from) + " AND " + col + " < " + P(to); negate = op == "≠"; }
+                else { inner = col + " >= " + addParameter(from) + " AND " + col + " < " + addParameter(to); negate = op == "≠"; }
             }
             else
             {
@@ -143,21 +143,21 @@ namespace DiversityWorkbench
                 {
                     case "~":
                         if (qc.QueryType == QueryCondition.QueryTypes.List || qc.IsNumeric) goto case "=";
-                        inner = col + " LIKE " + P(qc.Value.Contains("%") ? qc.Value : "%" + qc.Value + "%"); break;
+                        inner = col + " LIKE " + addParameter(qc.Value.Contains("%") ? qc.Value : "%" + qc.Value + "%"); break;
                     case "≠":
                         negate = true;
                         if (qc.QueryType == QueryCondition.QueryTypes.List || qc.IsNumeric) goto case "=";
-                        inner = col + " LIKE " + P(qc.Value); break;
-                    case "—": inner = col + " >= " + P(Val(qc, qc.Value)) + " AND " + col + " <= " + P(Val(qc, qc.UpperValue)); break;
-                    case "<": inner = col + " < " + P(Val(qc, qc.Value)); break;
-                    case ">": inner = col + " > " + P(Val(qc, qc.Value)); break;
+                        inner = col + " LIKE " + addParameter(qc.Value); break;
+                    case "—": inner = col + " >= " + addParameter(Val(qc, qc.Value)) + " AND " + col + " <= " + addParameter(Val(qc, qc.UpperValue)); break;
+                    case "<": inner = col + " < " + addParameter(Val(qc, qc.Value)); break;
+                    case ">": inner = col + " > " + addParameter(Val(qc, qc.Value)); break;
                     case "|":
                         var ps = new List<string>();
                         foreach (string v in qc.Value.Split(new[] { '|', ';' }, StringSplitOptions.RemoveEmptyEntries))
-                            if (v.Trim().Length > 0) ps.Add(P(Val(qc, v.Trim())));
+                            if (v.Trim().Length > 0) ps.Add(addParameter(Val(qc, v.Trim())));
                         if (ps.Count == 0) return "";
                         inner = col + " IN (" + string.Join(", ", ps) + ")"; break;
-                    case "=": default: inner = col + " = " + P(Val(qc, qc.Value)); break;
+                    case "=": default: inner = col + " = " + addParameter(Val(qc, qc.Value)); break;
                 }
             }
             if (child)
