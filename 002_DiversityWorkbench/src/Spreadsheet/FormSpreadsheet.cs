@@ -1174,16 +1174,16 @@ namespace DiversityWorkbench.Spreadsheet
 
         private void PaintMap(Graphics g, Size size, List<PointF> points)
         {
-            PointF P(double x, double y) => new PointF((float)((x + 180) / 360 * size.Width), (float)((90 - y) / 180 * size.Height));
+            PointF PanelPoint(double x, double y) => new PointF((float)((x + 180) / 360 * size.Width), (float)((90 - y) / 180 * size.Height));
             for (int x = -180; x <= 180; x += 30)
-                g.DrawLine(x == 0 ? Pens.Gray : Pens.LightGray, P(x, 90), P(x, -90));
+                g.DrawLine(x == 0 ? Pens.Gray : Pens.LightGray, PanelPoint(x, 90), PanelPoint(x, -90));
             for (int y = -90; y <= 90; y += 30)
-                g.DrawLine(y == 0 ? Pens.Gray : Pens.LightGray, P(-180, y), P(180, y));
+                g.DrawLine(y == 0 ? Pens.Gray : Pens.LightGray, PanelPoint(-180, y), PanelPoint(180, y));
             using (Brush b = new SolidBrush(this._MapColor))
             {
                 foreach (PointF p in points)
                 {
-                    PointF q = P(p.X, p.Y);
+                    PointF q = PanelPoint(p.X, p.Y);
                     g.FillEllipse(b, q.X - 3, q.Y - 3, 7, 7);
                 }
                 if (this._ShowLegend)
