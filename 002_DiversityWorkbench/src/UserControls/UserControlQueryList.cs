@@ -134,9 +134,9 @@ namespace DiversityWorkbench.UserControls
         {
             get
             {
-                var l = new List<int>();
-                if (_dtResult != null) foreach (DataRow r in _dtResult.Rows) if (r.RowState != DataRowState.Deleted) l.Add((int)r["ID"]);
-                return l;
+                var ids = new List<int>();
+                if (_dtResult != null) foreach (DataRow r in _dtResult.Rows) if (r.RowState != DataRowState.Deleted) ids.Add((int)r["ID"]);
+                return ids;
             }
         }
         #endregion
