@@ -409,41 +409,41 @@ namespace DiversityWorkbench
                 if (this._UnitValues == null)
                     this._UnitValues = new Dictionary<string, string>();
                 this._UnitValues.Clear();
-                object[] T = ReadJson(URI);
-                for (int i = 0; i < T.Length; i++)
+                object[] Results = ReadJson(URI);
+                for (int i = 0; i < Results.Length; i++)
                 {
-                    System.Collections.Generic.Dictionary<string, object> Publication = (System.Collections.Generic.Dictionary<string, object>)T[i];
+                    System.Collections.Generic.Dictionary<string, object> TermRecord = (System.Collections.Generic.Dictionary<string, object>)Results[i];
                     // The link starts at this text in URI; without it the link is the whole URI.
                     Webservice.UriCurrentHtmlRecord = URI.Substring(Math.Max(0, URI.IndexOf("http://www.eu-nomen.eu")));
-                    this._UnitValues.Add("_URL", "http://dev-gfbio.bgbm.org/api/terminologies/GfbioTerminology/term?uri="+Publication["uri"].ToString());
-                    this._UnitValues.Add("_DisplayText", Publication["label"].ToString());
-                    this._UnitValues.Add("Taxon", Publication["label"].ToString());
-                    if (Publication.ContainsKey("kingdom"))
-                        this._UnitValues.Add("Kingdom", Publication["kingdom"].ToString());
-                    if (Publication.ContainsKey("rank"))
-                        this._UnitValues.Add("Rank", Publication["rank"].ToString());
-                    if (Publication.ContainsKey("status"))
-                        this._UnitValues.Add("Status", Publication["status"].ToString());
-                    if (Publication.ContainsKey("externalID"))
-                        this._UnitValues.Add("External ID", Publication["externalID"].ToString());
-                    if (Publication.ContainsKey("embeddedDatabase"))
-                        this._UnitValues.Add("Database", Publication["embeddedDatabase"].ToString());
+                    this._UnitValues.Add("_URL", "http://dev-gfbio.bgbm.org/api/terminologies/GfbioTerminology/term?uri="+TermRecord["uri"].ToString());
+                    this._UnitValues.Add("_DisplayText", TermRecord["label"].ToString());
+                    this._UnitValues.Add("Taxon", TermRecord["label"].ToString());
+                    if (TermRecord.ContainsKey("kingdom"))
+                        this._UnitValues.Add("Kingdom", TermRecord["kingdom"].ToString());
+                    if (TermRecord.ContainsKey("rank"))
+                        this._UnitValues.Add("Rank", TermRecord["rank"].ToString());
+                    if (TermRecord.ContainsKey("status"))
+                        this._UnitValues.Add("Status", TermRecord["status"].ToString());
+                    if (TermRecord.ContainsKey("externalID"))
+                        this._UnitValues.Add("External ID", TermRecord["externalID"].ToString());
+                    if (TermRecord.ContainsKey("embeddedDatabase"))
+                        this._UnitValues.Add("Database", TermRecord["embeddedDatabase"].ToString());
 
-                    if (Publication.ContainsKey("commonNames"))
+                    if (TermRecord.ContainsKey("commonNames"))
                     {
-                        object[] L = (object[])Publication["commonNames"];
-                        string Language = "";
+                        object[] L = (object[])TermRecord["commonNames"];
+                        string CommonNames = "";
                         for (int x = 0; x < L.Length; x++)
                         {
-                            if (Language.Length > 0)
-                                Language += ", ";
-                            Language += L[x].ToString();
+                            if (CommonNames.Length > 0)
+                                CommonNames += ", ";
+                            CommonNames += L[x].ToString();
                         }
-                        this._UnitValues.Add("commonNames", Language);
+                        this._UnitValues.Add("commonNames", CommonNames);
                     }
-                    if (Publication.ContainsKey("Distribution"))
+                    if (TermRecord.ContainsKey("Distribution"))
                     {
-                        object[] L = (object[])Publication["Distribution"];
+                        object[] L = (object[])TermRecord["Distribution"];
                         string D = "";
                         for (int x = 0; x < L.Length; x++)
                         {
@@ -455,7 +455,7 @@ namespace DiversityWorkbench
 
                         // dtQuery must have both a _URI and a Distribution column; Distribution is
                         // written back only when exactly one row matches the record's uri.
-                        DataRow[] DRs = dtQuery.Select("_URI = '" + Publication["uri"].ToString().Replace("'", "''") + "'", "");
+                        DataRow[] DRs = dtQuery.Select("_URI = '" + TermRecord["uri"].ToString().Replace("'", "''") + "'", "");
                         if (DRs.Length == 1)
                         {
                             DRs[0]["Distribution"] = D;
@@ -474,8 +474,8 @@ namespace DiversityWorkbench
         {
             if (DT.Columns.Count < 3)
             {
-                DataColumn DCEditor = new DataColumn("Authors", System.Type.GetType("System.String"));
-                DT.Columns.Add(DCEditor);
+                DataColumn DCAuthors = new DataColumn("Authors", System.Type.GetType("System.String"));
+                DT.Columns.Add(DCAuthors);
                 DataColumn DCDatabase = new DataColumn("Database", System.Type.GetType("System.String"));
                 DT.Columns.Add(DCDatabase);
                 DataColumn DCPublicationType = new DataColumn("PublicationType", System.Type.GetType("System.String"));
@@ -722,15 +722,15 @@ namespace DiversityWorkbench
                 // Antwort in String schreiben
                 System.IO.StreamReader Reader = new System.IO.StreamReader(s, enc);
                 // The body is read 256 characters at a time until Read returns 0 at the end of the
-                // stream; byteRead counts characters, not bytes.
+                // stream; charsRead counts characters, not bytes.
                 char[] cbuffer = new char[256];
-                int byteRead = Reader.Read(cbuffer, 0, 256);
+                int charsRead = Reader.Read(cbuffer, 0, 256);
 
-                while (byteRead > 0)
+                while (charsRead > 0)
                 {
-                    String str = new String(cbuffer, 0, byteRead);
+                    String str = new String(cbuffer, 0, charsRead);
                     jsonString += str;
-                    byteRead = Reader.Read(cbuffer, 0, 256);
+                    charsRead = Reader.Read(cbuffer, 0, 256);
                 }
             }
 
@@ -778,8 +778,8 @@ namespace DiversityWorkbench
                     dtQuery.Columns.Add(DCID);
                     DataColumn DCTaxon = new DataColumn("_DisplayText", System.Type.GetType("System.String"));
                     dtQuery.Columns.Add(DCTaxon);
-                    DataColumn DCMatchType = new DataColumn("label", System.Type.GetType("System.String"));
-                    dtQuery.Columns.Add(DCMatchType);
+                    DataColumn DCLabel = new DataColumn("label", System.Type.GetType("System.String"));
+                    dtQuery.Columns.Add(DCLabel);
                     DataColumn DCURL = new DataColumn("URL", System.Type.GetType("System.String"));
                     dtQuery.Columns.Add(DCURL);
                     DataColumn DCRank = new DataColumn("rank", System.Type.GetType("System.String"));
@@ -788,10 +788,10 @@ namespace DiversityWorkbench
                     dtQuery.Columns.Add(DCKingdom);
                     DataColumn DCCommonNames = new DataColumn("commonNames", System.Type.GetType("System.String"));
                     dtQuery.Columns.Add(DCCommonNames);
-                    DataColumn DCFamily = new DataColumn("externalID", System.Type.GetType("System.String"));
-                    dtQuery.Columns.Add(DCFamily);
-                    DataColumn DCGenus = new DataColumn("sourceTerminology", System.Type.GetType("System.String"));
-                    dtQuery.Columns.Add(DCGenus);
+                    DataColumn DCExternalID = new DataColumn("externalID", System.Type.GetType("System.String"));
+                    dtQuery.Columns.Add(DCExternalID);
+                    DataColumn DCSourceTerminology = new DataColumn("sourceTerminology", System.Type.GetType("System.String"));
+                    dtQuery.Columns.Add(DCSourceTerminology);
                     DataColumn DCCitation = new DataColumn("Citation", System.Type.GetType("System.String"));
                     dtQuery.Columns.Add(DCCitation);
                     DataColumn DCDistribution = new DataColumn("Distribution", System.Type.GetType("System.String"));
@@ -835,14 +835,14 @@ namespace DiversityWorkbench
                     if (JRecord.ContainsKey("commonNames"))
                     {
                         object[] L = (object[])JRecord["commonNames"];
-                        string Language = "";
+                        string CommonNames = "";
                         for (int x = 0; x < L.Length; x++)
                         {
-                            if (Language.Length > 0)
-                                Language += ", ";
-                            Language += L[x].ToString();
+                            if (CommonNames.Length > 0)
+                                CommonNames += ", ";
+                            CommonNames += L[x].ToString();
                         }
-                        DR["commonNames"] = Language;
+                        DR["commonNames"] = CommonNames;
                     }
 
                     dtQuery.Rows.Add(DR);
