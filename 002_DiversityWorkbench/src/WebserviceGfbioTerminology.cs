@@ -73,12 +73,12 @@ namespace DiversityWorkbench
         /// </summary>
         public static string UriBaseNamesRecord
         {
-            get { WebserviceGfbioTerminology tu = new WebserviceGfbioTerminology(); return tu.UriHtmlRecord(); }
+            get { return new WebserviceGfbioTerminology().UriHtmlRecord(); }
         }
 
         public static string UriBaseWeb
         {
-            get { WebserviceGfbioTerminology tu = new WebserviceGfbioTerminology(); return tu.UriXmlRecord(); }
+            get { return new WebserviceGfbioTerminology().UriXmlRecord(); }
         }
 
         #endregion
@@ -152,7 +152,6 @@ namespace DiversityWorkbench
             {
                 // Reset first so that a link from the previously shown term does not remain.
                 Webservice.UriCurrentHtmlRecord = "";
-                string Uri = URI;
                 object[] TaxonList = ReadJson(URI);
                 if (TaxonList.Length > 0)
                 {
@@ -610,15 +609,13 @@ namespace DiversityWorkbench
 
         public override System.Collections.Generic.Dictionary<string, string> UnitValues(int ID)
         {
-            System.Collections.Generic.Dictionary<string, string> D = new System.Collections.Generic.Dictionary<string, string>();
-            return D;
+            return new System.Collections.Generic.Dictionary<string, string>();
         }
 
 
         public override bool DoesExist(int ID)
         {
-            bool Import = false;
-            return Import;
+            return false;
         }
 
         /// <summary>
@@ -665,8 +662,7 @@ namespace DiversityWorkbench
         /// <returns></returns>
         public override Dictionary<string, string> DatabaseAndServiceURIs()
         {
-            Dictionary<string, string> D = new Dictionary<string, string>();
-            return D;
+            return new Dictionary<string, string>();
         }
 
         #endregion
@@ -701,8 +697,7 @@ namespace DiversityWorkbench
         /// </summary>
         protected Object[] ReadJson(string URI)
         {
-            string URL = URI;
-            System.Net.HttpWebRequest req = (HttpWebRequest)System.Net.WebRequest.Create(URL);
+            System.Net.HttpWebRequest req = (HttpWebRequest)System.Net.WebRequest.Create(URI);
             // GetResponse is outside the try, so a network failure or an HTTP error status throws
             // to the caller. A failure while reading the body is logged and thrown to the caller
             // too, and the response is closed in either case.
@@ -724,13 +719,12 @@ namespace DiversityWorkbench
                 // The body is read 256 characters at a time until Read returns 0 at the end of the
                 // stream; charsRead counts characters, not bytes.
                 char[] cbuffer = new char[256];
-                int charsRead = Reader.Read(cbuffer, 0, 256);
+                int charsRead = Reader.Read(cbuffer, 0, cbuffer.Length);
 
                 while (charsRead > 0)
                 {
-                    String str = new String(cbuffer, 0, charsRead);
-                    jsonString += str;
-                    charsRead = Reader.Read(cbuffer, 0, 256);
+                    jsonString += new String(cbuffer, 0, charsRead);
+                    charsRead = Reader.Read(cbuffer, 0, cbuffer.Length);
                 }
             }
 
@@ -753,8 +747,7 @@ namespace DiversityWorkbench
             object JOBjekt = JSerializer.DeserializeObject(jsonString);
             System.Collections.Generic.Dictionary<string, object> JDictionary = (System.Collections.Generic.Dictionary<string, object>)JOBjekt;
 
-            object[] JList = (object[])JDictionary["results"];
-            return JList;
+            return (object[])JDictionary["results"];
             #endregion
         }
 
