@@ -385,8 +385,8 @@ namespace DiversityWorkbench
                                 Columns.Add(Label);
                                 if (!dtQuery.Columns.Contains(Label))
                                 {
-                                    DataColumn newcol2 = new DataColumn(Label, System.Type.GetType("System.String"));
-                                    dtQuery.Columns.Add(newcol2);
+                                    DataColumn NewColumn = new DataColumn(Label, System.Type.GetType("System.String"));
+                                    dtQuery.Columns.Add(NewColumn);
                                 }
                             }
                             else {
@@ -403,16 +403,16 @@ namespace DiversityWorkbench
                                     }
                                     ValuePerColumn.Add(NameN, N1.InnerText);
                                     Columns.Add(NameN);
-                                    DataColumn newcol2 = new DataColumn(NameN, System.Type.GetType("System.String"));
-                                    dtQuery.Columns.Add(newcol2);
+                                    DataColumn NewColumn = new DataColumn(NameN, System.Type.GetType("System.String"));
+                                    dtQuery.Columns.Add(NewColumn);
                                 }
                                 else ValuePerColumn.Add(N1.Name, N1.InnerText);
                                 // Values under "request" stay in ValuePerColumn but get no column.
                                 if (!dtQuery.Columns.Contains(N1.Name) && N1.ParentNode.Name != "request")
                                 {
                                     Columns.Add(N1.Name);
-                                    DataColumn newcol2 = new DataColumn(N1.Name, System.Type.GetType("System.String"));
-                                    dtQuery.Columns.Add(newcol2);
+                                    DataColumn NewColumn = new DataColumn(N1.Name, System.Type.GetType("System.String"));
+                                    dtQuery.Columns.Add(NewColumn);
                                 }
                             }
                         }
@@ -443,7 +443,7 @@ namespace DiversityWorkbench
                         }
                     }
                 }
-                catch (Exception exc22) { }
+                catch (Exception ex) { }
                 if (_UnitValues is null) _UnitValues = new Dictionary<string, string>();
                 // _UnitValues always gets the values of this record. With rows present no row is
                 // added, whether or not one has a _URI equal to URI.
@@ -493,12 +493,12 @@ namespace DiversityWorkbench
         {
             if (DT.Columns.Count < 3)
             {
-                DataColumn newcol3 = new DataColumn("label", System.Type.GetType("System.String"));
-                DT.Columns.Add(newcol3);
-                DataColumn newcol5 = new DataColumn("description", System.Type.GetType("System.String"));
-                DT.Columns.Add(newcol5);
-                DataColumn newcol7 = new DataColumn("uri", System.Type.GetType("System.String"));
-                DT.Columns.Add(newcol7);
+                DataColumn DCLabel = new DataColumn("label", System.Type.GetType("System.String"));
+                DT.Columns.Add(DCLabel);
+                DataColumn DCDescription = new DataColumn("description", System.Type.GetType("System.String"));
+                DT.Columns.Add(DCDescription);
+                DataColumn DCUri = new DataColumn("uri", System.Type.GetType("System.String"));
+                DT.Columns.Add(DCUri);
             }
         }
 
@@ -688,10 +688,10 @@ namespace DiversityWorkbench
                 dtQuery.Columns.Clear();
                 if (dtQuery.Columns.Count == 0)
                 {
-                    System.Data.DataColumn newcol1 = new System.Data.DataColumn("_URI", System.Type.GetType("System.String"));
-                    dtQuery.Columns.Add(newcol1);
-                    System.Data.DataColumn newcol2 = new System.Data.DataColumn("_DisplayText", System.Type.GetType("System.String"));
-                    dtQuery.Columns.Add(newcol2);
+                    System.Data.DataColumn DCURI = new System.Data.DataColumn("_URI", System.Type.GetType("System.String"));
+                    dtQuery.Columns.Add(DCURI);
+                    System.Data.DataColumn DCDisplayText = new System.Data.DataColumn("_DisplayText", System.Type.GetType("System.String"));
+                    dtQuery.Columns.Add(DCDisplayText);
                 }
 
                 // The query text is URL-encoded and inserted between the list prefix and the suffix.
@@ -776,10 +776,10 @@ namespace DiversityWorkbench
                         {
                             string URI = UriXmlRecord() + _URI;
                             _DisplayText = _Label;
-                            System.Data.DataRow R5 = dtQuery.NewRow();
-                            R5[0] = URI;
-                            R5[1] = _DisplayText;
-                            dtQuery.Rows.Add(R5);
+                            System.Data.DataRow R = dtQuery.NewRow();
+                            R[0] = URI;
+                            R[1] = _DisplayText;
+                            dtQuery.Rows.Add(R);
                             _URI = "";
                         }
                     }
