@@ -186,15 +186,13 @@ namespace DiversityWorkbench
             _CurrentTerm = "";
             try
             {
-                string sUrl = URI;
                 System.Xml.XmlDocument XML = new System.Xml.XmlDocument();
-                XML.Load(sUrl);
+                XML.Load(URI);
                 if (XML.DocumentElement.ChildNodes.Count > 0)
                 {
                     TreeView.Nodes.Clear();
                     TreeView.Nodes.Add(new TreeNode(XML.DocumentElement.Name));
-                    TreeNode oNode = new TreeNode();
-                    oNode = TreeView.Nodes[0];
+                    TreeNode oNode = TreeView.Nodes[0];
                     oNode.ForeColor = this.NodeColorForHeaders;
                     this.AddNode(XML.DocumentElement, oNode);
                     // Runs after AddNode, once the whole tree exists.
@@ -365,8 +363,7 @@ namespace DiversityWorkbench
             {
 				this.AddItemColumns(ref dtQuery);
                 System.Xml.XmlDocument XML = new System.Xml.XmlDocument();
-                string sUrl = URI;
-                XML.Load(sUrl);
+                XML.Load(URI);
                 List<string> Columns = new List<string>();
                 Dictionary<string, string> ValuePerColumn = new Dictionary<string, string>();
                 if (XML.DocumentElement.ChildNodes.Count > 0)
@@ -437,8 +434,7 @@ namespace DiversityWorkbench
                         {
                             foreach (string Column in Columns)
                             {
-                                string CurrColumn = Column;
-                                if (ValuePerColumn[CurrColumn].Length > 0) Rs[0][CurrColumn] = ValuePerColumn[CurrColumn];
+                                if (ValuePerColumn[Column].Length > 0) Rs[0][Column] = ValuePerColumn[Column];
                             }
                         }
                     }
@@ -472,8 +468,7 @@ namespace DiversityWorkbench
                     {
                         foreach (string Column in Columns)
                         {
-                            string CurrColumn = Column;
-                            if (ValuePerColumn[CurrColumn].Length > 0) R[CurrColumn] = ValuePerColumn[CurrColumn];
+                            if (ValuePerColumn[Column].Length > 0) R[Column] = ValuePerColumn[Column];
                         }
                     }
                     dtQuery.Rows.Add(R);
@@ -602,14 +597,12 @@ namespace DiversityWorkbench
         public override Dictionary<string, string> UnitValues(int ID)
 		{
 
-			Dictionary<string, string> UnitValues = new Dictionary<string, string>();
-            return UnitValues;
+            return new Dictionary<string, string>();
 		}
 
 		public override bool DoesExist(int ID)
 		{
-            bool Exists = false;
-            return Exists;
+            return false;
 		}
         
         public override void SetUnitValues(Dictionary<string, string> UnitValues)
@@ -643,8 +636,7 @@ namespace DiversityWorkbench
 
         public override Dictionary<string, string> DatabaseAndServiceURIs()
         {
-            Dictionary<string, string> DatabaseAndServiceURIs = new Dictionary<string, string>(); 
-            return DatabaseAndServiceURIs;
+            return new Dictionary<string, string>();
         }
 
 		#endregion
@@ -800,8 +792,7 @@ namespace DiversityWorkbench
             // Returns a new empty list on each access, so AddNode descends into every element.
             get
             {
-                List<string> list = new List<string>();
-                return list;
+                return new List<string>();
             }
         }
 

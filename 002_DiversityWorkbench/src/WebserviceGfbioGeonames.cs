@@ -39,8 +39,7 @@ namespace DiversityWorkbench
         {
             get
             {
-                WebserviceGfbioGeonames WSA = new WebserviceGfbioGeonames();
-                return WSA.UriXmlRecord();
+                return new WebserviceGfbioGeonames().UriXmlRecord();
             }
         }
     }

@@ -39,8 +39,7 @@ namespace DiversityWorkbench
         {
             get
             {
-                WebserviceGfbioIsoCountries WSA = new WebserviceGfbioIsoCountries();
-                return WSA.UriXmlRecord();
+                return new WebserviceGfbioIsoCountries().UriXmlRecord();
             }
         }
     }

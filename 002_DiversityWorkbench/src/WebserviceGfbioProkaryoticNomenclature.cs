@@ -38,8 +38,7 @@ namespace DiversityWorkbench
         {
             get
             {
-                WebserviceGfbioProkaryoticNomenclature WSA = new WebserviceGfbioProkaryoticNomenclature();
-                return WSA.UriXmlRecord();
+                return new WebserviceGfbioProkaryoticNomenclature().UriXmlRecord();
             }
         }
     }

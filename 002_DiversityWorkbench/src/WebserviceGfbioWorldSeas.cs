@@ -38,8 +38,7 @@ namespace DiversityWorkbench
         {
             get
             {
-                WebserviceGfbioWorldSeas WSA = new WebserviceGfbioWorldSeas();
-                return WSA.UriXmlRecord();
+                return new WebserviceGfbioWorldSeas().UriXmlRecord();
             }
         }
     }
