@@ -71,36 +71,28 @@ namespace DiversityWorkbench
 
         public virtual string UriHtmlRecord()
         {
-            string Uri = "";
             // The record ID is appended straight after "rn=", so this string must keep ending with
             // that parameter.
-            Uri = "http://nhm2.uio.no/botanisk/cgi-bin/rll.pl?au=&rn=";
-            return Uri;
+            return "http://nhm2.uio.no/botanisk/cgi-bin/rll.pl?au=&rn=";
         }
 
         public virtual string UriXmlRecord()
         {
-            string UriXml = "";
-            UriXml = "http://nhm2.uio.no/botanisk/cgi-bin/rll.pl?au=&rn=";
-            return UriXml;
+            return "http://nhm2.uio.no/botanisk/cgi-bin/rll.pl?au=&rn=";
         }
 
         public virtual string UriXmlList()
         {
-            string UriXml = "";
             // Query parameters from Restriction are appended directly, so this ends with "?" and
             // Restriction returns no leading "&".
-            UriXml = "http://nhm2.uio.no/botanisk/cgi-bin/rll.pl?";
-            return UriXml;
+            return "http://nhm2.uio.no/botanisk/cgi-bin/rll.pl?";
         }
 
         public virtual string UriXmlSuffix()
         {
-            string UriXml = "";
             // Appended after the record ID or query string to request the format this class
             // parses.
-            UriXml = "&fo=w";
-            return UriXml;
+            return "&fo=w";
         }
         
 
@@ -110,8 +102,7 @@ namespace DiversityWorkbench
             {
                 // A new instance is built on each access so that a subclass overriding the Uri
                 // methods is not involved; these static values always come from this class.
-                WebserviceRLL W = new WebserviceRLL();
-                return W.UriHtmlRecord();
+                return new WebserviceRLL().UriHtmlRecord();
             }
         }
 
@@ -119,8 +110,7 @@ namespace DiversityWorkbench
         {
             get 
             {
-                WebserviceRLL W = new WebserviceRLL();
-                return W.UriXmlRecord();
+                return new WebserviceRLL().UriXmlRecord();
             }
         }
 
@@ -211,13 +201,11 @@ namespace DiversityWorkbench
             _CurrentTaxon = "";
             try
             {
-                string UriXml = URI;
-
                 XmlDocument XmlDoc = new XmlDocument();
                 // With no resolver, external entities and DTDs referenced by the response are not
                 // fetched.
                 XmlDoc.XmlResolver = null;
-                XmlDoc.Load(UriXml);
+                XmlDoc.Load(URI);
 
                 if (XmlDoc.DocumentElement.ChildNodes.Count > 0)
                 {
@@ -225,8 +213,7 @@ namespace DiversityWorkbench
                     TreeView.Nodes.Clear();
                     // Add a root TreeNode for each Document element
                     TreeView.Nodes.Add(new TreeNode(XmlDoc.DocumentElement.Name));
-                    TreeNode tNode = new TreeNode();
-                    tNode = TreeView.Nodes[0];
+                    TreeNode tNode = TreeView.Nodes[0];
 
                     tNode.ForeColor = NodeColorForHeaders;
                     AddNode(XmlDoc.DocumentElement, tNode);
@@ -466,9 +453,8 @@ namespace DiversityWorkbench
                 AddItemColumns(ref dtQuery);
                 XmlDocument XmlDoc = new XmlDocument();
                 XmlDoc.XmlResolver = null;
-                string UriXml = URI;
 
-                XmlDoc.Load(UriXml);
+                XmlDoc.Load(URI);
 
                 Dictionary<string, string> Columns = new Dictionary<string, string>();
                 if (XmlDoc.DocumentElement.ChildNodes.Count > 0)
@@ -697,16 +683,12 @@ namespace DiversityWorkbench
 
         public override Dictionary<string, string> UnitValues(int ID)
         {
-            Dictionary<string, string> Values = new Dictionary<string, string>();
-
-            return Values;
+            return new Dictionary<string, string>();
         }
 
         public override bool DoesExist(int ID)
         {
-            bool bResult = false;
-
-            return bResult;
+            return false;
         }
 
         public override void SetUnitValues(Dictionary<string, string> UnitValues)
@@ -734,8 +716,7 @@ namespace DiversityWorkbench
 
         public override Dictionary<string, string> DatabaseAndServiceURIs()
         {
-            Dictionary<string, string> Values = new Dictionary<string, string>();
-            return Values;
+            return new Dictionary<string, string>();
         }
 
 
