@@ -67,9 +67,7 @@ namespace DiversityWorkbench
             {
                 this.database_listTableAdapter.Fill(this.dataSetCatalogueOfLife.database_list);
                 if (this.dataSetCatalogueOfLife.database_list.Rows.Count > 0) return true;
-                bool bStarted = startMySql();
-
-                return bStarted;
+                return startMySql();
             }
             catch (Exception ex)
             {
@@ -159,8 +157,7 @@ namespace DiversityWorkbench
 
         public Dictionary<string, string> UnitValues(int ID)
         {
-            Dictionary<string, string> R = new Dictionary<string, string>();
-            return R;
+            return new Dictionary<string, string>();
         }
 
         public void SetUnitValues(Dictionary<string, string> UnitValues)
@@ -433,8 +430,7 @@ namespace DiversityWorkbench
 
         public List<QueryCondition> PredefinedQueryPersistentConditionList()
         {
-            List<QueryCondition> L = new List<QueryCondition>();
-            return L;
+            return new List<QueryCondition>();
         }
 
         public virtual void setDatabaseServiceRestriction(string Restriction)
