@@ -744,8 +744,7 @@ namespace DiversityWorkbench
             // DeserializeObject maps JSON objects to Dictionary<string, object> and arrays to
             // object[]. Neither this nor the "results" lookup is caught here, so a body that is
             // not an object or lacks "results" throws to the caller.
-            object JOBjekt = JSerializer.DeserializeObject(jsonString);
-            System.Collections.Generic.Dictionary<string, object> JDictionary = (System.Collections.Generic.Dictionary<string, object>)JOBjekt;
+            System.Collections.Generic.Dictionary<string, object> JDictionary = (System.Collections.Generic.Dictionary<string, object>)JSerializer.DeserializeObject(jsonString);
 
             return (object[])JDictionary["results"];
             #endregion
